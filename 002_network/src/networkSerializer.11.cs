@@ -1,0 +1,595 @@
+using ProtoBuf;
+using ProtoBuf.Meta;
+
+public sealed partial class NetworkSerializer : TypeModel {
+    #region Type: network.TPlayerPublic
+    private static network.TPlayerPublic Read(network.TPlayerPublic value, ProtoReader source) {
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0) {
+            switch (field) {
+            case 1:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp, source); value = tmp; }
+                {
+                    network.TPlayerPublic __typed_value = (network.TPlayerPublic)value;
+                    string tmp1 = source.ReadString();
+                    if (tmp1 != null) {__typed_value.name = (string)tmp1;}
+                }
+                break;
+            case 2:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp2 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp2, source); value = tmp2; }
+                {
+                    value.nameColor = source.ReadUInt32();
+                }
+                break;
+            case 3:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp3 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp3, source); value = tmp3; }
+                {
+                    value.level = source.ReadInt32();
+                }
+                break;
+            case 4:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp4 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp4, source); value = tmp4; }
+                {
+                    value.kills = source.ReadInt32();
+                }
+                break;
+            case 5:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp5 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp5, source); value = tmp5; }
+                {
+                    value.survivals = source.ReadInt32();
+                }
+                break;
+            case 6:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp6 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp6, source); value = tmp6; }
+                {
+                    value.rescues = source.ReadInt32();
+                }
+                break;
+            case 8:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp7 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp7, source); value = tmp7; }
+                {
+                    value.lastConnectedAt = source.ReadInt64();
+                }
+                break;
+            case 11:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp8 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp8, source); value = tmp8; }
+                {
+                    value.escapes = source.ReadInt32();
+                }
+                break;
+            case 12:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp9 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp9, source); value = tmp9; }
+                {
+                    network.TPlayerPublic __typed_value1 = (network.TPlayerPublic)value;
+                    string tmp10 = source.ReadString();
+                    if (tmp10 != null) {__typed_value1.clanName = (string)tmp10;}
+                }
+                break;
+            case 13:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp11 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp11, source); value = tmp11; }
+                {
+                    value.clanNameColor = source.ReadUInt32();
+                }
+                break;
+            case 14:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp12 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp12, source); value = tmp12; }
+                {
+                    network.TItem value1 = value.avatar;
+                    SubItemToken token = ProtoReader.StartSubItem(source);
+                    value1 = Read(value1, source);
+                    ProtoReader.EndSubItem(token, source);
+                    if ((object)( value1) != null) {value.avatar = (network.TItem)value1;}
+                }
+                break;
+            case 15:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp13 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp13, source); value = tmp13; }
+                {
+                    network.TItem value2 = value.pet;
+                    SubItemToken token1 = ProtoReader.StartSubItem(source);
+                    value2 = Read(value2, source);
+                    ProtoReader.EndSubItem(token1, source);
+                    if ((object)( value2) != null) {value.pet = (network.TItem)value2;}
+                }
+                break;
+            case 16:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp14 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp14, source); value = tmp14; }
+                {
+                    network.TPlayerPublic __typed_value2 = (network.TPlayerPublic)value;
+                    string tmp15 = source.ReadString();
+                    if (tmp15 != null) {__typed_value2.introduction = (string)tmp15;}
+                }
+                break;
+            case 17:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp16 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp16, source); value = tmp16; }
+                {
+                    value.avatarUnitID = source.ReadInt64();
+                }
+                break;
+            case 18:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp17 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp17, source); value = tmp17; }
+                {
+                    value.petUnitID = source.ReadInt64();
+                }
+                break;
+            case 19:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp18 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp18, source); value = tmp18; }
+                {
+                    network.TItem value3 = value.nameTag;
+                    SubItemToken token2 = ProtoReader.StartSubItem(source);
+                    value3 = Read(value3, source);
+                    ProtoReader.EndSubItem(token2, source);
+                    if ((object)( value3) != null) {value.nameTag = (network.TItem)value3;}
+                }
+                break;
+            case 20:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp19 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp19, source); value = tmp19; }
+                {
+                    network.TItem value4 = value.avatarTrail;
+                    SubItemToken token3 = ProtoReader.StartSubItem(source);
+                    value4 = Read(value4, source);
+                    ProtoReader.EndSubItem(token3, source);
+                    if ((object)( value4) != null) {value.avatarTrail = (network.TItem)value4;}
+                }
+                break;
+            case 21:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp20 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp20, source); value = tmp20; }
+                {
+                    value.nameTagID = source.ReadInt64();
+                }
+                break;
+            case 22:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp21 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp21, source); value = tmp21; }
+                {
+                    network.TItem value5 = value.madAvatar;
+                    SubItemToken token4 = ProtoReader.StartSubItem(source);
+                    value5 = Read(value5, source);
+                    ProtoReader.EndSubItem(token4, source);
+                    if ((object)( value5) != null) {value.madAvatar = (network.TItem)value5;}
+                }
+                break;
+            case 23:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp22 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp22, source); value = tmp22; }
+                {
+                    value.nameItalic = source.ReadBoolean();
+                }
+                break;
+            case 24:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp23 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp23, source); value = tmp23; }
+                {
+                    value.ladderRating = source.ReadInt32();
+                }
+                break;
+            case 25:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp24 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp24, source); value = tmp24; }
+                {
+                    value.ladderRankEmblem = source.ReadInt32();
+                }
+                break;
+            case 26:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp25 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp25, source); value = tmp25; }
+                {
+                    value.ladderWins = source.ReadInt32();
+                }
+                break;
+            case 27:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp26 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp26, source); value = tmp26; }
+                {
+                    value.ladderLoses = source.ReadInt32();
+                }
+                break;
+            case 28:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp27 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp27, source); value = tmp27; }
+                {
+                    value.ladderEscapes = source.ReadInt32();
+                }
+                break;
+            case 29:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp28 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp28, source); value = tmp28; }
+                {
+                    network.TItem value6 = value.avatarEffect;
+                    SubItemToken token5 = ProtoReader.StartSubItem(source);
+                    value6 = Read(value6, source);
+                    ProtoReader.EndSubItem(token5, source);
+                    if ((object)( value6) != null) {value.avatarEffect = (network.TItem)value6;}
+                }
+                break;
+            case 30:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp29 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp29, source); value = tmp29; }
+                {
+                    network.TItem value7 = value.avatarChatBalloon;
+                    SubItemToken token6 = ProtoReader.StartSubItem(source);
+                    value7 = Read(value7, source);
+                    ProtoReader.EndSubItem(token6, source);
+                    if ((object)( value7) != null) {value.avatarChatBalloon = (network.TItem)value7;}
+                }
+                break;
+            case 31:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp30 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp30, source); value = tmp30; }
+                {
+                    value.mafiaPlayCount = source.ReadInt32();
+                }
+                break;
+            case 32:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp31 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp31, source); value = tmp31; }
+                {
+                    value.isNewbie = source.ReadBoolean();
+                }
+                break;
+            case 33:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp32 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp32, source); value = tmp32; }
+                {
+                    network.TItem value8 = value.emblem;
+                    SubItemToken token7 = ProtoReader.StartSubItem(source);
+                    value8 = Read(value8, source);
+                    ProtoReader.EndSubItem(token7, source);
+                    if ((object)( value8) != null) {value.emblem = (network.TItem)value8;}
+                }
+                break;
+            default:
+                if ((object)( value) == null) {    network.TPlayerPublic tmp33 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp33, source); value = tmp33; }
+                source.AppendExtensionData((IExtensible)( value));
+                break;
+            }
+        }
+    
+        if ((object)( value) == null) {    network.TPlayerPublic tmp34 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp34, source); value = tmp34; }
+        return (network.TPlayerPublic)value;
+    }
+    #endregion
+
+    #region Type: network.TPlayerStats
+    private static void Write(network.TPlayerStats value, ProtoWriter source) {
+        if ((object)(value).GetType() != typeof(network.TPlayerStats)) {
+            TypeModel.ThrowUnexpectedSubtype(typeof(network.TPlayerStats), (value).GetType());
+        }
+        { /* Writing field: stats */
+            System.Collections.Generic.List<network.TStat> tmp = (value).stats;
+            if (tmp != null) {
+                System.Collections.Generic.List<network.TStat> tmp1 = tmp;
+                foreach (network.TStat tmp2 in tmp1) {
+                    ProtoWriter.WriteFieldHeader(1, WireType.String, source);
+                    SubItemToken token = ProtoWriter.StartSubItem(tmp2, source);
+                    Write(tmp2, source);
+                    ProtoWriter.EndSubItem(token, source);
+                }
+            }
+        }
+        // extension
+        ProtoWriter.AppendExtensionData((IExtensible)(value), source);
+    }
+    private static network.TPlayerStats Read(network.TPlayerStats value, ProtoReader source) {
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0) {
+            switch (field) {
+            case 1:
+                if ((object)( value) == null) {    network.TPlayerStats tmp = new network.TPlayerStats(); ProtoReader.NoteObject(tmp, source); value = tmp; }
+                {
+                    System.Collections.Generic.List<network.TStat> field1 = (value).stats;
+                    if (field1 == null) field1 = new System.Collections.Generic.List<network.TStat>();
+                    int num = source.FieldNumber;
+                    do {
+                        System.Collections.Generic.List<network.TStat> tmp1 = field1;
+                        SubItemToken token = ProtoReader.StartSubItem(source);
+                        network.TStat tmp2 = Read(((network.TStat)null), source);
+                        ProtoReader.EndSubItem(token, source);
+                        tmp1.Add((network.TStat)tmp2);
+                    } while (source.TryReadFieldHeader(num));
+                }
+                break;
+            default:
+                if ((object)( value) == null) {    network.TPlayerStats tmp3 = new network.TPlayerStats(); ProtoReader.NoteObject(tmp3, source); value = tmp3; }
+                source.AppendExtensionData((IExtensible)( value));
+                break;
+            }
+        }
+    
+        if ((object)( value) == null) {    network.TPlayerStats tmp4 = new network.TPlayerStats(); ProtoReader.NoteObject(tmp4, source); value = tmp4; }
+        return (network.TPlayerStats)value;
+    }
+    #endregion
+
+    #region Type: network.TrackScene
+    private static void Write(network.TrackScene value, ProtoWriter source) {
+        if ((object)(value).GetType() != typeof(network.TrackScene)) {
+            TypeModel.ThrowUnexpectedSubtype(typeof(network.TrackScene), (value).GetType());
+        }
+
+        // Field name {Field=name, State(Version=1, Value=System.String, Presence=Default)}
+        { /* Writing field: name */
+            string tmp = (value).name;
+            if (tmp != null && tmp != "") {
+                ProtoWriter.WriteFieldHeader(1, WireType.String, source);
+                ProtoWriter.WriteString(tmp, source);
+            }
+        }
+        // extension
+        ProtoWriter.AppendExtensionData((IExtensible)(value), source);
+    }
+    private static network.TrackScene Read(network.TrackScene value, ProtoReader source) {
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0) {
+            switch (field) {
+            case 1:
+                if ((object)( value) == null) {    network.TrackScene tmp = new network.TrackScene(); ProtoReader.NoteObject(tmp, source); value = tmp; }
+                {
+                    network.TrackScene __typed_value = (network.TrackScene)value;
+                    string tmp1 = source.ReadString();
+                    if (tmp1 != null) {__typed_value.name = (string)tmp1;}
+                }
+                break;
+            default:
+                if ((object)( value) == null) {    network.TrackScene tmp2 = new network.TrackScene(); ProtoReader.NoteObject(tmp2, source); value = tmp2; }
+                source.AppendExtensionData((IExtensible)( value));
+                break;
+            }
+        }
+    
+        if ((object)( value) == null) {    network.TrackScene tmp3 = new network.TrackScene(); ProtoReader.NoteObject(tmp3, source); value = tmp3; }
+        return (network.TrackScene)value;
+    }
+    #endregion
+
+    #region Type: network.TReplayMetaInfo
+    private static void Write(network.TReplayMetaInfo value, ProtoWriter source) {
+        if ((object)(value).GetType() != typeof(network.TReplayMetaInfo)) {
+            TypeModel.ThrowUnexpectedSubtype(typeof(network.TReplayMetaInfo), (value).GetType());
+        }
+
+        // Field id {Field=id, State(Version=1, Value=System.Int64, Presence=Default)}
+        { /* Writing field: id */
+            long tmp = (value).id;
+            if (tmp != (long)0) {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, source);
+                ProtoWriter.WriteInt64(tmp, source);
+            }
+        }
+
+        // Field mode {Field=mode, State(Version=1, Value=System.Int32, Presence=Default)}
+        { /* Writing field: mode */
+            int tmp = (value).mode;
+            if (tmp != (int)0) {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, source);
+                ProtoWriter.WriteInt32(tmp, source);
+            }
+        }
+
+        // Field createdAt {Field=createdAt, State(Version=1, Value=System.Int64, Presence=Default)}
+        { /* Writing field: createdAt */
+            long tmp = (value).createdAt;
+            if (tmp != (long)0) {
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, source);
+                ProtoWriter.WriteInt64(tmp, source);
+            }
+        }
+        // extension
+        ProtoWriter.AppendExtensionData((IExtensible)(value), source);
+    }
+    private static network.TReplayMetaInfo Read(network.TReplayMetaInfo value, ProtoReader source) {
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0) {
+            switch (field) {
+            case 1:
+                if ((object)( value) == null) {    network.TReplayMetaInfo tmp = new network.TReplayMetaInfo(); ProtoReader.NoteObject(tmp, source); value = tmp; }
+                {
+                    value.id = source.ReadInt64();
+                }
+                break;
+            case 2:
+                if ((object)( value) == null) {    network.TReplayMetaInfo tmp1 = new network.TReplayMetaInfo(); ProtoReader.NoteObject(tmp1, source); value = tmp1; }
+                {
+                    value.mode = source.ReadInt32();
+                }
+                break;
+            case 3:
+                if ((object)( value) == null) {    network.TReplayMetaInfo tmp2 = new network.TReplayMetaInfo(); ProtoReader.NoteObject(tmp2, source); value = tmp2; }
+                {
+                    value.createdAt = source.ReadInt64();
+                }
+                break;
+            default:
+                if ((object)( value) == null) {    network.TReplayMetaInfo tmp3 = new network.TReplayMetaInfo(); ProtoReader.NoteObject(tmp3, source); value = tmp3; }
+                source.AppendExtensionData((IExtensible)( value));
+                break;
+            }
+        }
+    
+        if ((object)( value) == null) {    network.TReplayMetaInfo tmp4 = new network.TReplayMetaInfo(); ProtoReader.NoteObject(tmp4, source); value = tmp4; }
+        return (network.TReplayMetaInfo)value;
+    }
+    #endregion
+
+    #region Type: network.TRoom
+    private static void Write(network.TRoom value, ProtoWriter source) {
+        if ((object)(value).GetType() != typeof(network.TRoom)) {
+            TypeModel.ThrowUnexpectedSubtype(typeof(network.TRoom), (value).GetType());
+        }
+
+        // Field id {Field=id, State(Version=1, Value=System.Int64, Presence=Default)}
+        { /* Writing field: id */
+            long tmp = (value).id;
+            if (tmp != (long)0) {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, source);
+                ProtoWriter.WriteInt64(tmp, source);
+            }
+        }
+
+        // Field secret {Field=secret, State(Version=1, Value=System.String, Presence=Default)}
+        { /* Writing field: secret */
+            string tmp = (value).secret;
+            if (tmp != null && tmp != "") {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, source);
+                ProtoWriter.WriteString(tmp, source);
+            }
+        }
+
+        // Field name {Field=name, State(Version=1, Value=System.String, Presence=Default)}
+        { /* Writing field: name */
+            string tmp = (value).name;
+            if (tmp != null && tmp != "") {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, source);
+                ProtoWriter.WriteString(tmp, source);
+            }
+        }
+
+        // Field state {Field=state, State(Version=1, Value=System.Int32, Presence=Default)}
+        { /* Writing field: state */
+            int tmp = (value).state;
+            if (tmp != (int)0) {
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, source);
+                ProtoWriter.WriteInt32(tmp, source);
+            }
+        }
+
+        // Field stateTimer {Field=stateTimer, State(Version=1, Value=System.Single, Presence=Default)}
+        { /* Writing field: stateTimer */
+            float tmp = (value).stateTimer;
+            if (tmp != (float)0) {
+                ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, source);
+                ProtoWriter.WriteSingle(tmp, source);
+            }
+        }
+
+        // Field maxPlayers {Field=maxPlayers, State(Version=1, Value=System.Int32, Presence=Default)}
+        { /* Writing field: maxPlayers */
+            int tmp = (value).maxPlayers;
+            if (tmp != (int)0) {
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, source);
+                ProtoWriter.WriteInt32(tmp, source);
+            }
+        }
+
+        // Field mode {Field=mode, State(Version=1, Value=System.Int32, Presence=Default)}
+        { /* Writing field: mode */
+            int tmp = (value).mode;
+            if (tmp != (int)0) {
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, source);
+                ProtoWriter.WriteInt32(tmp, source);
+            }
+        }
+
+        // Field players {Field=players, State(Version=1, Value=network.TPlayer, Presence=Default)}
+        { /* Writing field: players */
+            System.Collections.Generic.List<network.TPlayer> tmp = (value).players;
+            if (tmp != null) {
+                System.Collections.Generic.List<network.TPlayer> tmp1 = tmp;
+                foreach (network.TPlayer tmp2 in tmp1) {
+                    ProtoWriter.WriteFieldHeader(8, WireType.String, source);
+                    SubItemToken token = ProtoWriter.StartSubItem(tmp2, source);
+                    Write(tmp2, source);
+                    ProtoWriter.EndSubItem(token, source);
+                }
+            }
+        }
+
+        // Field masterPlayerID {Field=masterPlayerID, State(Version=1, Value=System.Int64, Presence=Default)}
+        { /* Writing field: masterPlayerID */
+            long tmp = (value).masterPlayerID;
+            if (tmp != (long)0) {
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, source);
+                ProtoWriter.WriteInt64(tmp, source);
+            }
+        }
+
+        // Field round {Field=round, State(Version=1, Value=System.Int32, Presence=Default)}
+        { /* Writing field: round */
+            int tmp = (value).round;
+            if (tmp != (int)0) {
+                ProtoWriter.WriteFieldHeader(10, WireType.Variant, source);
+                ProtoWriter.WriteInt32(tmp, source);
+            }
+        }
+
+        // Field outsideTone {Field=outsideTone, State(Version=1, Value=System.Single, Presence=Repeated)}
+        { /* Writing field: outsideTone */
+            System.Collections.Generic.List<float> tmp = (value).outsideTone;
+            if (tmp != null) {
+                System.Collections.Generic.List<float> tmp1 = tmp;
+                foreach (float tmp2 in tmp1) {
+                    ProtoWriter.WriteFieldHeader(11, WireType.Fixed32, source);
+                    ProtoWriter.WriteSingle(tmp2, source);
+                }
+            }
+        }
+
+        // Field chatEnabled {Field=chatEnabled, State(Version=1, Value=System.Boolean, Presence=Default)}
+        { /* Writing field: chatEnabled */
+            bool tmp = (value).chatEnabled;
+            if (tmp != false) {
+                ProtoWriter.WriteFieldHeader(12, WireType.Variant, source);
+                ProtoWriter.WriteBoolean(tmp, source);
+            }
+        }
+
+        // Field winTeam {Field=winTeam, State(Version=1, Value=System.Int32, Presence=Default)}
+        { /* Writing field: winTeam */
+            int tmp = (int)(value).winTeam;
+            if (tmp != (int)0) {
+                ProtoWriter.WriteFieldHeader(13, WireType.Variant, source);
+                ProtoWriter.WriteInt32((int)tmp, source);
+            }
+        }
+
+        // Field jobs {Field=jobs, State(Version=1, Value=System.Int32, Presence=Repeated)}
+        { /* Writing field: jobs */
+            System.Collections.Generic.List<int> tmp = (value).jobs;
+            if (tmp != null) {
+                System.Collections.Generic.List<int> tmp1 = tmp;
+                foreach (int tmp2 in tmp1) {
+                    ProtoWriter.WriteFieldHeader(14, WireType.Variant, source);
+                    ProtoWriter.WriteInt32(tmp2, source);
+                }
+            }
+        }
+
+        // Field showOtherJobs {Field=showOtherJobs, State(Version=1, Value=System.Boolean, Presence=Default)}
+        { /* Writing field: showOtherJobs */
+            bool tmp = (value).showOtherJobs;
+            if (tmp != false) {
+                ProtoWriter.WriteFieldHeader(15, WireType.Variant, source);
+                ProtoWriter.WriteBoolean(tmp, source);
+            }
+        }
+
+        // Field scoreText {Field=scoreText, State(Version=1, Value=System.String, Presence=Default)}
+        { /* Writing field: scoreText */
+            string tmp = (value).scoreText;
+            if (tmp != null && tmp != "") {
+                ProtoWriter.WriteFieldHeader(16, WireType.String, source);
+                ProtoWriter.WriteString(tmp, source);
+            }
+        }
+
+        // Field win {Field=win, State(Version=1, Value=System.Boolean, Presence=Default)}
+        { /* Writing field: win */
+            bool tmp = (value).win;
+            if (tmp != false) {
+                ProtoWriter.WriteFieldHeader(18, WireType.Variant, source);
+                ProtoWriter.WriteBoolean(tmp, source);
+            }
+        }
+
+        // Field winText {Field=winText, State(Version=1, Value=System.String, Presence=Default)}
+        { /* Writing field: winText */
+            string tmp = (value).winText;
+            if (tmp != null && tmp != "") {
+                ProtoWriter.WriteFieldHeader(19, WireType.String, source);
+                ProtoWriter.WriteString(tmp, source);
+            }
+        }
+
+        // Field hideObjectByTypes {Field=hideObjectByTypes, State(Version=1, Value=System.Int32, Presence=Repeated)}
+        { /* Writing field: hideObjectByTypes */
+            System.Collections.Generic.List<int> tmp = (value).hideObjectByTypes;
+            if (tmp != null) {
+                System.Collections.Generic.List<int> tmp1 = tmp;
+                foreach (int tmp2 in tmp1) {
+                    ProtoWriter.WriteFieldHeader(20, WireType.Variant, source);
+                    ProtoWriter.WriteInt32(tmp2, source);
+                }
+            }
+        }
+        // extension
+        ProtoWriter.AppendExtensionData((IExtensible)(value), source);
+    }
+    #endregion
+}

@@ -1,0 +1,31 @@
+using JsonFx.Json;
+using UnityEngine;
+using UnityEngine.UI;
+using System;
+using network;
+using ProtoBuf;
+using LitJson;
+using DG.Tweening;
+ 
+public class Popup_PocketMoney : UIPopup
+{
+	private ShowPocketMoneyPopup _data;
+ 
+	public CanvasGroup canvasGroup;
+	public GameObject panelSent;
+	public Text txtText1;
+	public AnimatedSprite animatedSprite;
+	public Button btTake;
+ 
+	public GameObject panelCenter;
+	public Text txtText2;
+ 
+	public void OnTake()
+	{
+		Utility.SetActive(btTake, false);
+		WorldClient.Get().SendPacket(Packet.Type.GET_POCKET_MONEY, new GetPocketMoney()
+		{
+			pocketMoneyID   = _data.pocketMoneyID
+		}, null, false);
+	}
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Terrain2DTrigger : MonoBehaviour 
+{
+  public long unitID;
+}
