@@ -89,7 +89,7 @@ public sealed partial class NetworkSerializer : TypeModel
         return knownTypes.TryGetValue(type, out var key) ? key : -1;
     }
 
-    protected internal override void Serialize(int key, object value, ProtoWriter dest)
+    protected override void Serialize(int key, object value, ProtoWriter dest)
     {
         switch (key)
         {

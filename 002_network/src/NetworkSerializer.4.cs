@@ -56,7 +56,7 @@ public sealed partial class NetworkSerializer : TypeModel {
  {
   long __pb__val = __pb__obj.playerID;
   if(__pb__val != 0L) {
-  ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+  ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
   ProtoWriter.WriteInt64(__pb__val, dest);
  
   } // default
@@ -64,7 +64,7 @@ public sealed partial class NetworkSerializer : TypeModel {
  {
   int __pb__val = __pb__obj.mode;
   if(__pb__val != 0) {
-  ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+  ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
   ProtoWriter.WriteInt32(__pb__val, dest);
  
   } // default
@@ -100,7 +100,7 @@ public sealed partial class NetworkSerializer : TypeModel {
  {
   int __pb__val = __pb__obj.status;
   if(__pb__val != 0) {
-  ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+  ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
   ProtoWriter.WriteInt32(__pb__val, dest);
  
   } // default
@@ -179,7 +179,7 @@ public sealed partial class NetworkSerializer : TypeModel {
  {
   int __pb__val = __pb__obj.status;
   if(__pb__val != 0) {
-  ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+  ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
   ProtoWriter.WriteInt32(__pb__val, dest);
  
   } // default
@@ -237,7 +237,7 @@ public sealed partial class NetworkSerializer : TypeModel {
   if(__pbn__list != null) {
   List<int>.Enumerator iter = __pbn__list.GetEnumerator();
   while(iter.MoveNext()) { 
-  ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+  ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
   int __pb__val = iter.Current;
   ProtoWriter.WriteInt32(__pb__val, dest);
  
@@ -247,7 +247,7 @@ public sealed partial class NetworkSerializer : TypeModel {
  {
   long __pb__val = __pb__obj.continuousItemID;
   if(__pb__val != 0L) {
-  ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+  ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
   ProtoWriter.WriteInt64(__pb__val, dest);
  
   } // default
@@ -257,7 +257,7 @@ public sealed partial class NetworkSerializer : TypeModel {
   if(__pbn__list != null) {
   List<int>.Enumerator iter = __pbn__list.GetEnumerator();
   while(iter.MoveNext()) { 
-  ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+  ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
   int __pb__val = iter.Current;
   ProtoWriter.WriteInt32(__pb__val, dest);
  
@@ -285,7 +285,7 @@ public sealed partial class NetworkSerializer : TypeModel {
   List<int> __pbn__subItem = __pb__obj.itemDays;
   if (__pbn__subItem == null) { __pbn__subItem = new List<int>(); }
   if(source.WireType != WireType.String) { int tmpfield = source.FieldNumber; do { __pbn__subItem.Add(source.ReadInt32()); } while (source.TryReadFieldHeader(tmpfield)); }
-  else { global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);  while(ProtoReader.HasSubValue(WireType.Varint, source)) __pbn__subItem.Add(source.ReadInt32()); ProtoReader.EndSubItem(token, source); }
+  else { global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);  while(ProtoReader.HasSubValue(WireType.Variant, source)) __pbn__subItem.Add(source.ReadInt32()); ProtoReader.EndSubItem(token, source); }
  }
     break;
    }
@@ -300,7 +300,7 @@ public sealed partial class NetworkSerializer : TypeModel {
   List<int> __pbn__subItem = __pb__obj.itemLife;
   if (__pbn__subItem == null) { __pbn__subItem = new List<int>(); }
   if(source.WireType != WireType.String) { int tmpfield = source.FieldNumber; do { __pbn__subItem.Add(source.ReadInt32()); } while (source.TryReadFieldHeader(tmpfield)); }
-  else { global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);  while(ProtoReader.HasSubValue(WireType.Varint, source)) __pbn__subItem.Add(source.ReadInt32()); ProtoReader.EndSubItem(token, source); }
+  else { global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);  while(ProtoReader.HasSubValue(WireType.Variant, source)) __pbn__subItem.Add(source.ReadInt32()); ProtoReader.EndSubItem(token, source); }
  }
     break;
    }
@@ -327,7 +327,7 @@ public sealed partial class NetworkSerializer : TypeModel {
  {
   uint __pb__val = __pb__obj.color;
   if(__pb__val != 0u) {
-  ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+  ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
   ProtoWriter.WriteUInt32(__pb__val, dest);
  
   } // default
@@ -394,7 +394,7 @@ public sealed partial class NetworkSerializer : TypeModel {
  {
   int __pb__val = __pb__obj.status;
   if(__pb__val != 0) {
-  ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+  ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
   ProtoWriter.WriteInt32(__pb__val, dest);
  
   } // default
@@ -438,7 +438,7 @@ public sealed partial class NetworkSerializer : TypeModel {
  {
   long __pb__val = __pb__obj.playerID;
   if(__pb__val != 0L) {
-  ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+  ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
   ProtoWriter.WriteInt64(__pb__val, dest);
  
   } // default
@@ -469,7 +469,7 @@ public sealed partial class NetworkSerializer : TypeModel {
  {
   int __pb__val = __pb__obj.status;
   if(__pb__val != 0) {
-  ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+  ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
   ProtoWriter.WriteInt32(__pb__val, dest);
  
   } // default
@@ -513,7 +513,7 @@ public sealed partial class NetworkSerializer : TypeModel {
  {
   long __pb__val = __pb__obj.chatID;
   if(__pb__val != 0L) {
-  ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+  ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
   ProtoWriter.WriteInt64(__pb__val, dest);
  
   } // default
@@ -544,7 +544,7 @@ public sealed partial class NetworkSerializer : TypeModel {
  {
   int __pb__val = __pb__obj.status;
   if(__pb__val != 0) {
-  ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+  ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
   ProtoWriter.WriteInt32(__pb__val, dest);
  
   } // default
@@ -568,7 +568,7 @@ public sealed partial class NetworkSerializer : TypeModel {
  {
   bool __pb__val = __pb__obj.liked;
   if(__pb__val != false) {
-  ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+  ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
   ProtoWriter.WriteBoolean(__pb__val, dest);
  
   } // default

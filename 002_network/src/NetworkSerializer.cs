@@ -8,7 +8,6 @@ using network;
 /// </summary>
 public sealed partial class NetworkSerializer : TypeModel
 {
-	static readonly Dictionary<Type, int> knownTypes;
 
 	private static void Write(network.AddFriend obj, ProtoBuf.ProtoWriter writer)
 	{

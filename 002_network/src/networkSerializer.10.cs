@@ -15,25 +15,25 @@ public sealed partial class NetworkSerializer : TypeModel
         int gameMoney = player.gameMoney;
         if (gameMoney != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(gameMoney, writer);
         }
         int cashMoney = player.cashMoney;
         if (cashMoney != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(cashMoney, writer);
         }
         int exp = player.exp;
         if (exp != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(exp, writer);
         }
         int maxEXP = player.maxEXP;
         if (maxEXP != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(maxEXP, writer);
         }
         List<TItem> items = player.items;
@@ -52,13 +52,13 @@ public sealed partial class NetworkSerializer : TypeModel
         long unitDataID = player.unitDataID;
         if (unitDataID != 0L)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
             ProtoWriter.WriteInt64(unitDataID, writer);
         }
         long petDataID = player.petDataID;
         if (petDataID != 0L)
         {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
             ProtoWriter.WriteInt64(petDataID, writer);
         }
         string petName = player.petName;
@@ -76,121 +76,121 @@ public sealed partial class NetworkSerializer : TypeModel
         bool willEnabled = player.willEnabled;
         if (willEnabled)
         {
-            ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(willEnabled, writer);
         }
         long willMoney = player.willMoney;
         if (willMoney != 0L)
         {
-            ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
             ProtoWriter.WriteInt64(willMoney, writer);
         }
         bool promotion = player.promotion1;
         if (promotion)
         {
-            ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(promotion, writer);
         }
         bool promotion2 = player.promotion2;
         if (promotion2)
         {
-            ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(promotion2, writer);
         }
         bool promotion3 = player.promotion3;
         if (promotion3)
         {
-            ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(promotion3, writer);
         }
         int escapeCounter = player.escapeCounter;
         if (escapeCounter != 0)
         {
-            ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
             ProtoWriter.WriteInt32(escapeCounter, writer);
         }
         long escapedAt = player.escapedAt;
         if (escapedAt != 0L)
         {
-            ProtoWriter.WriteFieldHeader(16, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer);
             ProtoWriter.WriteInt64(escapedAt, writer);
         }
         bool badgeEvent = player.badgeEvent;
         if (badgeEvent)
         {
-            ProtoWriter.WriteFieldHeader(17, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(17, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(badgeEvent, writer);
         }
         bool firstCachePurchase = player.firstCachePurchase;
         if (firstCachePurchase)
         {
-            ProtoWriter.WriteFieldHeader(18, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(18, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(firstCachePurchase, writer);
         }
         bool isWaitLadder = player.isWaitLadder;
         if (isWaitLadder)
         {
-            ProtoWriter.WriteFieldHeader(19, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(19, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(isWaitLadder, writer);
         }
         long nextRandomboxAvailableAt = player.nextRandomboxAvailableAt;
         if (nextRandomboxAvailableAt != 0L)
         {
-            ProtoWriter.WriteFieldHeader(20, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(20, WireType.Variant, writer);
             ProtoWriter.WriteInt64(nextRandomboxAvailableAt, writer);
         }
         long bannedUntilAt = player.bannedUntilAt;
         if (bannedUntilAt != 0L)
         {
-            ProtoWriter.WriteFieldHeader(21, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(21, WireType.Variant, writer);
             ProtoWriter.WriteInt64(bannedUntilAt, writer);
         }
         long nextMoralEducationAvailableAt = player.nextMoralEducationAvailableAt;
         if (nextMoralEducationAvailableAt != 0L)
         {
-            ProtoWriter.WriteFieldHeader(22, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(22, WireType.Variant, writer);
             ProtoWriter.WriteInt64(nextMoralEducationAvailableAt, writer);
         }
         long coinSupplyGiftLevel = player.coinSupplyGiftLevel;
         if (coinSupplyGiftLevel != 0L)
         {
-            ProtoWriter.WriteFieldHeader(23, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(23, WireType.Variant, writer);
             ProtoWriter.WriteInt64(coinSupplyGiftLevel, writer);
         }
         bool coinSupplyCoinFull = player.coinSupplyCoinFull;
         if (coinSupplyCoinFull)
         {
-            ProtoWriter.WriteFieldHeader(24, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(24, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(coinSupplyCoinFull, writer);
         }
         int bingoPoints = player.bingoPoints;
         if (bingoPoints != 0)
         {
-            ProtoWriter.WriteFieldHeader(25, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(25, WireType.Variant, writer);
             ProtoWriter.WriteInt32(bingoPoints, writer);
         }
         bool rubyShopEvent = player.rubyShopEvent1;
         if (rubyShopEvent)
         {
-            ProtoWriter.WriteFieldHeader(26, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(26, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(rubyShopEvent, writer);
         }
         bool rubyShopEvent2 = player.rubyShopEvent2;
         if (rubyShopEvent2)
         {
-            ProtoWriter.WriteFieldHeader(27, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(27, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(rubyShopEvent2, writer);
         }
         bool rubyShopEvent3 = player.rubyShopEvent3;
         if (rubyShopEvent3)
         {
-            ProtoWriter.WriteFieldHeader(28, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(28, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(rubyShopEvent3, writer);
         }
         bool rubyShopEvent4 = player.rubyShopEvent4;
         if (rubyShopEvent4)
         {
-            ProtoWriter.WriteFieldHeader(29, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(29, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(rubyShopEvent4, writer);
         }
         ProtoWriter.AppendExtensionData(player, writer);
@@ -256,7 +256,7 @@ public sealed partial class NetworkSerializer : TypeModel
                         {
                             List<TItem> target = items;
                             SubItemToken value = ProtoReader.StartSubItem(reader);
-                            TItem item = NetworkSerializer.Read(null, reader);
+                            TItem item = NetworkSerializer.Read((TItem)null, reader);
                             ProtoReader.EndSubItem(value, reader);
                             target.Add(item);
                         }
@@ -525,43 +525,43 @@ public sealed partial class NetworkSerializer : TypeModel
         uint nameColor = player.nameColor;
         if (nameColor != 0u)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(nameColor, writer);
         }
         int level = player.level;
         if (level != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(level, writer);
         }
         int kills = player.kills;
         if (kills != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(kills, writer);
         }
         int survivals = player.survivals;
         if (survivals != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt32(survivals, writer);
         }
         int rescues = player.rescues;
         if (rescues != 0)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
             ProtoWriter.WriteInt32(rescues, writer);
         }
         long lastConnectedAt = player.lastConnectedAt;
         if (lastConnectedAt != 0L)
         {
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
             ProtoWriter.WriteInt64(lastConnectedAt, writer);
         }
         int escapes = player.escapes;
         if (escapes != 0)
         {
-            ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
             ProtoWriter.WriteInt32(escapes, writer);
         }
         string clanName = player.clanName;
@@ -573,7 +573,7 @@ public sealed partial class NetworkSerializer : TypeModel
         uint clanNameColor = player.clanNameColor;
         if (clanNameColor != 0u)
         {
-            ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(clanNameColor, writer);
         }
         TItem tItem = player.avatar;
@@ -601,13 +601,13 @@ public sealed partial class NetworkSerializer : TypeModel
         long avatarUnitID = player.avatarUnitID;
         if (avatarUnitID != 0L)
         {
-            ProtoWriter.WriteFieldHeader(17, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(17, WireType.Variant, writer);
             ProtoWriter.WriteInt64(avatarUnitID, writer);
         }
         long petUnitID = player.petUnitID;
         if (petUnitID != 0L)
         {
-            ProtoWriter.WriteFieldHeader(18, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(18, WireType.Variant, writer);
             ProtoWriter.WriteInt64(petUnitID, writer);
         }
         TItem tItem3 = player.nameTag;
@@ -629,7 +629,7 @@ public sealed partial class NetworkSerializer : TypeModel
         long nameTagID = player.nameTagID;
         if (nameTagID != 0L)
         {
-            ProtoWriter.WriteFieldHeader(21, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(21, WireType.Variant, writer);
             ProtoWriter.WriteInt64(nameTagID, writer);
         }
         TItem tItem5 = player.madAvatar;
@@ -643,37 +643,37 @@ public sealed partial class NetworkSerializer : TypeModel
         bool nameItalic = player.nameItalic;
         if (nameItalic)
         {
-            ProtoWriter.WriteFieldHeader(23, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(23, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(nameItalic, writer);
         }
         int ladderRating = player.ladderRating;
         if (ladderRating != 0)
         {
-            ProtoWriter.WriteFieldHeader(24, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(24, WireType.Variant, writer);
             ProtoWriter.WriteInt32(ladderRating, writer);
         }
         int ladderRankEmblem = player.ladderRankEmblem;
         if (ladderRankEmblem != 0)
         {
-            ProtoWriter.WriteFieldHeader(25, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(25, WireType.Variant, writer);
             ProtoWriter.WriteInt32(ladderRankEmblem, writer);
         }
         int ladderWins = player.ladderWins;
         if (ladderWins != 0)
         {
-            ProtoWriter.WriteFieldHeader(26, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(26, WireType.Variant, writer);
             ProtoWriter.WriteInt32(ladderWins, writer);
         }
         int ladderLoses = player.ladderLoses;
         if (ladderLoses != 0)
         {
-            ProtoWriter.WriteFieldHeader(27, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(27, WireType.Variant, writer);
             ProtoWriter.WriteInt32(ladderLoses, writer);
         }
         int ladderEscapes = player.ladderEscapes;
         if (ladderEscapes != 0)
         {
-            ProtoWriter.WriteFieldHeader(28, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(28, WireType.Variant, writer);
             ProtoWriter.WriteInt32(ladderEscapes, writer);
         }
         TItem tItem6 = player.avatarEffect;
@@ -695,13 +695,13 @@ public sealed partial class NetworkSerializer : TypeModel
         int mafiaPlayCount = player.mafiaPlayCount;
         if (mafiaPlayCount != 0)
         {
-            ProtoWriter.WriteFieldHeader(31, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(31, WireType.Variant, writer);
             ProtoWriter.WriteInt32(mafiaPlayCount, writer);
         }
         bool isNewbie = player.isNewbie;
         if (isNewbie)
         {
-            ProtoWriter.WriteFieldHeader(32, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(32, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(isNewbie, writer);
         }
         TItem tItem8 = player.emblem;

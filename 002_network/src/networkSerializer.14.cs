@@ -19,8 +19,8 @@ ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } reader.AppendExte
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } return obj; }
 private static void Write(network.VoiceJoinRoom obj,ProtoBuf.ProtoWriter writer) { if (((object)obj).GetType()!=typeof(network.VoiceJoinRoom)) {
 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.VoiceJoinRoom),((object)obj).GetType()); } { var value=obj.roomID;
-if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); } else {} }
-{ var value=obj.playerID; if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); }
+if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); } else {} }
+{ var value=obj.playerID; if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); }
 else {} } ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer); }
 private static network.VoiceJoinRoom Read(network.VoiceJoinRoom obj,ProtoBuf.ProtoReader reader) { int field;
 while ((field=reader.ReadFieldHeader())>0) { if (field!=1) {} else { if (obj==null) { network.VoiceJoinRoom created=new network.VoiceJoinRoom();
@@ -30,9 +30,9 @@ ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } reader.AppendExte
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } return obj; }
 private static void Write(network.VoiceJoinRoom.Result obj,ProtoBuf.ProtoWriter writer) { if (((object)obj).GetType()!=typeof(network.VoiceJoinRoom.Result)) {
 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.VoiceJoinRoom.Result),((object)obj).GetType()); } { var value=obj.status;
-if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); } else {} }
+if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); } else {} }
 { var value=obj.message; if (value!=null) { if (value!="") { ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.String,writer); ProtoBuf.ProtoWriter.WriteString(value,writer); }
-else {} } else {} } { var value=obj.roomID; if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); }
+else {} } else {} } { var value=obj.roomID; if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); }
 else {} } ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer); }
 private static network.VoiceJoinRoom.Result Read(network.VoiceJoinRoom.Result obj,ProtoBuf.ProtoReader reader) { int field;
 while ((field=reader.ReadFieldHeader())>0) { if (field!=1) {} else { if (obj==null) { network.VoiceJoinRoom.Result created=new network.VoiceJoinRoom.Result();
@@ -59,7 +59,7 @@ ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } reader.AppendExte
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } return obj; }
 private static void Write(network.VoicePlayerLeft obj,ProtoBuf.ProtoWriter writer) { if (((object)obj).GetType()!=typeof(network.VoicePlayerLeft)) {
 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.VoicePlayerLeft),((object)obj).GetType()); } { var value=obj.playerID;
-if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); } else {} }
+if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); } else {} }
 ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer); }
 private static network.VoicePlayerLeft Read(network.VoicePlayerLeft obj,ProtoBuf.ProtoReader reader) { int field;
 while ((field=reader.ReadFieldHeader())>0) { if (field!=1) {} else { if (obj==null) { network.VoicePlayerLeft created=new network.VoicePlayerLeft();
@@ -68,11 +68,11 @@ ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } reader.AppendExte
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } return obj; }
 private static void Write(network.WaitHideAndSeek obj,ProtoBuf.ProtoWriter writer) { if (((object)obj).GetType()!=typeof(network.WaitHideAndSeek)) {
 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.WaitHideAndSeek),((object)obj).GetType()); } { var value=obj.estimatedWaitTime;
-if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); } else {} }
-{ var value=obj.currentWaitTime; if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); }
-else {} } { var value=obj.wins; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
-else {} } { var value=obj.loses; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(4,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
-else {} } { var value=obj.escapes; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(5,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
+if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); } else {} }
+{ var value=obj.currentWaitTime; if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); }
+else {} } { var value=obj.wins; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
+else {} } { var value=obj.loses; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(4,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
+else {} } { var value=obj.escapes; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(5,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
 else {} } ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer); }
 private static network.WaitHideAndSeek Read(network.WaitHideAndSeek obj,ProtoBuf.ProtoReader reader) { int field;
 while ((field=reader.ReadFieldHeader())>0) { if (field!=1) {} else { if (obj==null) { network.WaitHideAndSeek created=new network.WaitHideAndSeek();
@@ -86,12 +86,12 @@ ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } reader.AppendExte
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } return obj; }
 private static void Write(network.WaitMafiaGame obj,ProtoBuf.ProtoWriter writer) { if (((object)obj).GetType()!=typeof(network.WaitMafiaGame)) {
 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.WaitMafiaGame),((object)obj).GetType()); } { var value=obj.estimatedWaitTime;
-if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); } else {} }
-{ var value=obj.currentWaitTime; if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); }
-else {} } { var value=obj.winningStreak; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
-else {} } { var value=obj.wins; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(4,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
-else {} } { var value=obj.loses; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(5,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
-else {} } { var value=obj.escapes; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(6,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
+if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); } else {} }
+{ var value=obj.currentWaitTime; if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); }
+else {} } { var value=obj.winningStreak; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
+else {} } { var value=obj.wins; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(4,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
+else {} } { var value=obj.loses; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(5,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
+else {} } { var value=obj.escapes; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(6,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
 else {} } ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer); }
 private static network.WaitMafiaGame Read(network.WaitMafiaGame obj,ProtoBuf.ProtoReader reader) { int field;
 while ((field=reader.ReadFieldHeader())>0) { if (field!=1) {} else { if (obj==null) { network.WaitMafiaGame created=new network.WaitMafiaGame();
@@ -107,18 +107,18 @@ reader.AppendExtensionData(obj); } if (obj==null) { network.WaitMafiaGame create
 obj=created; } return obj; }
 private static void Write(network.WaitRankGame obj,ProtoBuf.ProtoWriter writer) { if (((object)obj).GetType()!=typeof(network.WaitRankGame)) {
 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.WaitRankGame),((object)obj).GetType()); } { var value=obj.estimatedWaitTime;
-if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); } else {} }
-{ var value=obj.currentWaitTime; if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); }
-else {} } { var value=obj.isDormant; if (value) { ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteBoolean(value,writer); }
-else {} } { var value=obj.rank; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(4,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
-else {} } { var value=obj.tier; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(5,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
-else {} } { var value=obj.wins; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(6,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
-else {} } { var value=obj.loses; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(7,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
-else {} } { var value=obj.escapes; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(8,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
-else {} } { var value=obj.isTierPromotionSeries; if (value) { ProtoBuf.ProtoWriter.WriteFieldHeader(9,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteBoolean(value,writer); }
-else {} } { var value=obj.tierPromotionSeriesCount; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(10,ProtoBuf.WireType.Varint,writer);
+if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); } else {} }
+{ var value=obj.currentWaitTime; if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); }
+else {} } { var value=obj.isDormant; if (value) { ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteBoolean(value,writer); }
+else {} } { var value=obj.rank; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(4,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
+else {} } { var value=obj.tier; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(5,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
+else {} } { var value=obj.wins; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(6,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
+else {} } { var value=obj.loses; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(7,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
+else {} } { var value=obj.escapes; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(8,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
+else {} } { var value=obj.isTierPromotionSeries; if (value) { ProtoBuf.ProtoWriter.WriteFieldHeader(9,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteBoolean(value,writer); }
+else {} } { var value=obj.tierPromotionSeriesCount; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(10,ProtoBuf.WireType.Variant,writer);
 ProtoBuf.ProtoWriter.WriteInt32(value,writer); } else {} } { var value=obj.tierPromotionSeriesWins; if (value!=default(int)) {
-ProtoBuf.ProtoWriter.WriteFieldHeader(11,ProtoBuf.WireType.Varint,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); } else {} } ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer); }
+ProtoBuf.ProtoWriter.WriteFieldHeader(11,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); } else {} } ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer); }
 private static network.WaitRankGame Read(network.WaitRankGame obj,ProtoBuf.ProtoReader reader) { int field;
 while ((field=reader.ReadFieldHeader())>0) { if (field!=1) {} else { if (obj==null) { network.WaitRankGame created=new network.WaitRankGame();
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } obj.estimatedWaitTime = reader.ReadInt64();continue; } if (field!=2) {} else { if (obj==null) {

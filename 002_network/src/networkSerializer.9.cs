@@ -1,4 +1,4 @@
-public sealed class NetworkSerializer : ProtoBuf.Meta.TypeModel {
+public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
     private static network.TField Read(network.TField value, ProtoBuf.ProtoReader reader) {
         int field;
         while ((field = reader.ReadFieldHeader()) > 0) {

@@ -1,11 +1,9 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace network 
-{
 
     public sealed partial class NetworkSerializer : global::ProtoBuf.Meta.TypeModel
     {
     
-        protected internal override object Deserialize(int key, object value, global::ProtoBuf.ProtoReader source)
+        protected override object Deserialize(int key, object value, global::ProtoBuf.ProtoReader source)
         {
             switch (key)
             {
@@ -607,6 +605,5 @@ namespace network
         }
     }
 
-}
 
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006
