@@ -1374,7 +1374,7 @@ namespace network
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
         [ProtoMember(1, Name = @"id")] public long id { get; set; }
-        [ProtoMember(2, Name = @"param1")] public double param1 { get; set; }
+        [ProtoMember(2, Name = @"param1")] public long param1 { get; set; }
         [ProtoMember(3, Name = @"state")] public int state { get; set; }
         [ProtoMember(4, Name = @"type"), DefaultValue("")] public string type { get; set; } = "";
     }
@@ -1471,6 +1471,7 @@ namespace network
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
         [ProtoMember(1, Name = @"name"), DefaultValue("")] public string name { get; set; } = "";
+        [ProtoMember(2, Name = @"id")] public long id { get; set; }
     }
     [ProtoContract(Name = @"Test")]
     public class Test : IExtensible

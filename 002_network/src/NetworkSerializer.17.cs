@@ -2004,7 +2004,7 @@ public sealed partial class NetworkSerializer : TypeModel
  private static void Write(network.TAchievement obj, ProtoWriter writer) {
   if (obj.GetType() != typeof(network.TAchievement)) ThrowUnexpectedSubtype(typeof(network.TAchievement), obj.GetType());
   if (obj.id != 0L) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer); ProtoWriter.WriteInt64(obj.id, writer); }
-  if (obj.param1 != 0d) { ProtoWriter.WriteFieldHeader(2, WireType.Fixed64, writer); ProtoWriter.WriteDouble(obj.param1, writer); }
+  if (obj.param1 != 0L) { ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer); ProtoWriter.WriteInt64(obj.param1, writer); }
   if (obj.state != 0) { ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer); ProtoWriter.WriteInt32(obj.state, writer); }
   if (obj.type != null && obj.type != "") { ProtoWriter.WriteFieldHeader(4, WireType.String, writer); ProtoWriter.WriteString(obj.type, writer); }
   ProtoWriter.AppendExtensionData(obj, writer);
@@ -2015,7 +2015,7 @@ public sealed partial class NetworkSerializer : TypeModel
   while ((field = reader.ReadFieldHeader()) > 0) {
    switch (field) {
     case 1: obj.id = reader.ReadInt64(); break;
-    case 2: obj.param1 = reader.ReadDouble(); break;
+    case 2: obj.param1 = reader.ReadInt64(); break;
     case 3: obj.state = reader.ReadInt32(); break;
     case 4: obj.type = reader.ReadString(); break;
     default: reader.AppendExtensionData(obj); break;
@@ -2262,6 +2262,7 @@ public sealed partial class NetworkSerializer : TypeModel
  private static void Write(network.TEdge obj, ProtoWriter writer) {
   if (obj.GetType() != typeof(network.TEdge)) ThrowUnexpectedSubtype(typeof(network.TEdge), obj.GetType());
   if (obj.name != null && obj.name != "") { ProtoWriter.WriteFieldHeader(1, WireType.String, writer); ProtoWriter.WriteString(obj.name, writer); }
+  if (obj.id != 0L) { ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer); ProtoWriter.WriteInt64(obj.id, writer); }
   ProtoWriter.AppendExtensionData(obj, writer);
  }
  private static network.TEdge Read(network.TEdge obj, ProtoReader reader) {
@@ -2270,6 +2271,7 @@ public sealed partial class NetworkSerializer : TypeModel
   while ((field = reader.ReadFieldHeader()) > 0) {
    switch (field) {
     case 1: obj.name = reader.ReadString(); break;
+    case 2: obj.id = reader.ReadInt64(); break;
     default: reader.AppendExtensionData(obj); break;
    }
   }

@@ -148,7 +148,7 @@ public class MyPlayerUnit : MovableUnit
 		{
 			m.args.AddRange(args);
 		}
-		EdgeClient.Get().SendPacket(Packet.Type.UNIT_MOVE, m);
+		EdgeClient.Get().SendPacket(Packet.Type.UnitMove, m);
 	}
 
 	public override void HandleTUnit(TUnit tunit, bool fixPosition)
@@ -191,7 +191,7 @@ public class MyPlayerUnit : MovableUnit
 					ownerID = ui.unitID;
 				}
 
-				EdgeClient.Get().SendPacket(Packet.Type.MAP_OBJECT_TOUCHED, new MapObjectTouched { name = mot.objectName, ownerID = ownerID });
+				EdgeClient.Get().SendPacket(Packet.Type.MapObjectTouched, new MapObjectTouched { name = mot.objectName, ownerID = ownerID });
 			}	
 		}
 		else if (c.name == "TouchTrigger")
@@ -224,7 +224,7 @@ public class MyPlayerUnit : MovableUnit
 				if (onMapObjectTrigger == mot) {
 					onMapObjectTrigger = null;
 				}
-				EdgeClient.Get().SendPacket(Packet.Type.MAP_OBJECT_UNTOUCHED, new MapObjectTouched { name = mot.objectName });
+				EdgeClient.Get().SendPacket(Packet.Type.MapObjectDetouched, new MapObjectTouched { name = mot.objectName });
 			}	
 		}
 		else if (c.name == "TouchTrigger")
@@ -232,7 +232,7 @@ public class MyPlayerUnit : MovableUnit
 			var target = c.transform.parent.GetComponent<MovableUnit>();
 			if (target && target != this)
 			{
-				EdgeClient.Get().SendPacket(Packet.Type.UNIT_UNTOUCHED, new UnitUntouched { targetID = target.tunit.id } );
+				EdgeClient.Get().SendPacket(Packet.Type.UnitUntouched, new UnitUntouched { targetID = target.tunit.id } );
 				if (target._resUnit.ContainsTag(Tag.TOUCH_AFTER_CASTING))
 				{
 					RemoveState(2);
@@ -263,7 +263,7 @@ public class MyPlayerUnit : MovableUnit
 			ToggleState(16);
 		}
 		else {
-			EdgeClient.Get().SendPacket(Packet.Type.SKILL_USE, new UseSkill { skillID = sk.id, posX = position.x, posY = position.y });
+			EdgeClient.Get().SendPacket(Packet.Type.UseSkill, new UseSkill { skillID = sk.id, posX = position.x, posY = position.y });
 		}
 
 		Scene_Game.Get().panelSkills.SetSkillCoolTime(sk.id, sk.castTime); 
@@ -276,7 +276,7 @@ public class MyPlayerUnit : MovableUnit
 		if (!string.IsNullOrEmpty(target._resUnit.touchSound)) {
 			AudioController.Play(target._resUnit.touchSound);
 		}
-		EdgeClient.Get().SendPacket(Packet.Type.UNIT_TOUCHED, 
+		EdgeClient.Get().SendPacket(Packet.Type.UnitTouched, 
 			new UnitTouched { 
 				targetID = target.tunit.id,		
 				posX = transform.position.x,

@@ -605,7 +605,7 @@ public class Painter : MonoBehaviour
             l.tool = (int)tool;
             l.lineWidth = lineWidth;
 
-            pkt.type = Packet.Type.HS_BRUSH_START;
+            pkt.type = Packet.Type.BrushStarted;
             Utility.AppendValue(pkt, l);
 
             EdgeClient.Get().SendPacket(pkt);
@@ -651,7 +651,7 @@ public class Painter : MonoBehaviour
             l.points.Add(pt.x / _canvasWidth);
             l.points.Add(pt.y / _canvasHeight);
 
-            pkt.type = Packet.Type.HS_BRUSH_MOVE;
+            pkt.type = Packet.Type.BrushMoved;
             Utility.AppendValue(pkt, l);
 
             EdgeClient.Get().SendPacket(pkt);
@@ -676,7 +676,7 @@ public class Painter : MonoBehaviour
             l.points.Add(pt.x / _canvasWidth);
             l.points.Add(pt.y / _canvasHeight);
 
-            pkt.type = Packet.Type.HS_BRUSH_END;
+            pkt.type = Packet.Type.BrushEnded;
             Utility.AppendValue(pkt, l);
 
             EdgeClient.Get().SendPacket(pkt);

@@ -89,7 +89,7 @@ public class Panel_Community : MonoBehaviour
         }
         items.Add(LocalizerUtility.L("Event_Checkin"), () =>
         {
-            WorldClient.Get().SendPacket(Packet.Type.SHOW_EVENT_POPUP, new ShowEventPopup(), null);
+            WorldClient.Get().SendPacket(Packet.Type.ShowEventPopup, new ShowEventPopup(), null);
         });
         items.Add(LocalizerUtility.L("Event_FriendRecommendation"), () =>
         {

@@ -104,7 +104,7 @@ public class Panel_Functions : MonoBehaviour
                 }
 
                 button.interactable = false;
-                EdgeClient.Get().SendPacket(Packet.Type.USE_SKILL, new UseSkill() { skillID = skill.id, targetID = playerID, posX = myPos.x, posY = myPos.y }, (packet) =>
+                EdgeClient.Get().SendPacket(Packet.Type.UseSkill, new UseSkill() { skillID = skill.id, targetID = playerID, posX = myPos.x, posY = myPos.y }, (packet) =>
                 {
                     if (packet == null)
                         return;
@@ -127,7 +127,7 @@ public class Panel_Functions : MonoBehaviour
             }
 
             button.interactable = false;
-            EdgeClient.Get().SendPacket(Packet.Type.USE_SKILL, new UseSkill() { skillID = skill.id, posX = myPos.x, posY = myPos.y}, (packet) =>
+            EdgeClient.Get().SendPacket(Packet.Type.UseSkill, new UseSkill() { skillID = skill.id, posX = myPos.x, posY = myPos.y}, (packet) =>
             {
                 if (packet == null)
                     return;

@@ -120,7 +120,7 @@ public class Panel_Megaphone : MonoBehaviour
         var popup = MyGameManager.Get().ShowPopup("Popup_InputMegaphone") as Popup_InputMegaphone;
         popup.Initialize((text, isSpecial, color) =>
         {
-            WorldClient.Get().SendPacket(Packet.Type.BUY_MEGAPHONE, new BuyMegaphone() { text = text, special = isSpecial, color = color.ToColor() }, HandleBuyItemResult);
+            WorldClient.Get().SendPacket(Packet.Type.BuyMegaphone, new BuyMegaphone() { text = text, special = isSpecial, color = color.ToColor() }, HandleBuyItemResult);
             return true;
         }, 24);
     }

@@ -374,7 +374,7 @@ public class Panel_PutTiles : MonoBehaviour, EventListener
 		
 		TTile tile = terrain.SetDynamicTile(resItem.tileLayer, tilePos.x, tilePos.y, (int)resItem.id);
 		
-		EdgeClient.Get().SendPacket(Packet.Type.SET_TILE, new PutTile()
+		EdgeClient.Get().SendPacket(Packet.Type.PutTile, new PutTile()
 		{
 			posX = tilePos.x,
 			posY = tilePos.y,

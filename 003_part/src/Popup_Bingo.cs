@@ -8,10 +8,8 @@ using System.Linq;
 using ProtoBuf;
 using DG.Tweening;
 
-using MoreMountains.NiceVibrations;
 
 using network;
-using PathologicalGames;
 
 public partial class Popup_Bingo : UIPopup
 {
@@ -55,7 +53,7 @@ public partial class Popup_Bingo : UIPopup
 
 	public void RequestUpdate()
 	{
-		WorldClient.Get().SendPacket(Packet.Type.CS_GET_BINGO, new GetBingo(), packet =>
+		WorldClient.Get().SendPacket(Packet.Type.GetBingo, new GetBingo(), packet =>
 		{
 			if (packet == null)
 			{
@@ -79,7 +77,7 @@ public partial class Popup_Bingo : UIPopup
 	{
 		PlayClick();
 
-		WorldClient.Get().SendPacket(Packet.Type.CS_BUY_BINGO, new BuyBingo() { isCorrect = false }, HandleBuyBingoResult);
+		WorldClient.Get().SendPacket(Packet.Type.BuyBingo, new BuyBingo() { isCorrect = false }, HandleBuyBingoResult);
 	}
 
 	public void OnCorrectOpen()
@@ -89,7 +87,7 @@ public partial class Popup_Bingo : UIPopup
 		var tp = MyGameManager.Get().ShowAlert(Popup_Alert.Type.YES_NO, LocalizerUtility.L("Popup_Bingo_CorrectOpen_YesNo"), result =>
 		{
 			if (result > 0)
-				WorldClient.Get().SendPacket(Packet.Type.CS_BUY_BINGO, new BuyBingo() { isCorrect = true }, HandleBuyBingoResult);
+				WorldClient.Get().SendPacket(Packet.Type.BuyBingo, new BuyBingo() { isCorrect = true }, HandleBuyBingoResult);
 		});
 	}
 
@@ -192,7 +190,7 @@ public partial class Popup_Bingo : UIPopup
 		var tp = MyGameManager.Get().ShowAlert(Popup_Alert.Type.YES_NO, LocalizerUtility.L("Popup_Bingo_Change_FinalReward_YesNo"), result =>
 		{
 			if (result > 0)
-				WorldClient.Get().SendPacket(Packet.Type.CS_CHANGE_BINGO_FINAL_REWARD, new ChangeBingoFinalReward(), packet =>
+				WorldClient.Get().SendPacket(Packet.Type.ChangeBingoFinalReward, new ChangeBingoFinalReward(), packet =>
 				{
 					if (packet == null)
 						return;
@@ -226,7 +224,7 @@ public partial class Popup_Bingo : UIPopup
 		var tp = MyGameManager.Get().ShowAlert(Popup_Alert.Type.YES_NO, LocalizerUtility.L("Popup_Bingo_Change_Board_YesNo"), result =>
 		{
 			if (result > 0)
-				WorldClient.Get().SendPacket(Packet.Type.CS_CHANGE_BINGO_BOARD, new ChangeBingoBoard(), packet =>
+				WorldClient.Get().SendPacket(Packet.Type.ChangeBingoBoard, new ChangeBingoBoard(), packet =>
 				{
 					if (packet == null)
 						return;
@@ -256,7 +254,7 @@ public partial class Popup_Bingo : UIPopup
 		var tp = MyGameManager.Get().ShowAlert(Popup_Alert.Type.YES_NO, LocalizerUtility.L("Popup_Bingo_ClearNextInitializationTime_YesNo"), result =>
 		{
 			if (result > 0)
-				WorldClient.Get().SendPacket(Packet.Type.CS_CLEAR_NEXT_INITIALIZATION_TIME, new ClearNextInitializationTime(), packet =>
+				WorldClient.Get().SendPacket(Packet.Type.ClearNextInitializationTime, new ClearNextInitializationTime(), packet =>
 				{
 					if (packet == null)
 						return;

@@ -5,7 +5,6 @@ using ProtoBuf;
 
 using network;
 
-using MoreMountains.NiceVibrations;
 
 public class Popup_BuyItem : UIPopup
 {

@@ -4,12 +4,10 @@ using ProtoBuf;
 using UnityEngine;
 using UnityEngine.UI;
 using network;
-using JsonFx.Json;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using Newtonsoft.Json.Linq;
 using DG.Tweening;
-using MoreMountains.NiceVibrations;
 
 public class Popup_CoinShop : UIPopup
 {
@@ -72,7 +70,7 @@ public class Popup_CoinShop : UIPopup
 
 			MyGameManager.Get().ShowLoading();
 
-			WorldClient.Get().SendPacket(Packet.Type.CS_BUY_ITEM, new BuyItem() { itemID = resItem.id, priceType = 1 }, HandleBuyItemResult);
+			WorldClient.Get().SendPacket(Packet.Type.BuyItem, new BuyItem() { itemID = resItem.id, priceType = 1 }, HandleBuyItemResult);
 		});
 	}
 

@@ -28,7 +28,7 @@ public class Popup_CoinSupply : UIPopup
 
 	void RequestUpdate()
 	{
-		WorldClient.Get().SendPacket(network.Packet.Type.CS_GET_COIN_SUPPLY_INFO, new network.GetCoinSupplyInfo(), packet =>
+		WorldClient.Get().SendPacket(network.Packet.Type.GetCoinSupplyInfo, new network.GetCoinSupplyInfo(), packet =>
 		{
 			if (packet == null)
 			{
@@ -55,7 +55,7 @@ public class Popup_CoinSupply : UIPopup
 
 	public void OnGetCoin()
 	{
-		WorldClient.Get().SendPacket(Packet.Type.CS_GET_COIN_SUPPLY_REWARD, new GetCoinSupplyReward() { type = 1 }, packet =>
+		WorldClient.Get().SendPacket(Packet.Type.GetCoinSupplyReward, new GetCoinSupplyReward() { type = 1 }, packet =>
 		{
 			if (packet == null)
 			{
@@ -76,7 +76,7 @@ public class Popup_CoinSupply : UIPopup
 
 	public void OnGetGift()
 	{
-		WorldClient.Get().SendPacket(Packet.Type.CS_GET_COIN_SUPPLY_REWARD, new GetCoinSupplyReward() { type = 0 }, packet =>
+		WorldClient.Get().SendPacket(Packet.Type.GetCoinSupplyReward, new GetCoinSupplyReward() { type = 0 }, packet =>
 		{
 			if (packet == null)
 			{

@@ -28,7 +28,7 @@ public class Popup_CollectingEvent : UIPopup
 
 		canvasRankTooltip.alpha = 0f;
 
-		WorldClient.Get().SendPacket(Packet.Type.CS_GET_COLLECTING_EVENT, new network.GetCollectingEvent(), packet =>
+		WorldClient.Get().SendPacket(Packet.Type.GetCollectingEvent, new network.GetCollectingEvent(), packet =>
 		{
 			if (packet == null)
 			{

@@ -73,7 +73,7 @@ public class Popup_GameResult : UIPopup
 		_likes.Add(data.id);
 		this.table.ReloadData();
 
-		EdgeClient.Get().SendPacket(Packet.Type.LIKE_PLAYER, new LikePlayer
+		EdgeClient.Get().SendPacket(Packet.Type.LikePlayer, new LikePlayer
 		{
 			playerID = data.id
 		}, null, false);

@@ -80,7 +80,7 @@ public class Popup_GotItems : UIPopup
 			if (item.type.CompareTo("GATCHA") == 0 && item.prices.Count > 1)
 			{
 				int priceType = item.prices[1].cashPrice > 0 ? 1 : 0;
-				WorldClient.Get().SendPacket(Packet.Type.BUY_ITEM, new BuyItem
+				WorldClient.Get().SendPacket(Packet.Type.BuyItem, new BuyItem
 				{
 					priceType = priceType,
 					itemID = _continuousItemID,

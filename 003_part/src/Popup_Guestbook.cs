@@ -38,7 +38,7 @@ public class Popup_Guestbook : UIPopup, UIAdvancedTableViewDelegate
 		}
 		long minID = _guestbooks.Count == 0 ? long.MaxValue : _guestbooks[_guestbooks.Count - 1].id;
 		_fetching = true;
-		EdgeClient.Get().SendPacket(Packet.Type.GET_FARM_GUESTBOOK, new GetFarmGuestbook
+		EdgeClient.Get().SendPacket(Packet.Type.GetFarmGuestbook, new GetFarmGuestbook
 		{
 			playerID = _playerID,
 			maxID = minID
@@ -68,7 +68,7 @@ public class Popup_Guestbook : UIPopup, UIAdvancedTableViewDelegate
 
 		if (_editGuestbookID <= 0)
 		{
-			EdgeClient.Get().SendPacket(Packet.Type.POST_FARM_GUESTBOOK, new PostFarmGuestbook
+			EdgeClient.Get().SendPacket(Packet.Type.PostFarmGuestbook, new PostFarmGuestbook
 			{
 				playerID = _playerID,
 				text = normalized
@@ -89,7 +89,7 @@ public class Popup_Guestbook : UIPopup, UIAdvancedTableViewDelegate
 		}
 		else
 		{
-			EdgeClient.Get().SendPacket(Packet.Type.UPDATE_FARM_GUESTBOOK, new UpdateFarmGuestbook
+			EdgeClient.Get().SendPacket(Packet.Type.UpdateFarmGuestbook, new UpdateFarmGuestbook
 			{
 				id = _editGuestbookID,
 				text = normalized
@@ -161,7 +161,7 @@ public class Popup_Guestbook : UIPopup, UIAdvancedTableViewDelegate
 					var popupInput = MyGameManager.Get().ShowPopup("Popup_Input") as Popup_Input;
 					popupInput.Initialize(LocalizerUtility.L("Popup_Guestbook_ChangeIntroduction"), (string text) =>
 					{
-						EdgeClient.Get().SendPacket(Packet.Type.CHANGE_FARM_INTRODUCTION, new ChangeFarmIntroduction
+						EdgeClient.Get().SendPacket(Packet.Type.ChangeFarmIntroduction, new ChangeFarmIntroduction
 						{
 							text = text
 						},
@@ -247,7 +247,7 @@ public class Popup_Guestbook : UIPopup, UIAdvancedTableViewDelegate
 			{
 				if (result == 1)
 				{
-					EdgeClient.Get().SendPacket(Packet.Type.DELETE_FARM_GUESTBOOK, new DeleteFarmGuestbook
+					EdgeClient.Get().SendPacket(Packet.Type.DeleteFarmGuestbook, new DeleteFarmGuestbook
 					{
 						id = data.id
 					},

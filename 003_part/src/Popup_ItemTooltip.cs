@@ -9,7 +9,7 @@ public class Popup_ItemTooltip : UIPopup
 	public Image imgLife;
 	public AnimatedSprite sprItem;
 
-	public void Initialize(long itemID, int count, int days, int life)
+	public void Initialize(long itemID, int count, int days, int life = 0)
 	{
 		ResourceItem item = ResourceManager.Get().GetItemByID(itemID);
 		if (item != null)

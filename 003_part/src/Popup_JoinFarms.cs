@@ -22,7 +22,7 @@ public class Popup_JoinFarms : UIPopup
 
 	public override void OnOK()
 	{
-		EdgeClient.Get().SendPacket(Packet.Type.TOGGLE_FARM_SECRET, new ToggleFarmSecret(),
+		EdgeClient.Get().SendPacket(Packet.Type.ToggleFarmSecret, new ToggleFarmSecret(),
 		(Packet packet)=>
 		{
 			_updateTimer = -1;
@@ -93,7 +93,7 @@ public class Popup_JoinFarms : UIPopup
                 var room = _rooms[index];
                 PlayClick();
                 MyGameManager.Get().ShowLoading();
-                EdgeClient.Get().SendPacket(Packet.Type.JOIN_ROOM, new JoinRoom
+                EdgeClient.Get().SendPacket(Packet.Type.JoinRoom, new JoinRoom
 				{
 					id = room.id
 				}, null, false);
@@ -108,7 +108,7 @@ public class Popup_JoinFarms : UIPopup
 		if ((_updateTimer -= Time.deltaTime) < 0)
 		{
 			_updateTimer = 3;
-			EdgeClient.Get().SendPacket(Packet.Type.GET_FARM_ROOMS, new GetFarmRooms(), null, false);
+			EdgeClient.Get().SendPacket(Packet.Type.GetFarmRooms, new GetFarmRooms(), null, false);
 		}
 	}
 
@@ -119,7 +119,7 @@ public class Popup_JoinFarms : UIPopup
 		if(e.type == GameEventType.SOCKET_GOT_PACKET)
 		{
 			Packet packet = e.args[0] as Packet;
-			if(packet.type == Packet.Type.GOT_FARM_ROOMS)
+			if(packet.type == Packet.Type.GetFarmRoomsResult)
 			{
 				GetFarmRooms.Result result = packet.Get<GetFarmRooms.Result>();
 				_rooms = result.rooms;

@@ -1,10 +1,8 @@
-using JsonFx.Json;
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
 using network;
 using ProtoBuf;
-using LitJson;
  
 public class Popup_Menu : UIPopup
 {

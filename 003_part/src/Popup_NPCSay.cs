@@ -258,7 +258,7 @@ public class Popup_NPCSay : UIPopup
 
 	void UseItem (network.TItem titem)
 	{
-		WorldClient.Get().SendPacket(network.Packet.Type.USE_ITEM,
+		WorldClient.Get().SendPacket(network.Packet.Type.UseItem,
 			new network.UseItem()
 			{
 				itemID = titem.id
@@ -284,7 +284,7 @@ public class Popup_NPCSay : UIPopup
 
 			popup.Initialize(LocalizerUtility.L("Alert_ChangeName"), delegate(string text) {
 
-				WorldClient.Get().SendPacket(network.Packet.Type.BUY_CHANGE_NAME,
+				WorldClient.Get().SendPacket(network.Packet.Type.BuyChangeName,
 					new network.BuyChangeName()
 					{
 						itemID = resItem.id,
@@ -305,7 +305,7 @@ public class Popup_NPCSay : UIPopup
 
 			popup.Initialize(LocalizerUtility.L("Alert_ChangeNameColor"), Utility.SFormat("Lv.{0} {1}", player.tplayer.@public.level, player.tplayer.@public.name), delegate(Color32 c) {
 				
-				WorldClient.Get().SendPacket(network.Packet.Type.BUY_CHANGE_NAME_COLOR,
+				WorldClient.Get().SendPacket(network.Packet.Type.BuyChangeNameColor,
 					new network.BuyChangeNameColor()
 					{
 						itemID = resItem.id,
@@ -322,7 +322,7 @@ public class Popup_NPCSay : UIPopup
 
 				if(result > 0) {
 
-					WorldClient.Get().SendPacket(network.Packet.Type.BUY_CHANGE_NAME_COLOR,
+					WorldClient.Get().SendPacket(network.Packet.Type.BuyChangeNameColor,
 						new network.BuyChangeNameColor()
 						{
 							itemID = resItem.id,
@@ -351,7 +351,7 @@ public class Popup_NPCSay : UIPopup
 					proto.itemID = resItem.id;
 					proto.color = (uint)(UnityEngine.Random.Range(0, 0xffffff) + 0xFE000000);
 
-					WorldClient.Get().SendPacket(network.Packet.Type.BUY_CHANGE_NAME_COLOR, proto, HandleBuyItemResult);
+					WorldClient.Get().SendPacket(network.Packet.Type.BuyChangeNameColor, proto, HandleBuyItemResult);
 				}
 			}, false);
 				
@@ -373,7 +373,7 @@ public class Popup_NPCSay : UIPopup
 
 				popup.Initialize(LocalizerUtility.L("Alert_ChangeClanName"), delegate(string text) {
 					
-					WorldClient.Get().SendPacket(network.Packet.Type.BUY_CHANGE_CLAN_NAME,
+					WorldClient.Get().SendPacket(network.Packet.Type.BuyChangeClanName,
 						new network.BuyChangeClanName()
 						{
 							itemID = resItem.id,
@@ -394,7 +394,7 @@ public class Popup_NPCSay : UIPopup
 
 				if(result > 0) {
 					
-					WorldClient.Get().SendPacket(network.Packet.Type.BUY_CHANGE_CLAN_NAME_COLOR,
+					WorldClient.Get().SendPacket(network.Packet.Type.BuyChangeClanNameColor,
 						new network.BuyChangeClanNameColor()
 						{
 							itemID = resItem.id,
@@ -423,7 +423,7 @@ public class Popup_NPCSay : UIPopup
 					proto.itemID = resItem.id;
 					proto.color = (uint)(UnityEngine.Random.Range(0, 0xffffff) + 0xFE000000);
 					
-					WorldClient.Get().SendPacket(network.Packet.Type.BUY_CHANGE_CLAN_NAME_COLOR, proto, HandleBuyItemResult);
+					WorldClient.Get().SendPacket(network.Packet.Type.BuyChangeClanNameColor, proto, HandleBuyItemResult);
 				}
 			}, false);
 			
@@ -442,7 +442,7 @@ public class Popup_NPCSay : UIPopup
 					return;
 				}
 				
-				WorldClient.Get().SendPacket(network.Packet.Type.BUY_ITEM,
+				WorldClient.Get().SendPacket(network.Packet.Type.BuyItem,
 					new network.BuyItem()
 					{
 						itemID = resItem.id

@@ -1,4 +1,3 @@
-using JsonFx.Json;
 using UnityEngine;
 using UnityEngine.UI;
 using System;
@@ -78,7 +77,7 @@ public class Popup_PlayerInfo : UIPopup
 		
 		TextureManagerUtility.LoadImage(imgProfile, "http://game.example//dynamic/profiles/" + _playerID + ".jpg", false, false, spriteDefault);
  
-		WorldClient.Get().SendPacket(Packet.Type.GET_PLAYER_INFO, new GetPlayerInfo()
+		WorldClient.Get().SendPacket(Packet.Type.GetPlayerInfo, new GetPlayerInfo()
 		{
 			playerID    = this._playerID
 		},delegate(Packet packet)
@@ -182,7 +181,7 @@ public class Popup_PlayerInfo : UIPopup
  
 	public void OnFollow()
 	{
-		WorldClient.Get().SendPacket(Packet.Type.FOLLOW_FRIEND, new FollowFriend()
+		WorldClient.Get().SendPacket(Packet.Type.FollowFriend, new FollowFriend()
 		{
 			playerID    = _tplayer.id
 		},delegate(Packet packet)
@@ -196,7 +195,7 @@ public class Popup_PlayerInfo : UIPopup
  
 	public void OnAddFriend()
 	{
-		WorldClient.Get().SendPacket(Packet.Type.ADD_FRIEND, new AddFriend()
+		WorldClient.Get().SendPacket(Packet.Type.AddFriend, new AddFriend()
 		{
 			playerID    = _tplayer.id
 		},delegate(Packet packet)
@@ -223,7 +222,7 @@ public class Popup_PlayerInfo : UIPopup
 		popup.text      = _tplayer.@public.introduction;
 		popup.Initialize(LocalizerUtility.L("Popup_ChangeIntroduction_Title"), (text) =>
 		{
-			WorldClient.Get().SendPacket(Packet.Type.CHANGE_INTRODUCTION, new ChangeIntroduction()
+			WorldClient.Get().SendPacket(Packet.Type.ChangeIntroduction, new ChangeIntroduction()
 			{
 				text    = text
 			},delegate(Packet packet)

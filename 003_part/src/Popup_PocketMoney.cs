@@ -1,10 +1,8 @@
-using JsonFx.Json;
 using UnityEngine;
 using UnityEngine.UI;
 using System;
 using network;
 using ProtoBuf;
-using LitJson;
 using DG.Tweening;
  
 public class Popup_PocketMoney : UIPopup
@@ -23,7 +21,7 @@ public class Popup_PocketMoney : UIPopup
 	public void OnTake()
 	{
 		Utility.SetActive(btTake, false);
-		WorldClient.Get().SendPacket(Packet.Type.GET_POCKET_MONEY, new GetPocketMoney()
+		WorldClient.Get().SendPacket(Packet.Type.GetPocketMoney, new GetPocketMoney()
 		{
 			pocketMoneyID   = _data.pocketMoneyID
 		}, null, false);

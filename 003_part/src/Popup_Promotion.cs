@@ -1,11 +1,9 @@
-using JsonFx.Json;
 using UnityEngine;
 using UnityEngine.UI;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
 using network;
-using LitJson;
  
  
 public class Popup_Promotion : UIPopup

@@ -1,10 +1,8 @@
-using JsonFx.Json;
 using UnityEngine;
 using UnityEngine.UI;
 using System;
 using ProtoBuf;
 using network;
-using LitJson;
  
  
 public class Popup_Promotion_MafiaSet : UIPopup

@@ -1,10 +1,8 @@
-using JsonFx.Json;
 using UnityEngine;
 using UnityEngine.UI;
 using System;
 using network;
 using ProtoBuf;
-using LitJson;
  
  
 public class Popup_PutWater : UIPopup
@@ -47,7 +45,7 @@ public class Popup_PutWater : UIPopup
 	{
 		base.OnOK();
  
-		WorldClient.Get().SendPacket(Packet.Type.PUT_WATER_TILE, new PutWaterTile()
+		WorldClient.Get().SendPacket(Packet.Type.PutWaterTile, new PutWaterTile()
 		{
 			layerID   = this._layerID,
 			posX        = this._tileX,

@@ -51,7 +51,7 @@ public class Scene_Achievement : Scene_Base
     private void RequestUpdate()
     {
         WorldClient.Get().SendPacket(
-            Packet.Type.GET_ACHIEVEMENTS,
+            Packet.Type.GetAchievements,
             new GetAchievements(),
             delegate (Packet packet)
             {
@@ -302,7 +302,7 @@ public class Scene_Achievement : Scene_Base
         packet.achievementID = id;
 
         WorldClient.Get().SendPacket(
-            Packet.Type.GET_ACHIEVEMENT_REWARD,
+            Packet.Type.GetAchievementReward,
             packet,
             delegate (Packet packet2)
             {
@@ -348,12 +348,12 @@ public class Scene_Achievement : Scene_Base
         if (e.type == GameEventType.SOCKET_GOT_PACKET)
         {
             Packet pkt = e.args[0] as Packet;
-            if (pkt.type == Packet.Type.GOT_MEGAPHONE)
+            if (pkt.type == Packet.Type.GotMegaphone)
             {
                 GotMegaphone notice = Utility.Get<GotMegaphone>(pkt);
                 panelMegaphone.Write(notice.text, Utility.ColorFrom(notice.color));
             }
-            else if (pkt.type == Packet.Type.SEND_CENTER_LABEL)
+            else if (pkt.type == Packet.Type.SendCenterLabel)
             {
                 SendCenterLabel info = Utility.Get<SendCenterLabel>(pkt);
 

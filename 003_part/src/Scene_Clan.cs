@@ -54,7 +54,7 @@ public class Scene_Clan : Scene_Base {
 
     public void RequestUpdate() {
         _initialized = false;
-        WorldClient.Get().SendPacket(Packet.Type.GET_CLAN, new GetClan(), (_packet) => {
+        WorldClient.Get().SendPacket(Packet.Type.GetClan, new GetClan(), (_packet) => {
             if (_packet == null) { return; }
             GetClanResult result = Utility.Get<GetClanResult>(_packet);
             MyGameManager.Get().myPlayer.tclan = result.clan;
@@ -67,7 +67,7 @@ public class Scene_Clan : Scene_Base {
 
     public void OnTogglePush() {
         if (!_initialized) { return; }
-        WorldClient.Get().SendPacket(Packet.Type.TOGGLE_CLAN_PUSH, new ToggleClanPush() {
+        WorldClient.Get().SendPacket(Packet.Type.ToggleClanPush, new ToggleClanPush() {
             pushEnabled = togglePush.isOn
         }, null, false);
     }
@@ -138,7 +138,7 @@ public class Scene_Clan : Scene_Base {
         Popup_Input popup = MyGameManager.Get().ShowPopup("Popup_Input") as Popup_Input;
         popup.okText = LocalizerUtility.L("CreateClan_Price");
         popup.Initialize(LocalizerUtility.L("Popup_CreateClan_Title"), (input) => {
-            WorldClient.Get().SendPacket(Packet.Type.CREATE_CLAN, new CreateClan() {
+            WorldClient.Get().SendPacket(Packet.Type.CreateClan, new CreateClan() {
                 name = input
             }, (_packet) => {
                 if (_packet == null) { return; }
@@ -169,7 +169,7 @@ public class Scene_Clan : Scene_Base {
     public void OnInvite() {
         Popup_Input popup = MyGameManager.Get().ShowPopup("Popup_Input") as Popup_Input;
         popup.Initialize(LocalizerUtility.L("Popup_InviteClan_Title"), (input) => {
-            WorldClient.Get().SendPacket(Packet.Type.INVITE_CLAN, new InviteClan() {
+            WorldClient.Get().SendPacket(Packet.Type.InviteClan, new InviteClan() {
                 name = input
             }, (_packet) => {
                 if (_packet == null) { return; }
@@ -195,7 +195,7 @@ public class Scene_Clan : Scene_Base {
             callbacks.Add(LocalizerUtility.L("Scene_Clan_ChangeClanMaster"), () => {
                 MyGameManager.Get().ShowAlert(Popup_Alert.Type.YES_NO, LocalizerUtility.L("Alert_ChangeClanMaster"), (x) => {
                     if (x == 0) { return; }
-                    WorldClient.Get().SendPacket(Packet.Type.GIVE_CLAN, new GiveClan(), (_packet) => {
+                    WorldClient.Get().SendPacket(Packet.Type.GiveClan, new GiveClan(), (_packet) => {
                         if (_packet != null) {
                             GiveClan.Result result = Utility.Get<GiveClan.Result>(_packet);
                             if (StatusCode.IsSuccess(result.status)) { RequestUpdate(); }
@@ -209,7 +209,7 @@ public class Scene_Clan : Scene_Base {
             callbacks.Add(LocalizerUtility.L("Scene_Clan_DestroyClan"), () => {
                 MyGameManager.Get().ShowAlert(Popup_Alert.Type.YES_NO, LocalizerUtility.L("Alert_DestroyClan"), (x) => {
                     if (x == 0) { return; }
-                    WorldClient.Get().SendPacket(Packet.Type.DESTROY_CLAN, new DestroyClan(), (_packet) => {
+                    WorldClient.Get().SendPacket(Packet.Type.DestroyClan, new DestroyClan(), (_packet) => {
                         if (_packet != null) {
                             DestroyClan.Result result = Utility.Get<DestroyClan.Result>(_packet);
                             if (StatusCode.IsSuccess(result.status)) { RequestUpdate(); }
@@ -226,7 +226,7 @@ public class Scene_Clan : Scene_Base {
             callbacks.Add(LocalizerUtility.L("Scene_Clan_LeaveClan"), () => {
                 MyGameManager.Get().ShowAlert(Popup_Alert.Type.YES_NO, LocalizerUtility.L("Alert_LeaveClan"), (x) => {
                     if (x == 0) { return; }
-                    WorldClient.Get().SendPacket(Packet.Type.LEAVE_CLAN, new LeaveClan(), (_packet) => {
+                    WorldClient.Get().SendPacket(Packet.Type.LeaveClan, new LeaveClan(), (_packet) => {
                         if (_packet != null) {
                             LeaveClanResult result = Utility.Get<LeaveClanResult>(_packet);
                             if (StatusCode.IsSuccess(result.status)) { RequestUpdate(); }
@@ -251,7 +251,7 @@ public class Scene_Clan : Scene_Base {
         popup.text = MyGameManager.Get().myPlayer.tclan.desc;
         popup.input.lineType = InputField.LineType.MultiLineNewline;
         popup.Initialize(LocalizerUtility.L("Popup_EditClanDesc_Title"), (input) => {
-            WorldClient.Get().SendPacket(Packet.Type.CHANGE_CLAN_DESC, new ChangeClanDesc() {
+            WorldClient.Get().SendPacket(Packet.Type.ChangeClanDesc, new ChangeClanDesc() {
                 text = input
             }, (_packet) => {
                 if (_packet == null) { return; }
@@ -276,7 +276,7 @@ public class Scene_Clan : Scene_Base {
         Popup_Input popup = MyGameManager.Get().ShowPopup("Popup_Input") as Popup_Input;
         popup.text = MyGameManager.Get().myPlayer.tclan.notice;
         popup.Initialize(LocalizerUtility.L("Popup_EditClanNotice_Title"), (input) => {
-            WorldClient.Get().SendPacket(Packet.Type.CHANGE_CLAN_NOTICE, new ChangeClanNotice() {
+            WorldClient.Get().SendPacket(Packet.Type.ChangeClanNotice, new ChangeClanNotice() {
                 text = input
             }, (_packet) => {
                 if (_packet == null) { return; }
@@ -297,10 +297,10 @@ public class Scene_Clan : Scene_Base {
         base.HandleEvent(e);
         if (e.type == GameEventType.SOCKET_GOT_PACKET) {
             Packet packet = e.args[0] as Packet;
-            if (packet.type == Packet.Type.GOT_MEGAPHONE) {
+            if (packet.type == Packet.Type.GotMegaphone) {
                 GotMegaphone gotMsg = Utility.Get<GotMegaphone>(packet);
                 panelMegaphone.Write(gotMsg.text, Utility.ColorFrom(gotMsg.color));
-            } else if (packet.type == Packet.Type.SEND_CENTER_LABEL) {
+            } else if (packet.type == Packet.Type.SendCenterLabel) {
                 SendCenterLabel msg = Utility.Get<SendCenterLabel>(packet);
                 ShowCenterText(msg.text);
             }

@@ -58,7 +58,7 @@ public class Scene_Clan_Feature : MonoBehaviour {
     }
 
     private void RequestFeature(long id) {
-        WorldClient.Get().SendPacket(Packet.Type.DO_CLAN_FEATURE, new DoClanFeature() {
+        WorldClient.Get().SendPacket(Packet.Type.DoClanFeature, new DoClanFeature() {
             id = id
         }, (_packet) => {
             if (_packet == null) { return; }

@@ -25,7 +25,7 @@ public class Scene_Clan_Tab_Chats : MonoBehaviour, UIAdvancedTableViewDelegate, 
         WorldClient.Get().RemoveListener(this);
 
         if (chat != null) {
-            WorldClient.Get().SendPacket(Packet.Type.LEAVE_CHAT, new LeaveChat() {
+            WorldClient.Get().SendPacket(Packet.Type.LeaveChat, new LeaveChat() {
                 chatID = chat.id
             }, null, false);
         }
@@ -43,7 +43,7 @@ public class Scene_Clan_Tab_Chats : MonoBehaviour, UIAdvancedTableViewDelegate, 
         if (tclan == null) { return; }
 
         if (chat == null) {
-            WorldClient.Get().SendPacket(Packet.Type.JOIN_CHAT, new JoinChat() {
+            WorldClient.Get().SendPacket(Packet.Type.JoinChat, new JoinChat() {
                 chatID = tclan.chatID
             }, (_packet) => {
                 if (_packet == null) { return; }
@@ -52,7 +52,7 @@ public class Scene_Clan_Tab_Chats : MonoBehaviour, UIAdvancedTableViewDelegate, 
                 if (!StatusCode.IsSuccess(result.status)) { return; }
             });
         } else {
-            WorldClient.Get().SendPacket(Packet.Type.CHAT_ACTIVE, new ChatActive() {
+            WorldClient.Get().SendPacket(Packet.Type.ChatActive, new ChatActive() {
                 chatID = chat.id,
                 active = true
             }, null, false);
@@ -65,7 +65,7 @@ public class Scene_Clan_Tab_Chats : MonoBehaviour, UIAdvancedTableViewDelegate, 
 
     public void OnDisable() {
         if (chat != null) {
-            WorldClient.Get().SendPacket(Packet.Type.CHAT_ACTIVE, new ChatActive() {
+            WorldClient.Get().SendPacket(Packet.Type.ChatActive, new ChatActive() {
                 chatID = chat.id,
                 active = false
             }, null, false);
@@ -75,7 +75,7 @@ public class Scene_Clan_Tab_Chats : MonoBehaviour, UIAdvancedTableViewDelegate, 
     public virtual void HandleEvent(GameEvent e) {
         if (e.type == GameEventType.SOCKET_GOT_PACKET) {
             Packet packet = e.args[0] as Packet;
-            if (packet.type == Packet.Type.CHAT_WRITE) {
+            if (packet.type == Packet.Type.ChatWrite) {
                 ChatWrite fake = Utility.Get<ChatWrite>(packet);
                 if (chat == null || fake.chatID != chat.id) { return; }
 
@@ -89,7 +89,7 @@ public class Scene_Clan_Tab_Chats : MonoBehaviour, UIAdvancedTableViewDelegate, 
                 } else {
                     scene.Refresh();
                 }
-            } else if (packet.type == Packet.Type.JOIN_CHAT) {
+            } else if (packet.type == Packet.Type.JoinChatResult) {
                 JoinChat.Result fake = Utility.Get<JoinChat.Result>(packet);
                 if (!StatusCode.IsSuccess(fake.status)) { return; }
 
@@ -149,7 +149,7 @@ public class Scene_Clan_Tab_Chats : MonoBehaviour, UIAdvancedTableViewDelegate, 
         string text = inputChat.text.Trim();
         if (string.IsNullOrEmpty(text) || chat == null) { return; }
 
-        WorldClient.Get().SendPacket(Packet.Type.CHAT_WRITE, new ChatWrite() {
+        WorldClient.Get().SendPacket(Packet.Type.ChatWrite, new ChatWrite() {
             chatID = chat.id,
             message = new TChatMessage() {
                 text = text

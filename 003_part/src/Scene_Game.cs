@@ -340,7 +340,7 @@ public class Scene_Game : Scene_Base {
     PlayClick();
     if (!room.isPlaying) {
       MyGameManager.Get().ShowLoading();
-      EdgeClient.Get().SendPacket(Packet.Type.LEAVE_ROOM, new LeaveRoom());
+      EdgeClient.Get().SendPacket(Packet.Type.LeaveRoom, new LeaveRoom());
     } else {
 
       var message = LocalizerUtility.L("Scene_Game_Leave_Playing");
@@ -350,7 +350,7 @@ public class Scene_Game : Scene_Base {
         }
 
         MyGameManager.Get().ShowLoading();
-        EdgeClient.Get().SendPacket(Packet.Type.LEAVE_ROOM, new LeaveRoom());
+        EdgeClient.Get().SendPacket(Packet.Type.LeaveRoom, new LeaveRoom());
       });
     }
   }
@@ -397,29 +397,29 @@ public class Scene_Game : Scene_Base {
 
     if (e.type == GameEventType.SOCKET_GOT_PACKET) {
       Packet packet = (Packet)e.args[0];
-      if (packet.type == Packet.Type.SAY) {
+      if (packet.type == Packet.Type.Say) {
         Say l = packet.Get<Say>();
         OnSay(l);
-      } else if (packet.type == Packet.Type.CLEAR_CHAT) {
+      } else if (packet.type == Packet.Type.ClearChat) {
         ClearChat();
-      } else if (packet.type == Packet.Type.REFRESH_BOTTOM_BAR) {
+      } else if (packet.type == Packet.Type.RefreshBottomBar) {
         RefreshBottomBar l = packet.Get<RefreshBottomBar>();
-      } else if (packet.type == Packet.Type.SEND_CENTER_LABEL) {
+      } else if (packet.type == Packet.Type.SendCenterLabel) {
         SendCenterLabel l = packet.Get<SendCenterLabel>();
         ShowCenterText(l.text);
-      } else if (packet.type == Packet.Type.WELCOME_FIELD) {
+      } else if (packet.type == Packet.Type.WelcomeField) {
         WelcomeField l = packet.Get<WelcomeField>();
         JoinField(l.field, l.me, l.units);
 
         panelRepairState.SetActive(false);
         panelProgressState.SetActive(false);
-      } else if (packet.type == Packet.Type.FIELD_UPDATED) {
+      } else if (packet.type == Packet.Type.FieldUpdated) {
         FieldUpdated l = packet.Get<FieldUpdated>();
         terrain.HandleTField(l.field);
-      } else if (packet.type == Packet.Type.UNIT_JOINED) {
+      } else if (packet.type == Packet.Type.UnitJoined) {
         UnitJoined l = packet.Get<UnitJoined>();
         JoinUnit(l.unit);
-      } else if (packet.type == Packet.Type.UNIT_UPDATED) {
+      } else if (packet.type == Packet.Type.UnitUpdated) {
         UnitUpdated l = packet.Get<UnitUpdated>();
         MovableUnit unit = GetUnitByID(l.unit.id);
         if (unit) {
@@ -429,7 +429,7 @@ public class Scene_Game : Scene_Base {
             Refresh();
           }
         }
-      } else if (packet.type == Packet.Type.UNIT_LEFT) {
+      } else if (packet.type == Packet.Type.UnitLeft) {
         UnitLeft l = packet.Get<UnitLeft>();
         foreach (MovableUnit each in _units) {
           if (each.id == l.unitID) {
@@ -446,27 +446,27 @@ public class Scene_Game : Scene_Base {
             break;
           }
         }
-      } else if (packet.type == Packet.Type.UNIT_MOVE) {
+      } else if (packet.type == Packet.Type.UnitMove) {
         UnitMove l = packet.Get<UnitMove>();
 
         var unit = GetUnitByID(l.unit.id);
         if (unit) {
           unit.HandleUnitMove(l);
         }
-      } else if (packet.type == Packet.Type.GOT_MEGAPHONE) {
+      } else if (packet.type == Packet.Type.GotMegaphone) {
         GotMegaphone l = packet.Get<GotMegaphone>();
 
         panelMegaphone.Write(l.text, Utility.ColorFrom(l.color));
-      } else if (packet.type == Packet.Type.UNIT_ATTACKED) {
+      } else if (packet.type == Packet.Type.UnitAttacked) {
         UnitAttacked l = packet.Get<UnitAttacked>();
         MovableUnit unit = GetUnitByID(l.targetID);
         if (unit) {
           unit.HandleAttacked(l.skillID, l.damage);
         }
-      } else if (packet.type == Packet.Type.PUT_TILE) {
+      } else if (packet.type == Packet.Type.PutTile) {
         PutTile l = packet.Get<PutTile>();
         terrain.SetDynamicTile(l.layerID, l.posX, l.posY, l.tile);
-      } else if (packet.type == Packet.Type.SPAWN_COLLECTING_OBJECT) {
+      } else if (packet.type == Packet.Type.SpawnCollectingObject) {
         SpawnCollectingObject l = packet.Get<SpawnCollectingObject>();
 
         TUnit t = l.unit;
@@ -478,21 +478,21 @@ public class Scene_Game : Scene_Base {
 
           JoinUnit(t);
         }
-      } else if (packet.type == Packet.Type.REPAIR_STATE_UPDATED) {
+      } else if (packet.type == Packet.Type.RepairStateUpdated) {
         RepairStateUpdated l = packet.Get<RepairStateUpdated>();
 
         panelRepairState.Refresh(l);
-      } else if (packet.type == Packet.Type.PROGRESS_STATE_UPDATED) {
+      } else if (packet.type == Packet.Type.ProgressStateUpdated) {
         ProgressStateUpdated l = packet.Get<ProgressStateUpdated>();
 
         panelProgressState.Refresh(l.show, 0f, l.speed, -1f);
-      } else if (packet.type == Packet.Type.FIELD_ATTACK) {
+      } else if (packet.type == Packet.Type.FieldAttack) {
         var l = packet.Get<FieldAttack>();
 
         foreach (var attackPosition in l.data) {
           CreateFieldAttack(l.skillDataID, l.ownerID, attackPosition.posX, attackPosition.posY);
         }
-      } else if (packet.type == Packet.Type.SHOW_PROGRESS) {
+      } else if (packet.type == Packet.Type.ShowProgress) {
         var l = packet.Get<ShowProgress>();
 
         panelProgressState.Refresh(true, l.value, 0f, 0.5f);
@@ -619,7 +619,7 @@ public class Scene_Game : Scene_Base {
 
   public void SubmitChat(string text) {
     text = BadWordFilter.FilterString(text);
-    EdgeClient.Get().SendPacket(Packet.Type.SAY, new Say { text = text });
+    EdgeClient.Get().SendPacket(Packet.Type.Say, new Say { text = text });
   }
 
   public void ClearInputChat() {
@@ -701,12 +701,12 @@ public class Scene_Game : Scene_Base {
 
   public void OnStartGame() {
     PlayClick();
-    EdgeClient.Get().SendPacket(Packet.Type.START_GAME, new StartGame());
+    EdgeClient.Get().SendPacket(Packet.Type.StartGame, new StartGame());
   }
 
   public void onMakePublic() {
     PlayClick();
-    EdgeClient.Get().SendPacket(Packet.Type.MAKE_PUBLIC, new MakePublic());
+    EdgeClient.Get().SendPacket(Packet.Type.MakePublic, new MakePublic());
   }
 
   private void Say(string name, string text, Color32 c) {
@@ -769,7 +769,7 @@ public class Scene_Game : Scene_Base {
           return;
         }
 
-        EdgeClient.Get().SendPacket(Packet.Type.BAN_PLAYER, new BanPlayer() { targetID = playerID });
+        EdgeClient.Get().SendPacket(Packet.Type.BanPlayer, new BanPlayer() { targetID = playerID });
       });
     });
   }
@@ -867,7 +867,7 @@ public class Scene_Game : Scene_Base {
           if (ownerTeamTag != myPlayerUnit.tunit.teamTag) {
             var bounds = new Bounds(obj.transform.position, new Vector2(16f, 16f));
             if (bounds.Intersects(myPlayerUnit.spriteCollider.bounds)) {
-              EdgeClient.Get().SendPacket(Packet.Type.FIELD_ATTACKED, new FieldAttacked { skillDataID = skillDataID });
+              EdgeClient.Get().SendPacket(Packet.Type.FieldAttacked, new FieldAttacked { skillDataID = skillDataID });
             }
           }
         }).OnComplete(() => {

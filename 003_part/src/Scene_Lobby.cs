@@ -128,7 +128,7 @@ public class Scene_Lobby : Scene_Base
 		noticeNewbieMafia.SetActive(value: false);
 		PlayClick();
 		MyGameManager.Get().ShowLoading();
-		WorldClient.Get().SendPacket(Packet.Type.JOIN_ROOM, new JoinRoom
+		WorldClient.Get().SendPacket(Packet.Type.JoinRoom, new JoinRoom
 		{
 			id = -5000 - mode
 		});
@@ -166,7 +166,7 @@ public class Scene_Lobby : Scene_Base
 		}
 		sortedDictionary.Add(LocalizerUtility.L("Event_Checkin"), delegate
 		{
-			WorldClient.Get().SendPacket(Packet.Type.SHOW_EVENT_POPUP, new ShowEventPopup(), null, true);
+			WorldClient.Get().SendPacket(Packet.Type.ShowEventPopup, new ShowEventPopup(), null, true);
 		});
 		sortedDictionary.Add(LocalizerUtility.L("Event_FriendRecommendation"), delegate
 		{
@@ -319,7 +319,7 @@ public class Scene_Lobby : Scene_Base
 				else
 				{
 					MyGameManager.Get().ShowLoading();
-					WorldClient.Get().SendPacket(Packet.Type.JOIN_ROOM, new JoinRoom
+					WorldClient.Get().SendPacket(Packet.Type.JoinRoom, new JoinRoom
 					{
 						id = room.id
 					});
@@ -335,7 +335,7 @@ public class Scene_Lobby : Scene_Base
 			_rooms?.Clear();
 			Refresh();
 		}
-		WorldClient.Get().SendPacket(Packet.Type.GET_ROOMS, new GetRooms());
+		WorldClient.Get().SendPacket(Packet.Type.GetRooms, new GetRooms());
 	}
 
 	public override void Update()
@@ -386,18 +386,18 @@ public class Scene_Lobby : Scene_Base
 		if (e.type == GameEventType.SOCKET_GOT_PACKET)
 		{
 			Packet packet = e.args[0] as Packet;
-			if (packet.type == Packet.Type.RESPONSE_GET_ROOMS)
+			if (packet.type == Packet.Type.GetRoomsResult)
 			{
 				GetRoomsResult getRoomsResult = Utility.Get<GetRoomsResult>(packet);
 				_rooms = getRoomsResult.rooms;
 				Refresh();
 			}
-			else if (packet.type == Packet.Type.GOT_MEGAPHONE)
+			else if (packet.type == Packet.Type.GotMegaphone)
 			{
 				GotMegaphone gotMegaphone = Utility.Get<GotMegaphone>(packet);
 				panelMegaphone.Write(gotMegaphone.text, Utility.ColorFrom(gotMegaphone.color));
 			}
-			else if (packet.type == Packet.Type.CHAT_WRITE)
+			else if (packet.type == Packet.Type.ChatWrite)
 			{
 				ChatWrite chatWrite = Utility.Get<ChatWrite>(packet);
 				TClan tclan = MyGameManager.Get().myPlayer.tclan;
@@ -406,7 +406,7 @@ public class Scene_Lobby : Scene_Base
 					badgeClanNew.SetActive(value: true);
 				}
 			}
-			else if (packet.type == Packet.Type.SEND_CENTER_LABEL)
+			else if (packet.type == Packet.Type.SendCenterLabel)
 			{
 				SendCenterLabel sendCenterLabel = Utility.Get<SendCenterLabel>(packet);
 				ShowCenterText(sendCenterLabel.text);

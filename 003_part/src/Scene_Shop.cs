@@ -269,10 +269,10 @@ public class Scene_Shop : Scene_Base
             Refresh();
         } else if (e.type == GameEventType.SOCKET_GOT_PACKET) {
             Packet p = e.args[0] as Packet;
-            if (p.type == Packet.Type.GOT_MEGAPHONE) {
+            if (p.type == Packet.Type.GotMegaphone) {
                 GotMegaphone r = Utility.Get<GotMegaphone>(p);
 				panelMegaphone.Write(r.text, Utility.ColorFrom(r.color));
-            } else if (p.type == Packet.Type.SEND_CENTER_LABEL) {
+            } else if (p.type == Packet.Type.SendCenterLabel) {
                 SendCenterLabel n = Utility.Get<SendCenterLabel>(p);
                 ShowCenterText(n.text);
             }
@@ -284,7 +284,7 @@ public class Scene_Shop : Scene_Base
     /// </summary>
     public void OnApplicationFocus()
     {
-        WorldClient.Get().SendPacket(Packet.Type.UPDATE_PLAYER, new UpdatePlayer());
+        WorldClient.Get().SendPacket(Packet.Type.UpdatePlayer, new UpdatePlayer());
     }
 
     public void ShowCenterText(string text)

@@ -69,7 +69,7 @@ public class ShotSkill : MonoBehaviour
 
         if (_sender && _sender is MyPlayerUnit)
         {
-            EdgeClient.Get().SendPacket(Packet.Type.S_REQ_UNIT_ATTACKED, new UnitAttacked() { skillID = _resSkill.id, targetID = target.tunit.id, posX = transform.position.x, posY = transform.position.y });
+            EdgeClient.Get().SendPacket(Packet.Type.UnitAttacked, new UnitAttacked() { skillID = _resSkill.id, targetID = target.tunit.id, posX = transform.position.x, posY = transform.position.y });
         }
     }
 }

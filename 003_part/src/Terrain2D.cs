@@ -1,6 +1,5 @@
 using CreativeSpore.RpgMapEditor;
 using DG.Tweening;
-using JsonFx.Json;
 using network;
 using Newtonsoft.Json;
 using ProtoBuf;

@@ -1,0 +1,7 @@
+/// <summary>
+/// Global numeric constants.
+/// </summary>
+public class Const
+{
+    public const int SECOND_DAY = 60 * 60 * 24;
+}

@@ -1,0 +1,5 @@
+public enum RoomState
+{
+	WAITING = 0,
+	PLAYING = 1,
+}
