@@ -21,7 +21,7 @@ public class LazyLoad<T> where T : Object
         {
             _loaded = true;
             if (!string.IsNullOrEmpty(path))
-                _value = Resources.Load<T>(ResourceManager.ToResourcePath(path));
+                _value = Utility.LoadResource<T>(path);
         }
         return _value;
     }

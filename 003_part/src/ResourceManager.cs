@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Xml;
 using UnityEngine;
 
@@ -41,7 +40,7 @@ public class ResourceManager
             Add(buffs, new ResourceBuff(e));
         foreach (XmlNode e in LoadNodes("Data/Banners", "CoinShop"))
         {
-            Sprite banner = Resources.Load<Sprite>(ToResourcePath(e.InnerText.Trim()));
+            Sprite banner = Utility.LoadResource<Sprite>(e.InnerText.Trim());
             if (banner != null)
                 coinShopBanners.Add(banner);
         }
@@ -76,15 +75,6 @@ public class ResourceManager
                 nodes.Add(node);
         }
         return nodes;
-    }
-
-    /// <summary>
-    /// A path as Resources.Load takes it: without the file extension.
-    /// </summary>
-    public static string ToResourcePath(string path)
-    {
-        string ext = Path.GetExtension(path);
-        return string.IsNullOrEmpty(ext) ? path : path.Substring(0, path.Length - ext.Length);
     }
 
     public ResourceItem GetItemByID(long id)

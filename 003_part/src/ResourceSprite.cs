@@ -78,7 +78,7 @@ public class ResourceSprite
         if (_cache.TryGetValue(path, out res))
             return res;
 
-        TextAsset asset = Resources.Load<TextAsset>(ResourceManager.ToResourcePath(path));
+        TextAsset asset = Utility.LoadResource<TextAsset>(path);
         if (asset == null)
             Debug.LogWarning("ResourceSprite not found: " + path);
         else
