@@ -16,6 +16,7 @@ public class GameServer
 
     readonly State _state = new State();
     readonly Handlers _handlers;
+    readonly Web _web;
     readonly List<TcpListener> _listeners = new List<TcpListener>();
     volatile bool _stopped;
 
@@ -23,18 +24,19 @@ public class GameServer
     public int EdgePort { get; private set; }
     public int WebPort { get; private set; }
 
-    GameServer() { _handlers = new Handlers(_state); }
+    GameServer() { _handlers = new Handlers(_state); _web = new Web(_state); }
 
     /// <summary>Reads the settings (default: Settings.json beside the server) and listens; returns when both
     /// ports accept connections. A port of 0 in the settings picks a free port (see WorldPort/EdgePort).</summary>
     public static GameServer Start(string settingsPath = null)
     {
         Settings settings = Settings.Load(settingsPath);
-        var server = new GameServer { WebPort = settings.webPort };
+        var server = new GameServer();
         try
         {
             server.WorldPort = server.Listen(settings.worldHost, settings.worldPort, ServerKind.World);
             server.EdgePort = server.Listen(settings.edgeHost, settings.edgePort, ServerKind.Edge);
+            server.WebPort = server._web.Start(settings.worldHost, settings.webPort);
         }
         catch { server.Stop(); throw; }
         return server;
@@ -74,6 +76,7 @@ public class GameServer
         if (_stopped) return;
         _stopped = true;
         foreach (TcpListener l in _listeners) { try { l.Stop(); } catch { } }
+        _web.Stop();
         Session[] sessions;
         lock (_state.Lock) sessions = _state.Sessions.ToArray();
         foreach (Session s in sessions) s.Close();

@@ -10,7 +10,7 @@ public static class Program
     public static int Main(string[] args)
     {
         GameServer server = GameServer.Start(args.Length > 0 ? args[0] : null);
-        Console.WriteLine($"GameServer listening on 127.0.0.1:{server.WorldPort}/{server.EdgePort}");
+        Console.WriteLine($"GameServer listening on 127.0.0.1:{server.WorldPort}/{server.EdgePort}, web {server.WebPort}");
         var quit = new ManualResetEvent(false);
         Console.CancelKeyPress += (s, e) => { e.Cancel = true; quit.Set(); };
         using PosixSignalRegistration term = PosixSignalRegistration.Create(PosixSignal.SIGTERM, c => { c.Cancel = true; quit.Set(); });
