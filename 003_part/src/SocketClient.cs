@@ -33,10 +33,11 @@ public class SocketClient
 	public void Connect(string host, int port)
 	{
 		Close();
-		_closed = false;
+		_received.Clear();
 		try {
 			_tcp    = new TcpClient(host, port);
 			_stream = _tcp.GetStream();
+			_closed = false;
 		}
 		catch (SocketException ex) {
 			Debug.LogWarning("connect " + host + ":" + port + ": " + ex.Message);
@@ -58,7 +59,7 @@ public class SocketClient
 		try {
 			while (true) {
 				Packet packet = (Packet)Utility.serializer.DeserializeWithLengthPrefix((Stream)stream, null, typeof(Packet), PrefixStyle.Base128, 0);
-				if (packet == null)
+				if (packet == null || stream != _stream)
 					break;
 				_received.Enqueue(packet);
 			}
@@ -67,7 +68,8 @@ public class SocketClient
 			if (!_closed)
 				Debug.LogWarning("disconnected: " + ex.Message);
 		}
-		_closed = true;
+		if (stream == _stream)
+			_closed = true;
 	}
 
 	public void AddListener(EventListener l)
