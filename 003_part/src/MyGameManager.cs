@@ -96,13 +96,34 @@ public class MyGameManager : MonoBehaviour
 
 	public void DispatchEvent(GameEvent e)
 	{
+		if (e.type == GameEventType.SOCKET_GOT_PACKET)
+			HandlePacket(e.args[0] as Packet);
 		if (scene != null)
 			scene.HandleEvent(e);
-		foreach (UIPopup popup in _popups.ToArray())
-			if (popup != null && popup.gameObject.activeSelf)
+		foreach (UIPopup popup in FindObjectsOfType<UIPopup>())
+			if (popup)
 				popup.HandleEvent(e);
 		foreach (EventListener l in _listeners.ToArray())
 			l.HandleEvent(e);
+	}
+
+	/// <summary>
+	/// 서버가 보낸 내 플레이어 정보, 알림 팝업, 뽑기 결과
+	/// </summary>
+	void HandlePacket(Packet p)
+	{
+		if (p.type == Packet.Type.PlayerUpdated) {
+			myPlayer.tplayer = p.Get<PlayerUpdated>().player;
+			DispatchEvent(GameEvent.Get(GameEventType.MY_PLAYER_UPDATED));
+		}
+		else if (p.type == Packet.Type.Alert) {
+			Alert a = p.Get<Alert>();
+			ShowAlert(a.type, a.text);
+		}
+		else if (p.type == Packet.Type.GotGachaItems) {
+			GotGachaItems g = p.Get<GotGachaItems>();
+			(ShowPopup("Popup_GotItems") as Popup_GotItems).Initialize(g.items.ToArray(), g.itemDays.ToArray(), g.itemLife.ToArray(), g.continuousItemID);
+		}
 	}
 
 	// ---------------- popups ----------------
@@ -167,6 +188,8 @@ public class MyGameManager : MonoBehaviour
 
 	public void HandleCommonStatus(int status, string message)
 	{
+		if (StatusCode.IsSuccess(status))
+			return;
 		ShowAlert(Popup_Alert.Type.OK, string.IsNullOrEmpty(message) ? LocalizerUtility.L("Alert_Error_F", status) : message);
 	}
 
