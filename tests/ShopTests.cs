@@ -1,0 +1,180 @@
+using System.Net.Sockets;
+using network;
+using ProtoBuf;
+using UnityEngine;
+using Xunit;
+
+// The shop (S1-S6) and the lobby's event menu, megaphones, centre label and login notice (L4, L5, L6, L8).
+// A new guest has 1,000 coins and 10 rubies.
+[Collection("Game")]
+public class ShopTests
+{
+    const string Row = "Scene_Shop/npcSay/tableShop/prefabCell(Clone)/", Alert = "Scene_Shop/popup_parent/Popup_Alert/txtText: ";
+    readonly ServerFixture _server;
+
+    public ShopTests(ServerFixture server) { _server = server; }
+
+    /// <summary>Goes to the shop and opens a tab of the NPC's shop (0 avatars, 1 mad avatars, 2 special).</summary>
+    static void Shop(int tab, string firstItem)
+    {
+        Game.Do("OnShop", "Scene_Shop/npcSay/prefabSelection(Clone)/Text: Never mind");
+        Game.Do("npcSay " + (tab + 2), Row + "Name: " + firstItem);
+    }
+
+    [Fact] // L4
+    public void CheckInGivesTheDailyCoinsOnce()
+    {
+        Game.Start();
+        Game.Do("OnEvent", "Scene_Lobby/popup_parent/Popup_Menu/prefabButton(Clone)/Text: Daily check-in");
+        Game.Do("Popup_Menu 2", "Scene_Lobby/popup_parent/Popup_Alert/txtText: Check-in day 1: you got 300 coins!");
+        Game.Do("Popup_Alert.OnOK", "Scene_Lobby/txtMyCoin: 1,300");
+        Game.Do("OnEvent", "Scene_Lobby/popup_parent/Popup_Menu/prefabButton(Clone)/Text: Daily check-in");
+        Game.Do("Popup_Menu 2", "Scene_Lobby/popup_parent/Popup_Alert/txtText: You have already checked in today.");
+        Assert.True(Game.Shown("Scene_Lobby/txtMyCoin: 1,300"));
+    }
+
+    [Fact] // L5: a megaphone costs 1,000 coins and reaches every world connection
+    public void MegaphoneIsBoughtAndShownToEveryone()
+    {
+        Game.Start();
+        using var other = new TcpClient("127.0.0.1", _server.Server.WorldPort) { ReceiveTimeout = 5000 };
+        var login = new Packet { type = Packet.Type.Login, id = 1 };   // another player's game
+        Utility.AppendValue(login, new Login());
+        Utility.serializer.SerializeWithLengthPrefix(other.GetStream(), login, typeof(Packet), PrefixStyle.Base128, 0);
+        Packet Read() => (Packet)Utility.serializer.DeserializeWithLengthPrefix(other.GetStream(), null, typeof(Packet), PrefixStyle.Base128, 0);
+        Assert.Equal(Packet.Type.LoginResult, Read().type);
+        Game.Do("Panel_Megaphone.OnBuyMegaphone", "Scene_Lobby/popup_parent/Popup_InputMegaphone/txtTitle: Megaphone");
+        Game.Do("input hello all", "Scene_Lobby/popup_parent/Popup_InputMegaphone/input: hello all");
+        Game.Do("Popup_InputMegaphone.OnBuyMegaphone 0", "Scene_Lobby/txtMyCoin: 0");
+        string name = Player.Screen().Find(l => l.StartsWith("Scene_Lobby/txtName: ")).Substring("Scene_Lobby/txtName: Lv.1 ".Length);
+        Game.Do("wait 30", "Scene_Lobby/panelMegaphone/prefabCell(Clone): " + name + ": hello all");
+        Packet p;
+        do p = Read();
+        while (p.type != Packet.Type.GotMegaphone);
+        Assert.Equal(name + ": hello all", p.Get<GotMegaphone>().text);
+        Assert.Equal(0xFFFFFFu, p.Get<GotMegaphone>().color);
+    }
+
+    [Fact] // L6: a special (coloured) megaphone costs 10 rubies and is every lobby's centre label
+    public void SpecialMegaphoneIsTheCentreLabel()
+    {
+        Game.Start();
+        Game.Do("OnShop", "Scene_Shop/txtMyRuby: 10");
+        Game.Do("OnBuyMegaphone", "Scene_Shop/popup_parent/Popup_InputMegaphone/txtSpecial: Coloured (10 rubies)");
+        Game.Do("input big news", "Scene_Shop/popup_parent/Popup_InputMegaphone/input: big news");
+        Game.Do("Popup_InputMegaphone.OnBuyMegaphone 1", "Scene_Shop/popup_parent/Popup_ColorInput/txtPreview: big news");
+        Game.Do("Popup_ColorInput.OnOK", "Scene_Shop/txtCenterLabel: Guest");
+        Assert.True(Game.Shown("Scene_Shop/txtMyRuby: 0"));
+    }
+
+    [Fact] // L8
+    public void LoginNoticeIsShownAtTheLobby()
+    {
+        Game.Start(chooseServer: false);
+        Game.Do("wait 1", "Scene_Lobby/popup_parent/Popup_Notice/txtDetails: Welcome, Guest");
+        Assert.True(Game.Shown("Scene_Lobby/popup_parent/Popup_Notice/btCustom/Text: Visit the cafe"));
+    }
+
+    [Fact] // S1
+    public void ShopShowsMyMoneyAndTheItemsForSale()
+    {
+        Game.Start();
+        Shop(0, "Farmer Boy");
+        Assert.True(Game.Shown("Scene_Shop/txtMyCoin: 1,000") && Game.Shown("Scene_Shop/txtMyRuby: 10"));
+        Assert.True(Game.Shown(Row + "Buy/Text: 7 days\\n3,000 coins") && Game.Shown(Row + "Buy/Text: Permanent\\n50 rubies"));
+    }
+
+    [Fact] // S2: the pet snack costs 500 coins and is mine then
+    public void BuyAnItem()
+    {
+        Game.Start();
+        Shop(2, "Pet Snack");
+        Game.Do("tableShop 9", Alert + "Buy Pet Snack?");
+        Game.Do("Popup_Alert.OnYes", "Scene_Shop/txtMyCoin: 500");
+        Game.Do("wait 1", Row + "Buy/Text: Permanent");
+    }
+
+    [Fact]
+    public void NotEnoughMoneyIsTheGamesAlert()
+    {
+        Game.Start();
+        Shop(0, "Farmer Boy");
+        Game.Do("tableShop 0", Alert + "Buy Farmer Boy?");
+        Game.Do("Popup_Alert.OnYes", Alert + "Not enough coins.");
+        Assert.True(Game.Shown("Scene_Shop/txtMyCoin: 1,000"));
+    }
+
+    [Fact] // a lucky box shows what it held; buying again costs its price again
+    public void LuckyBoxShowsTheItemsItHeld()
+    {
+        Game.Start();
+        Shop(2, "Lucky Box");
+        Game.Do("tableShop 11", Alert + "Buy Lucky Box?");
+        Game.Do("Popup_Alert.OnYes", "Scene_Shop/popup_parent/Popup_GotItems/tableView/prefabCell(Clone)/0/txtName: ");
+        Assert.True(Game.Shown("Scene_Shop/txtMyRuby: 0") && Game.Shown("Scene_Shop/popup_parent/Popup_GotItems/txtBuy: 10 rubies"));
+        Game.Do("Popup_GotItems.OnBuy", Alert + "Not enough rubies.");
+    }
+
+    [Fact] // S3: rubies for coins, an avatar for coins, then it is worn, also after the player is fetched again
+    public void UseAnItem()
+    {
+        Game.Start();
+        Game.Do("OnShop", "Scene_Shop/npcSay/prefabSelection(Clone)/Text: Never mind");
+        Game.Do("OnAddCoin", "Scene_Shop/popup_parent/Popup_CoinShop/btCells[0]/Name: 10,000 Coins");
+        Game.Do("btCells 0", Alert + "Buy 10,000 Coins?");
+        Game.Do("Popup_Alert.OnYes", "Scene_Shop/txtMyCoin: 11,000");
+        Game.Do("Escape", "Scene_Shop/txtMyRuby: 0");
+        Game.Do("npcSay 2", Row + "Name: Farmer Boy");
+        Game.Do("tableShop 0", Alert + "Buy Farmer Boy?");
+        Game.Do("Popup_Alert.OnYes", Row + "Buy/Text: 7 days left");
+        Game.Do("tableShop 0", Row + "Buy/Text: In use");
+        Game.Do("OnApplicationFocus", Row + "Buy/Text: In use");
+        Assert.True(Game.Shown("Scene_Shop/txtMyCoin: 8,000"));
+    }
+
+    [Fact] // S4: the tooltip of an item (the bingo board's rewards open it)
+    public void ItemTooltip()
+    {
+        Game.Start();
+        Player.Do("MyGameManager.ShowPopup Popup_ItemTooltip");
+        Game.Do("Popup_ItemTooltip.Initialize 1001 0 7", "Scene_Lobby/popup_parent/Popup_ItemTooltip/txtName: Farmer Boy");
+        Assert.True(Game.Shown("Scene_Lobby/popup_parent/Popup_ItemTooltip/txtUntilAt: 7 days"));
+    }
+
+    [Fact] // S5: a random name colour costs 1,000 coins and colours the name
+    public void NpcShopChangesTheNameColour()
+    {
+        Game.Start();
+        Shop(2, "Random Name Colour");
+        Game.Do("tableShop 2", "Scene_Shop/popup_parent/Popup_Alert/btYes/Text: 1,000 coins");
+        Game.Do("Popup_Alert.OnYes", "Scene_Shop/txtMyCoin: 0");
+        Game.Do("OnLobby", "Scene_Lobby/txtName: Lv.1 <color=#");
+    }
+
+    [Fact] // clan name items need a clan; the name change its price
+    public void NameItemsNeedAClanAndTheirPrice()
+    {
+        Game.Start();
+        Shop(2, "Random Clan Colour");
+        Game.Do("tableShop 5", Alert + "Buy Random Clan Colour?");
+        Game.Do("Popup_Alert.OnYes", Alert + "You are not in a clan.");
+        Game.Do("Escape", "Scene_Shop/txtMyCoin: 1,000");
+        Game.Do("tableShop 0", "Scene_Shop/popup_parent/Popup_Input/txtBtOkay: 100 rubies");
+        Game.Do("input Bob", "Scene_Shop/popup_parent/Popup_Input/input: Bob");
+        Game.Do("Popup_Input.OnOK", Alert + "Not enough rubies.");
+    }
+
+    [Fact] // S6: a promotion's payment never completes, and a real-money purchase is refused by the server
+    public void RealMoneyPurchasesAnswerUnpaid()
+    {
+        Game.Start();
+        Game.Do("MyGameManager.ShowPopup Popup_Promotion", "Scene_Lobby/popup_parent/Popup_Promotion/btCells[0]/Price: $0.99");
+        Game.Do("btCells 0", "Scene_Lobby/popup_parent/Popup_Alert/txtText: Buy Starter Pack?");
+        Game.Do("Popup_Alert.OnYes", "Scene_Lobby/txtMyRuby: 10");
+        Game.Do("wait 30", "Scene_Lobby/popup_parent/Popup_Promotion/btCells[0]/Price: $0.99");
+        PlayerPrefs.SetInt("LAST_PURCHASED_ITEM_ID", 11011);   // a purchase the store had finished: restored at the shop
+        Game.Do("OnShop", Alert + "Your last purchase was not finished.");
+        Game.Do("Popup_Alert.OnOK", Alert + "The purchase could not be verified.");
+        Assert.True(Game.Shown("Scene_Shop/txtMyRuby: 10") && !PlayerPrefs.HasKey("LAST_PURCHASED_ITEM_ID"));
+    }
+}
