@@ -49,6 +49,12 @@ public class NetworkTests
         if (t == typeof(string)) return "s" + n;
         if (t == typeof(byte[])) return new byte[] { (byte)n, 0, 255 };
         if (t == typeof(Packet.Type)) return Packet.Type.GetRooms;
+        if (t.IsArray)
+        {
+            var a = Array.CreateInstance(t.GetElementType(), 2);
+            for (int i = 0; i < 2; i++) a.SetValue(Value(t.GetElementType(), n + i, depth), i);
+            return a;
+        }
         return depth > 0 ? Filled(t, depth - 1) : Activator.CreateInstance(t);
     }
 

@@ -897,6 +897,9 @@ namespace network
     {
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        [ProtoMember(1, Name = @"status")] public int status { get; set; }
+        [ProtoMember(2, Name = @"message"), DefaultValue("")] public string message { get; set; } = "";
+        [ProtoMember(3, Name = @"room")] public TRoom room { get; set; }
     }
     [ProtoContract(Name = @"LeaveChat")]
     public class LeaveChat : IExtensible
@@ -961,6 +964,7 @@ namespace network
     {
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        [ProtoMember(1, Name = @"playerID")] public long playerID { get; set; }
         [ProtoContract(Name = @"Result")]
         public class Result : IExtensible
         {
@@ -1531,7 +1535,7 @@ namespace network
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
         [ProtoMember(1, Name = @"id")] public int id { get; set; }
-        [ProtoMember(2, Name = @"tiles")] public List<TTile> tiles { get; } = new List<TTile>();
+        [ProtoMember(2, Name = @"tiles")] public TTile[] tiles { get; set; }
     }
     [ProtoContract(Name = @"TGuestbook")]
     public class TGuestbook : IExtensible

@@ -1446,6 +1446,9 @@ public sealed partial class NetworkSerializer : TypeModel
  }
  private static void Write(network.JoinRoomResult obj, ProtoWriter writer) {
   if (obj.GetType() != typeof(network.JoinRoomResult)) ThrowUnexpectedSubtype(typeof(network.JoinRoomResult), obj.GetType());
+  if (obj.status != 0) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer); ProtoWriter.WriteInt32(obj.status, writer); }
+  if (obj.message != null && obj.message != "") { ProtoWriter.WriteFieldHeader(2, WireType.String, writer); ProtoWriter.WriteString(obj.message, writer); }
+  if (obj.room != null) { ProtoWriter.WriteFieldHeader(3, WireType.String, writer); SubItemToken t = ProtoWriter.StartSubItem(obj.room, writer); Write(obj.room, writer); ProtoWriter.EndSubItem(t, writer); }
   ProtoWriter.AppendExtensionData(obj, writer);
  }
  private static network.JoinRoomResult Read(network.JoinRoomResult obj, ProtoReader reader) {
@@ -1453,6 +1456,9 @@ public sealed partial class NetworkSerializer : TypeModel
   int field;
   while ((field = reader.ReadFieldHeader()) > 0) {
    switch (field) {
+    case 1: obj.status = reader.ReadInt32(); break;
+    case 2: obj.message = reader.ReadString(); break;
+    case 3: { SubItemToken t = ProtoReader.StartSubItem(reader); obj.room = Read(obj.room, reader); ProtoReader.EndSubItem(t, reader); } break;
     default: reader.AppendExtensionData(obj); break;
    }
   }
@@ -1594,6 +1600,7 @@ public sealed partial class NetworkSerializer : TypeModel
  }
  private static void Write(network.LoginEdge obj, ProtoWriter writer) {
   if (obj.GetType() != typeof(network.LoginEdge)) ThrowUnexpectedSubtype(typeof(network.LoginEdge), obj.GetType());
+  if (obj.playerID != 0L) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer); ProtoWriter.WriteInt64(obj.playerID, writer); }
   ProtoWriter.AppendExtensionData(obj, writer);
  }
  private static network.LoginEdge Read(network.LoginEdge obj, ProtoReader reader) {
@@ -1601,6 +1608,7 @@ public sealed partial class NetworkSerializer : TypeModel
   int field;
   while ((field = reader.ReadFieldHeader()) > 0) {
    switch (field) {
+    case 1: obj.playerID = reader.ReadInt64(); break;
     default: reader.AppendExtensionData(obj); break;
    }
   }

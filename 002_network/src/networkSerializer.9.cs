@@ -366,9 +366,9 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
                             value = new network.TFieldLayer();
                             ProtoBuf.ProtoReader.NoteObject(value, reader);
                         }
-                        var list = value.tiles;
-                        if (object.Equals(list, null)) {
-                            list = new global::System.Collections.Generic.List<network.TTile>();
+                        var list = new global::System.Collections.Generic.List<network.TTile>();
+                        if (!object.Equals(value.tiles, null)) {
+                            list.AddRange(value.tiles);
                         }
                         var fieldNumber = reader.FieldNumber;
                         do {
@@ -378,6 +378,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
                             ProtoBuf.ProtoReader.EndSubItem(token, reader);
                             items.Add(item);
                         } while (reader.TryReadFieldHeader(fieldNumber));
+                        value.tiles = list.ToArray();
                         continue;
                     }
                 default:

@@ -95,6 +95,11 @@ public class GameData
         return values.ToArray();
     }
 
+    public int[] GetIntArray(string key)
+    {
+        return System.Array.ConvertAll(GetLongArray(key), x => (int)x);
+    }
+
     /// <summary>
     /// The entries of the pack packID, or null if there is none.
     /// </summary>

@@ -47,6 +47,7 @@ public class MyGameManager : MonoBehaviour
 	void Update()
 	{
 		WorldClient.Get().Update();
+		EdgeClient.Get().Update();
 	}
 
 	void Login(int loginType)
@@ -96,6 +97,8 @@ public class MyGameManager : MonoBehaviour
 
 	public void DispatchEvent(GameEvent e)
 	{
+		if (e.type == GameEventType.SOCKET_GOT_PACKET)
+			HandleRoomPacket((Packet)e.args[0]);
 		if (scene != null)
 			scene.HandleEvent(e);
 		foreach (UIPopup popup in _popups.ToArray())
@@ -103,6 +106,58 @@ public class MyGameManager : MonoBehaviour
 				popup.HandleEvent(e);
 		foreach (EventListener l in _listeners.ToArray())
 			l.HandleEvent(e);
+	}
+
+	// ---------------- room ----------------
+
+	/// <summary>
+	/// JoinRoomResult: 방에 들어가 Scene_Game 을 열고 엣지 서버에 붙는다. LeaveRoomResult: 로비로 돌아간다.
+	/// </summary>
+	void HandleRoomPacket(Packet packet)
+	{
+		if (packet.type == Packet.Type.JoinRoomResult) {
+			HideLoading();
+			JoinRoomResult r = packet.Get<JoinRoomResult>();
+			if (!StatusCode.IsSuccess(r.status)) {
+				HandleCommonStatus(r.status, r.message);
+				return;
+			}
+			room = new Room(r.room);
+			SceneManager.LoadScene("Scene_Game");
+			StartCoroutine(_LoginEdge(scene));
+		}
+		else if (packet.type == Packet.Type.LeaveRoomResult) {
+			HideLoading();
+			LeaveRoom();
+		}
+	}
+
+	IEnumerator _LoginEdge(Scene_Base oldScene)
+	{
+		yield return new WaitUntil(() => scene is Scene_Game && scene != oldScene);
+		EdgeClient.Get().Login(myPlayer.id, packet =>
+		{
+			if (packet == null)
+				ShowAlert(Popup_Alert.Type.OK, LocalizerUtility.L("Alert_Disconnected"), result => LeaveRoom(), false);
+		});
+	}
+
+	void LeaveRoom()
+	{
+		room = null;
+		EdgeClient.Get().Close();
+		SceneManager.LoadScene("Scene_Lobby");
+	}
+
+	/// <summary>
+	/// 잠깐 보였다 사라지는 알림
+	/// </summary>
+	public void ShowToast(string text)
+	{
+		GameObject obj = new GameObject("Toast");
+		obj.transform.SetParent(scene.GetPopupParent(), false);
+		obj.AddComponent<UnityEngine.UI.Text>().text = text;
+		Destroy(obj, 2f);
 	}
 
 	// ---------------- popups ----------------

@@ -26,6 +26,27 @@ public class MyPlayer
 		return tplayer.@private.items.Find(x => x.dataID == dataID);
 	}
 
+	public int CountItems(long dataID)
+	{
+		int count = 0;
+		foreach (TItem item in tplayer.@private.items)
+			if (item.dataID == dataID)
+				count += item.count;
+		return count;
+	}
+
+	/// <summary>
+	/// 값을 낼 돈이 있는지. 없으면 알린다.
+	/// </summary>
+	public bool CheckAffordPrice(ResourceItem.Price price)
+	{
+		TPlayerPrivate p = tplayer.@private;
+		if (price.price > 0 ? p.gameMoney >= price.price : p.cashMoney >= price.cashPrice)
+			return true;
+		MyGameManager.Get().ShowAlert(Popup_Alert.Type.OK, LocalizerUtility.L(price.price > 0 ? "Alert_NotEnoughGameMoney" : "Alert_NotEnoughCashMoney"));
+		return false;
+	}
+
 	public bool HasItem(long dataID)
 	{
 		return GetItemByDataID(dataID) != null;

@@ -10,6 +10,14 @@ public class Panel_ProgressState : MonoBehaviour
     public Image imgProgress ;
 	
 
+	public void Refresh(bool show, float progress, float speed, float hideAfter)
+	{
+		Utility.SetActive(this, show);
+		this.progress = progress;
+		this.speed = speed;
+		if (hideAfter >= 0f) Invoke("OnCountDownEnd", hideAfter);
+	}
+
 	public void Update()
     {
         progress += speed * Time.deltaTime;

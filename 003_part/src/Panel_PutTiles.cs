@@ -6,6 +6,7 @@ using ProtoBuf;
 using network;
 using CodeStage.AntiCheat.ObscuredTypes;
 using UnityEngine.UI;
+using CreativeSpore.RpgMapEditor;
 
 public class Panel_PutTiles : MonoBehaviour, EventListener
 {

@@ -277,7 +277,7 @@ public class Popup_Guestbook : UIPopup, UIAdvancedTableViewDelegate
 		if(e.type == GameEventType.SOCKET_GOT_PACKET)
 		{
 			Packet packet = e.args[0] as Packet;
-			if (packet.type == Packet.Type.GOT_GUESTBOOK_REPLY)
+			if (packet.type == Packet.Type.PostFarmGuestbookResult)
 			{
 				Refresh();
 			}

@@ -6,7 +6,8 @@ using UnityEngine;
 /// <summary>
 /// Registry of the game's static definitions, loaded once from the XML files under Resources/Data:
 /// Units.xml (&lt;Units&gt;&lt;Unit/&gt;..), Items.xml (&lt;Items&gt;&lt;Item/&gt;..), Achievements.xml, Buffs.xml and
-/// Banners.xml (&lt;Banners&gt;&lt;CoinShop&gt;sprite path&lt;/CoinShop&gt;..).
+/// Banners.xml (&lt;Banners&gt;&lt;CoinShop&gt;sprite path&lt;/CoinShop&gt;&lt;Game&gt;..&lt;/Game&gt;..), Skills.xml and Maps.xml; and the
+/// speech balloons' sprites.
 /// </summary>
 public class ResourceManager
 {
@@ -17,6 +18,11 @@ public class ResourceManager
     public readonly Dictionary<long, ResourceAchievement> achievements = new Dictionary<long, ResourceAchievement>();
     public readonly Dictionary<long, ResourceBuff> buffs = new Dictionary<long, ResourceBuff>();
     public readonly List<Sprite> coinShopBanners = new List<Sprite>();
+    public readonly Dictionary<long, ResourceSkill> skills = new Dictionary<long, ResourceSkill>();
+    public readonly Dictionary<long, ResourceMap> maps = new Dictionary<long, ResourceMap>();
+    public readonly List<Sprite> banners = new List<Sprite>();
+    public readonly LazyResourceSprite resBalloon = new LazyResourceSprite("Units/Balloons/balloon.txt");
+    public readonly LazyResourceSprite resActionBalloon = new LazyResourceSprite("Units/Balloons/action_balloon.txt");
 
     public static ResourceManager Get()
     {
@@ -44,6 +50,16 @@ public class ResourceManager
             if (banner != null)
                 coinShopBanners.Add(banner);
         }
+        foreach (XmlNode e in LoadNodes("Data/Banners", "Game"))
+        {
+            Sprite banner = Utility.LoadResource<Sprite>(e.InnerText.Trim());
+            if (banner != null)
+                banners.Add(banner);
+        }
+        foreach (XmlNode e in LoadNodes("Data/Skills", "Skill"))
+            Add(skills, new ResourceSkill(e));
+        foreach (XmlNode e in LoadNodes("Data/Maps", "Map"))
+            Add(maps, new ResourceMap(e));
     }
 
     private static void Add<T>(Dictionary<long, T> dict, T res) where T : ResourceBase
@@ -93,6 +109,18 @@ public class ResourceManager
     {
         ResourceAchievement res;
         return achievements.TryGetValue(id, out res) ? res : null;
+    }
+
+    public ResourceSkill GetSkillByID(long id)
+    {
+        ResourceSkill res;
+        return skills.TryGetValue(id, out res) ? res : null;
+    }
+
+    public ResourceMap GetMapByID(long id)
+    {
+        ResourceMap res;
+        return maps.TryGetValue(id, out res) ? res : null;
     }
 
     public ResourceBuff GetBuffByID(long id)

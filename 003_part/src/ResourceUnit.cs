@@ -8,6 +8,8 @@ public class ResourceUnit : ResourceBase
 {
     public readonly int width;
     public readonly int height;
+    public readonly float castingTimer;
+    public readonly string touchSound;
 
     private readonly LazyResourceSprite _sprite;
 
@@ -21,5 +23,7 @@ public class ResourceUnit : ResourceBase
         _sprite = new LazyResourceSprite(Utility.GetChildText(e, "Sprite", null));
         width = (int)Utility.GetChildLong(e, "Width", 64);
         height = (int)Utility.GetChildLong(e, "Height", 64);
+        castingTimer = Utility.GetChildFloat(e, "CastingTimer", 0f);
+        touchSound = Utility.GetChildText(e, "TouchSound", null);
     }
 }

@@ -6,4 +6,7 @@ public enum Tag
     UNKNOWN = 0,
     NEW,
     MAD,
+    BLOCKED,
+    CROP_TILE,
+    TOUCH_AFTER_CASTING,
 }

@@ -34,6 +34,38 @@ public static class Utility
 		return new T();
 	}
 
+	public static T DeserializeProtobuf<T>(byte[] data)
+	{
+		return (T)serializer.Deserialize(new MemoryStream(data), null, typeof(T));
+	}
+
+	/// <summary>
+	/// zlib 으로 압축된 바이트를 푼다
+	/// </summary>
+	public static byte[] DecompressBytes(byte[] data)
+	{
+		return Ionic.Zlib.ZlibStream.UncompressBuffer(data);
+	}
+
+	/// <summary>
+	/// width 칸씩의 행 순서를 뒤집는다 (아래에서 위 ↔ 위에서 아래)
+	/// </summary>
+	public static int[] ReverseIntArray(int width, int[] data)
+	{
+		int[] result = new int[data.Length];
+		int rows = data.Length / width;
+		for (int y = 0; y < rows; y++)
+			Array.Copy(data, y * width, result, (rows - 1 - y) * width, width);
+		return result;
+	}
+
+	public static T[] SubArray<T>(T[] data, int index, int length)
+	{
+		T[] result = new T[length];
+		Array.Copy(data, index, result, 0, length);
+		return result;
+	}
+
 	// ---------------- objects ----------------
 
 	public static GameObject Get(this GameObject go, string path)
@@ -79,6 +111,24 @@ public static class Utility
 		GameObject obj = UnityEngine.Object.Instantiate(prefab, prefab.transform.parent, false);
 		obj.SetActive(active);
 		return obj;
+	}
+
+	/// <param name="keepInactive">꺼진 자식 (복제용 원본) 은 남긴다</param>
+	public static void DestroyAllChildren(Transform parent, bool keepInactive)
+	{
+		foreach (Transform child in parent)
+			if (!keepInactive || child.gameObject.activeSelf)
+				UnityEngine.Object.Destroy(child.gameObject);
+	}
+
+	public static GameObject PoolClone(GameObject prefab)
+	{
+		return Clone(prefab, true);
+	}
+
+	public static void PoolDestory(GameObject obj)
+	{
+		ObjectPoolController.Destroy(obj);
 	}
 
 	public static Coroutine Run(MonoBehaviour owner, Action action, float delay)
@@ -203,6 +253,16 @@ public static class Utility
 		return new Color32((byte)(color >> 16), (byte)(color >> 8), (byte)color, 255);
 	}
 
+	public static Color ColorFrom(int color)
+	{
+		return ColorFrom((uint)color);
+	}
+
+	public static string ColorToHex(Color32 c, bool includeAlpha)
+	{
+		return includeAlpha ? SFormat("{0:X2}{1:X2}{2:X2}{3:X2}", c.r, c.g, c.b, c.a) : SFormat("{0:X2}{1:X2}{2:X2}", c.r, c.g, c.b);
+	}
+
 	public static uint ToColor(this Color32 c)
 	{
 		return (uint)(c.r << 16 | c.g << 8 | c.b);
@@ -221,6 +281,14 @@ public static class Utility
 	public static long GetTime()
 	{
 		return DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+	}
+
+	/// <summary>
+	/// 현재 시각 (ms)
+	/// </summary>
+	public static long GetTimeLong()
+	{
+		return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
 	}
 
 	public static DateTime FromSeconds(long seconds)
@@ -243,6 +311,20 @@ public static class Utility
 	{
 		TimeSpan t = TimeSpan.FromSeconds(Math.Max(0, seconds));
 		return t.Days > 0 ? SFormat("{0}d {1}h", t.Days, t.Hours) : SFormat("{0}h {1}m", t.Hours, t.Minutes);
+	}
+
+	public static string BeautyTime(int seconds)
+	{
+		seconds = Math.Max(0, seconds);
+		return SFormat("{0}:{1:00}", seconds / 60, seconds % 60);
+	}
+
+	/// <summary>
+	/// 지난 시간: "5m ago"
+	/// </summary>
+	public static string ToPrettyFormat(int seconds)
+	{
+		return LocalizerUtility.L("Ago_F", seconds < 3600 ? SFormat("{0}m", Math.Max(0, seconds) / 60) : ToTimeFormat(seconds));
 	}
 
 	public static string BeautyTime2(float seconds)
