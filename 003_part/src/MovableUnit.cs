@@ -63,17 +63,18 @@ public class MovableUnit : MonoBehaviour
 		get { return tunit.moveSpeed > 0 ? tunit.moveSpeed : DEFAULT_MOVE_SPEED; }
 	}
 
+	/// <summary>
+	/// 유닛은 HandleTUnit 으로 TUnit 을 받고서야 움직인다
+	/// </summary>
 	public virtual void Awake()
 	{
+		enabled = false;
 		if (_starter)
 			_starter.unit = this;
 	}
 
 	public virtual void Update()
 	{
-		if (tunit == null)
-			return;
-
 		if (_velocity != Vector2.zero)
 			Move(_velocity * Time.deltaTime);
 
@@ -112,6 +113,9 @@ public class MovableUnit : MonoBehaviour
 	{
 		bool first = this.tunit == null;
 		this.tunit = tunit;
+		enabled = true;
+		if (isLocalPlayer)
+			Scene_Game.Get().followCamera.target = gameObject;
 		_resUnit = ResourceManager.Get().GetUnitByID(tunit.dataID);
 		state = tunit.state;
 		gameObject.name = "Unit_" + tunit.id;

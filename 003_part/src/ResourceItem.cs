@@ -129,7 +129,7 @@ public class ResourceItem : ResourceBase
         _resSprite = new LazyResourceSprite(Utility.GetChildText(e, "ResSprite", null));
         _stateActions = Utility.GetChildText(e, "StateActions", string.Empty).Split(new char[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries);
         putable = Utility.GetChildBoolean(e, "Putable", false);
-        tileCategory = (int)Utility.GetChildLong(e, "TileCategory", -1);
+        tileCategory = (int)Utility.GetChildLong(e, "TileCategory", 0);
         tileLayer = (int)Utility.GetChildLong(e, "TileLayer", 0);
         tileID = (int)Utility.GetChildLong(e, "TileID", -1);
         maxInstalls = (int)Utility.GetChildLong(e, "MaxInstalls", 0);

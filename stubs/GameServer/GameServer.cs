@@ -68,6 +68,7 @@ public class GameServer
     void Closed(Session session)
     {
         lock (_state.Lock) _state.Sessions.Remove(session);
+        _handlers.Closed(session);
     }
 
     /// <summary>Stops listening and closes every connection.</summary>

@@ -342,6 +342,8 @@ internal static class Engine
 	{
 		if (t == typeof(GameObject)) return NewPh(name, owner.tr, owner.depth + 1);
 		if (!typeof(Component).IsAssignableFrom(t)) return Asset(t, name);
+		// a game script of a type that an enclosing object carries is that one (the scene a panel belongs to)
+		if (t.Assembly != Own) for (var a = owner.tr; a != null; a = a.par) if (a.go.Find(t) is Component own) return own;
 		var ct = Concrete(t);
 		if (ct == null) return null;
 		var c = NewPh(name, owner.tr, owner.depth + 1);
