@@ -47,6 +47,7 @@ public class MyGameManager : MonoBehaviour
 	void Update()
 	{
 		WorldClient.Get().Update();
+		EdgeClient.Get().Update();
 	}
 
 	void Login(int loginType)
@@ -108,7 +109,8 @@ public class MyGameManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// 서버가 보낸 내 플레이어 정보, 알림 팝업, 뽑기 결과
+	/// 서버가 보낸 내 플레이어 정보, 알림 팝업, 뽑기 결과.
+	/// JoinRoomResult: 방에 들어가 Scene_Game 을 열고 엣지 서버에 붙는다. LeaveRoomResult: 로비로 돌아간다.
 	/// </summary>
 	void HandlePacket(Packet p)
 	{
@@ -124,6 +126,51 @@ public class MyGameManager : MonoBehaviour
 			GotGachaItems g = p.Get<GotGachaItems>();
 			(ShowPopup("Popup_GotItems") as Popup_GotItems).Initialize(g.items.ToArray(), g.itemDays.ToArray(), g.itemLife.ToArray(), g.continuousItemID);
 		}
+		else if (p.type == Packet.Type.JoinRoomResult) {
+			HideLoading();
+			JoinRoomResult r = p.Get<JoinRoomResult>();
+			if (!StatusCode.IsSuccess(r.status)) {
+				HandleCommonStatus(r.status, r.message);
+				return;
+			}
+			room = new Room(r.room);
+			SceneManager.LoadScene("Scene_Game");
+			StartCoroutine(_LoginEdge(scene));
+		}
+		else if (p.type == Packet.Type.LeaveRoomResult) {
+			HideLoading();
+			LeaveRoom();
+		}
+	}
+
+	// ---------------- room ----------------
+
+	IEnumerator _LoginEdge(Scene_Base oldScene)
+	{
+		yield return new WaitUntil(() => scene is Scene_Game && scene != oldScene);
+		EdgeClient.Get().Login(myPlayer.id, packet =>
+		{
+			if (packet == null)
+				ShowAlert(Popup_Alert.Type.OK, LocalizerUtility.L("Alert_Disconnected"), result => LeaveRoom(), false);
+		});
+	}
+
+	void LeaveRoom()
+	{
+		room = null;
+		EdgeClient.Get().Close();
+		SceneManager.LoadScene("Scene_Lobby");
+	}
+
+	/// <summary>
+	/// 잠깐 보였다 사라지는 알림
+	/// </summary>
+	public void ShowToast(string text)
+	{
+		GameObject obj = new GameObject("Toast");
+		obj.transform.SetParent(scene.GetPopupParent(), false);
+		obj.AddComponent<UnityEngine.UI.Text>().text = text;
+		Destroy(obj, 2f);
 	}
 
 	// ---------------- popups ----------------
