@@ -96,6 +96,8 @@ public class MyGameManager : MonoBehaviour
 
 	public void DispatchEvent(GameEvent e)
 	{
+		if (e.type == GameEventType.SOCKET_GOT_PACKET)
+			HandlePacket(e.args[0] as Packet);
 		if (scene != null)
 			scene.HandleEvent(e);
 		foreach (UIPopup popup in _popups.ToArray())
@@ -103,6 +105,20 @@ public class MyGameManager : MonoBehaviour
 				popup.HandleEvent(e);
 		foreach (EventListener l in _listeners.ToArray())
 			l.HandleEvent(e);
+	}
+
+	/// <summary>
+	/// 어느 씬에서나 받는 패킷: 내 플레이어 갱신, 용돈 팝업
+	/// </summary>
+	void HandlePacket(Packet packet)
+	{
+		if (packet.type == Packet.Type.PlayerUpdated) {
+			myPlayer.tplayer = packet.Get<PlayerUpdated>().player;
+			DispatchEvent(GameEvent.Get(GameEventType.MY_PLAYER_UPDATED));
+		}
+		else if (packet.type == Packet.Type.ShowPocketMoneyPopup) {
+			(ShowPopup("Popup_PocketMoney") as Popup_PocketMoney).Initialize(packet.Get<ShowPocketMoneyPopup>());
+		}
 	}
 
 	// ---------------- popups ----------------
@@ -167,6 +183,8 @@ public class MyGameManager : MonoBehaviour
 
 	public void HandleCommonStatus(int status, string message)
 	{
+		if (StatusCode.IsSuccess(status) && string.IsNullOrEmpty(message))
+			return;
 		ShowAlert(Popup_Alert.Type.OK, string.IsNullOrEmpty(message) ? LocalizerUtility.L("Alert_Error_F", status) : message);
 	}
 

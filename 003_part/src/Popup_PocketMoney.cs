@@ -18,6 +18,12 @@ public class Popup_PocketMoney : UIPopup
 	public GameObject panelCenter;
 	public Text txtText2;
  
+	public void Initialize(ShowPocketMoneyPopup data)
+	{
+		_data = data;
+		txtText1.text = data.text;
+	}
+ 
 	public void OnTake()
 	{
 		Utility.SetActive(btTake, false);

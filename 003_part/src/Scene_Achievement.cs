@@ -61,6 +61,7 @@ public class Scene_Achievement : Scene_Base
 
                 _achievements.Clear();
                 _achievements.AddRange(info.achievements);
+                _selected = _achievements.Find(x => _selected != null && x.id == _selected.id);
 
                 Refresh();
             }, true);

@@ -33,7 +33,6 @@ public class SocketClient
 	public void Connect(string host, int port)
 	{
 		Close();
-		_closed = false;
 		try {
 			_tcp    = new TcpClient(host, port);
 			_stream = _tcp.GetStream();
@@ -43,6 +42,7 @@ public class SocketClient
 			_tcp    = null;
 			return;
 		}
+		_closed = false;
 		new Thread(Receive) { IsBackground = true }.Start(_stream);
 	}
 
@@ -67,7 +67,8 @@ public class SocketClient
 			if (!_closed)
 				Debug.LogWarning("disconnected: " + ex.Message);
 		}
-		_closed = true;
+		if (stream == _stream)	// 다시 연결했으면 새 연결은 그대로 둔다
+			_closed = true;
 	}
 
 	public void AddListener(EventListener l)
