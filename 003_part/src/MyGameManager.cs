@@ -109,7 +109,7 @@ public class MyGameManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// 서버가 보낸 내 플레이어 정보, 알림 팝업, 뽑기 결과.
+	/// 어느 씬에서나 받는 패킷: 내 플레이어 정보, 알림 팝업, 뽑기 결과, 용돈 팝업.
 	/// JoinRoomResult: 방에 들어가 Scene_Game 을 열고 엣지 서버에 붙는다. LeaveRoomResult: 로비로 돌아간다.
 	/// </summary>
 	void HandlePacket(Packet p)
@@ -125,6 +125,9 @@ public class MyGameManager : MonoBehaviour
 		else if (p.type == Packet.Type.GotGachaItems) {
 			GotGachaItems g = p.Get<GotGachaItems>();
 			(ShowPopup("Popup_GotItems") as Popup_GotItems).Initialize(g.items.ToArray(), g.itemDays.ToArray(), g.itemLife.ToArray(), g.continuousItemID);
+		}
+		else if (p.type == Packet.Type.ShowPocketMoneyPopup) {
+			(ShowPopup("Popup_PocketMoney") as Popup_PocketMoney).Initialize(p.Get<ShowPocketMoneyPopup>());
 		}
 		else if (p.type == Packet.Type.JoinRoomResult) {
 			HideLoading();
@@ -235,7 +238,7 @@ public class MyGameManager : MonoBehaviour
 
 	public void HandleCommonStatus(int status, string message)
 	{
-		if (StatusCode.IsSuccess(status))
+		if (StatusCode.IsSuccess(status) && string.IsNullOrEmpty(message))
 			return;
 		ShowAlert(Popup_Alert.Type.OK, string.IsNullOrEmpty(message) ? LocalizerUtility.L("Alert_Error_F", status) : message);
 	}

@@ -68,7 +68,7 @@ public class SocketClient
 			if (!_closed)
 				Debug.LogWarning("disconnected: " + ex.Message);
 		}
-		if (stream == _stream)
+		if (stream == _stream)	// 다시 연결했으면 새 연결은 그대로 둔다
 			_closed = true;
 	}
 
