@@ -13,7 +13,6 @@ namespace GameServerStandIn
         public const int StartBingoPoints = 100;
         public const long Coins = -20001, Rubies = -20003;   // the pseudo item ids of GameData packs
         public static readonly Random Rng = new Random();
-        public static long UnixNow => DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 
         /// <summary>The items (id, count, days) of a GameData.xml Pack.</summary>
         public static List<(long id, int count, int days)> Pack(long packID) =>
@@ -35,14 +34,7 @@ namespace GameServerStandIn
             TPlayerPrivate pr = p.Player.@private;
             if (id == Coins) pr.gameMoney += count;
             else if (id == Rubies) pr.cashMoney += count;
-            else if (id > 0)
-            {
-                TItem item = pr.items.Find(i => i.dataID == id);
-                if (item == null)
-                    pr.items.Add(item = new TItem { id = pr.items.Select(i => i.id).DefaultIfEmpty(0).Max() + 1, dataID = id });
-                item.count += count;
-                if (days > 0) item.untilAt = Math.Max(item.untilAt, UnixNow) + days * 86400L;
-            }
+            else if (id > 0) GiveItem(p, id, days, count);
         }
     }
 

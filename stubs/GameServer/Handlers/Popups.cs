@@ -19,8 +19,8 @@ namespace GameServerStandIn
         /// <summary>The player's board; a new one (with one free change of each kind) when its time is over.</summary>
         TBingo Bingo(PlayerState p)
         {
-            if (p.Bingo == null || p.Bingo.nextInitializationTimeAt <= State.UnixNow * 1000)
-                p.Bingo = NewBingo((State.UnixNow + State.DictLong("Bingo", "ResetHours") * 3600) * 1000, true);
+            if (p.Bingo == null || p.Bingo.nextInitializationTimeAt <= State.Now * 1000)
+                p.Bingo = NewBingo((State.Now + State.DictLong("Bingo", "ResetHours") * 3600) * 1000, true);
             return p.Bingo;
         }
 
@@ -119,7 +119,7 @@ namespace GameServerStandIn
         {
             var result = new ClearNextInitializationTime.Result();
             TPlayerPrivate pr = s.Player.Player.@private;
-            long leftMin = (Bingo(s.Player).nextInitializationTimeAt / 1000 - State.UnixNow) / 60;
+            long leftMin = (Bingo(s.Player).nextInitializationTimeAt / 1000 - State.Now) / 60;
             int rubies = GameFiles.Load("GameData").Elements("Dict").First(d => (string)d.Attribute("Key") == "Bingo_ResetTimeRuby").Elements("Entry")
                 .Select(e => (key: (int)e.Attribute("Key"), value: (int)e.Attribute("Value"))).OrderByDescending(x => x.value)
                 .FirstOrDefault(x => leftMin > x.key).value;
@@ -137,7 +137,7 @@ namespace GameServerStandIn
         GetCoinSupplyInfo.Result CoinSupply(PlayerState p)
         {
             long max = State.DictLong("CoinSupply", "MaxCoinMoney");
-            long coins = p.CoinSupplyAt == 0 ? max : Math.Min(max, (State.UnixNow - p.CoinSupplyAt) / 60 * State.DictLong("CoinSupply", "CoinsPerMinute"));
+            long coins = p.CoinSupplyAt == 0 ? max : Math.Min(max, (State.Now - p.CoinSupplyAt) / 60 * State.DictLong("CoinSupply", "CoinsPerMinute"));
             TPlayerPrivate pr = p.Player.@private;
             pr.coinSupplyCoinFull = coins >= max;
             return new GetCoinSupplyInfo.Result
@@ -159,7 +159,7 @@ namespace GameServerStandIn
             {
                 if (info.coinMoney <= 0) return Fail(result, "There are no coins to collect yet.");
                 S.GiveReward(s.Player, State.Coins, (int)info.coinMoney, 0);
-                s.Player.CoinSupplyAt = State.UnixNow;
+                s.Player.CoinSupplyAt = State.Now;
                 s.Player.GiftMoney = Math.Min(info.maxGiftMoney, s.Player.GiftMoney + info.coinMoney);
             }
             else

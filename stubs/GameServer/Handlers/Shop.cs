@@ -71,8 +71,7 @@ namespace GameServerStandIn
         /// <summary>Pushes the player's new state to each of the player's world connections; the purchase answer.</summary>
         BuyItemResult Updated(PlayerState ps)
         {
-            foreach (Session o in S.Sessions.ToArray())
-                if (o.Player == ps && o.Server == ServerKind.World) o.Push(new PlayerUpdated { player = ps.Player });
+            S.PushTo(ps, new PlayerUpdated { player = ps.Player });
             return new BuyItemResult { status = Status.Success, player = ps.Player };
         }
 
