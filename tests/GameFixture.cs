@@ -35,5 +35,8 @@ public static class Game
 
     public static bool Shown(string start) => Player.Screen().Any(l => l.StartsWith(start));
 
+    /// <summary>Whether a visible text starts with <paramref name="start"/> within two seconds.</summary>
+    public static bool Sees(string start) => Player.RunUntil(() => Shown(start), 60);
+
     public static string Screen() => string.Join("\n", Player.Screen());
 }

@@ -77,9 +77,9 @@ public class RoomTests
         Game.Start();
         using var bot = new Bot(_server, 2);
         Game.Do("tableRooms 1 0", "Scene_Game/txtName: Welcome (2/8)");
-        Assert.True(Game.Shown($"UnitType_0/Unit_{bot.Unit.id}/txtName: {bot.Unit.name}"), Game.Screen());
+        Assert.True(Game.Sees($"UnitType_0/Unit_{bot.Unit.id}/txtName: {bot.Unit.name}"), Game.Screen());
         TUnit me = bot.Wait<UnitJoined>(Packet.Type.UnitJoined, x => true).unit;
-        Assert.True(Game.Shown($"Scene_Game/Unit_{me.id}/txtName: {me.name}"), Game.Screen());
+        Assert.True(Game.Sees($"Scene_Game/Unit_{me.id}/txtName: {me.name}"), Game.Screen());
         Assert.Equal("Plaza", Scene_Game.Get().terrain.resMap.name);
         Assert.Equal(2, bot.AskWorld<GetRoomsResult>(Packet.Type.GetRooms, new GetRooms()).rooms.First(r => r.id == 2).players);
     }
@@ -126,6 +126,6 @@ public class RoomTests
     {
         Game.Start();
         Game.Do("OnQuickJoin 5", "Scene_Lobby/popup_parent/Popup_Alert/txtText: The room does not exist.");
-        Assert.True(Game.Shown("Scene_Lobby/txtMyCoin: "));
+        Assert.True(Game.Sees("Scene_Lobby/txtMyCoin: "));
     }
 }

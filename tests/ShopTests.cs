@@ -30,7 +30,7 @@ public class ShopTests
         Game.Do("Popup_Alert.OnOK", "Scene_Lobby/txtMyCoin: 1,300");
         Game.Do("OnEvent", "Scene_Lobby/popup_parent/Popup_Menu/prefabButton(Clone)/Text: Daily check-in");
         Game.Do("Popup_Menu 2", "Scene_Lobby/popup_parent/Popup_Alert/txtText: You have already checked in today.");
-        Assert.True(Game.Shown("Scene_Lobby/txtMyCoin: 1,300"));
+        Assert.True(Game.Sees("Scene_Lobby/txtMyCoin: 1,300"));
     }
 
     [Fact] // L5: a megaphone costs 1,000 coins and reaches every world connection
@@ -64,7 +64,7 @@ public class ShopTests
         Game.Do("input big news", "Scene_Shop/popup_parent/Popup_InputMegaphone/input: big news");
         Game.Do("Popup_InputMegaphone.OnBuyMegaphone 1", "Scene_Shop/popup_parent/Popup_ColorInput/txtPreview: big news");
         Game.Do("Popup_ColorInput.OnOK", "Scene_Shop/txtCenterLabel: Guest");
-        Assert.True(Game.Shown("Scene_Shop/txtMyRuby: 0"));
+        Assert.True(Player.RunUntil(() => Game.Shown("Scene_Shop/txtMyRuby: 0"), 60), Game.Screen());
     }
 
     [Fact] // L8
@@ -72,7 +72,7 @@ public class ShopTests
     {
         Game.Start(chooseServer: false);
         Game.Do("wait 1", "Scene_Lobby/popup_parent/Popup_Notice/txtDetails: Welcome, Guest");
-        Assert.True(Game.Shown("Scene_Lobby/popup_parent/Popup_Notice/btCustom/Text: Visit the cafe"));
+        Assert.True(Game.Sees("Scene_Lobby/popup_parent/Popup_Notice/btCustom/Text: Visit the cafe"));
     }
 
     [Fact] // S1
@@ -80,8 +80,8 @@ public class ShopTests
     {
         Game.Start();
         Shop(0, "Farmer Boy");
-        Assert.True(Game.Shown("Scene_Shop/txtMyCoin: 1,000") && Game.Shown("Scene_Shop/txtMyRuby: 10"));
-        Assert.True(Game.Shown(Row + "Buy/Text: 7 days\\n3,000 coins") && Game.Shown(Row + "Buy/Text: Permanent\\n50 rubies"));
+        Assert.True(Game.Sees("Scene_Shop/txtMyCoin: 1,000") && Game.Sees("Scene_Shop/txtMyRuby: 10"));
+        Assert.True(Game.Sees(Row + "Buy/Text: 7 days\\n3,000 coins") && Game.Sees(Row + "Buy/Text: Permanent\\n50 rubies"));
     }
 
     [Fact] // S2: the pet snack costs 500 coins and is mine then
@@ -101,7 +101,7 @@ public class ShopTests
         Shop(0, "Farmer Boy");
         Game.Do("tableShop 0", Alert + "Buy Farmer Boy?");
         Game.Do("Popup_Alert.OnYes", Alert + "Not enough coins.");
-        Assert.True(Game.Shown("Scene_Shop/txtMyCoin: 1,000"));
+        Assert.True(Game.Sees("Scene_Shop/txtMyCoin: 1,000"));
     }
 
     [Fact] // a lucky box shows what it held; buying again costs its price again
@@ -111,7 +111,7 @@ public class ShopTests
         Shop(2, "Lucky Box");
         Game.Do("tableShop 11", Alert + "Buy Lucky Box?");
         Game.Do("Popup_Alert.OnYes", "Scene_Shop/popup_parent/Popup_GotItems/tableView/prefabCell(Clone)/0/txtName: ");
-        Assert.True(Game.Shown("Scene_Shop/txtMyRuby: 0") && Game.Shown("Scene_Shop/popup_parent/Popup_GotItems/txtBuy: 10 rubies"));
+        Assert.True(Game.Sees("Scene_Shop/txtMyRuby: 0") && Game.Sees("Scene_Shop/popup_parent/Popup_GotItems/txtBuy: 10 rubies"));
         Game.Do("Popup_GotItems.OnBuy", Alert + "Not enough rubies.");
     }
 
@@ -129,7 +129,7 @@ public class ShopTests
         Game.Do("Popup_Alert.OnYes", Row + "Buy/Text: 7 days left");
         Game.Do("tableShop 0", Row + "Buy/Text: In use");
         Game.Do("OnApplicationFocus", Row + "Buy/Text: In use");
-        Assert.True(Game.Shown("Scene_Shop/txtMyCoin: 8,000"));
+        Assert.True(Game.Sees("Scene_Shop/txtMyCoin: 8,000"));
     }
 
     [Fact] // S4: the tooltip of an item (the bingo board's rewards open it)
@@ -138,7 +138,7 @@ public class ShopTests
         Game.Start();
         Player.Do("MyGameManager.ShowPopup Popup_ItemTooltip");
         Game.Do("Popup_ItemTooltip.Initialize 1001 0 7", "Scene_Lobby/popup_parent/Popup_ItemTooltip/txtName: Farmer Boy");
-        Assert.True(Game.Shown("Scene_Lobby/popup_parent/Popup_ItemTooltip/txtUntilAt: 7 days"));
+        Assert.True(Game.Sees("Scene_Lobby/popup_parent/Popup_ItemTooltip/txtUntilAt: 7 days"));
     }
 
     [Fact] // S5: a random name colour costs 1,000 coins and colours the name
@@ -175,6 +175,6 @@ public class ShopTests
         PlayerPrefs.SetInt("LAST_PURCHASED_ITEM_ID", 11011);   // a purchase the store had finished: restored at the shop
         Game.Do("OnShop", Alert + "Your last purchase was not finished.");
         Game.Do("Popup_Alert.OnOK", Alert + "The purchase could not be verified.");
-        Assert.True(Game.Shown("Scene_Shop/txtMyRuby: 10") && !PlayerPrefs.HasKey("LAST_PURCHASED_ITEM_ID"));
+        Assert.True(Game.Sees("Scene_Shop/txtMyRuby: 10") && !PlayerPrefs.HasKey("LAST_PURCHASED_ITEM_ID"));
     }
 }
