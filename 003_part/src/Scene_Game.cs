@@ -111,6 +111,7 @@ public class Scene_Game : Scene_Base {
 
   public HorizontalLayoutGroup hboxSkills;
   public DpadController dpadController;
+  public Panel_Painter panelPainter;
 
   private TextGenerator _generator;
 

@@ -148,6 +148,7 @@ public struct Color
 	public static Color clear => new Color(0, 0, 0, 0);
 	public static Color Lerp(Color a, Color b, float t) { t = Mathf.Clamp01(t); return new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t); }
 	public static Color operator *(Color a, float d) => new Color(a.r * d, a.g * d, a.b * d, a.a * d);
+	public static Color operator +(Color a, Color b) => new Color(a.r + b.r, a.g + b.g, a.b + b.b, a.a + b.a);
 	public static bool operator ==(Color a, Color b) => new Vector4(a.r, a.g, a.b, a.a) == new Vector4(b.r, b.g, b.b, b.a);
 	public static bool operator !=(Color a, Color b) => !(a == b);
 	public static implicit operator Color32(Color c) => new Color32(B(c.r), B(c.g), B(c.b), B(c.a));
@@ -170,6 +171,7 @@ public struct Rect
 	public float x, y, width, height;
 	public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
 	public Rect(Vector2 position, Vector2 size) : this(position.x, position.y, size.x, size.y) { }
+	public static Rect MinMaxRect(float xmin, float ymin, float xmax, float ymax) => new Rect(xmin, ymin, xmax - xmin, ymax - ymin);
 	public Vector2 position { get => new Vector2(x, y); set { x = value.x; y = value.y; } }
 	public Vector2 size { get => new Vector2(width, height); set { width = value.x; height = value.y; } }
 	public Vector2 center => new Vector2(x + width / 2, y + height / 2);

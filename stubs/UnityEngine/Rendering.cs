@@ -151,16 +151,56 @@ public class RectOffset
 
 public static class GL
 {
-	public static void Clear(bool clearDepth, bool clearColor, Color backgroundColor) { }
+	public static void Clear(bool clearDepth, bool clearColor, Color backgroundColor) { if (clearColor && RenderTexture.active != null) Array.Fill(RenderTexture.active.Pixels, backgroundColor); }
 	public static void LoadIdentity() { }
 	public static void LoadPixelMatrix(float left, float right, float bottom, float top) { }
 	public static void PushMatrix() { }
 	public static void PopMatrix() { }
 }
+// drawing into RenderTexture.active, whose pixels are the coordinates (the matrices are left out), blended by the material's
+// _SrcBlend and _DstBlend (Rendering.BlendMode Zero, One, SrcAlpha, OneMinusSrcAlpha; alpha blending if unset); the screen has no pixels
 public static class Graphics
 {
-	public static void DrawMeshNow(Mesh mesh, Matrix4x4 matrix) { }
-	public static void DrawTexture(Rect screenRect, Texture texture, Material mat) { }
+	internal static Material pass;   // the material of the last SetPass, which DrawMeshNow uses
+	public static void DrawMeshNow(Mesh mesh, Matrix4x4 matrix)
+	{
+		Vector3[] v = mesh.vertices;
+		Color[] c = mesh.colors;
+		int[] tri = mesh.triangles;
+		for (int i = 0; RenderTexture.active != null && i + 2 < tri.Length; i += 3)
+		{
+			Vector3 a = v[tri[i]], b = v[tri[i + 1]], d = v[tri[i + 2]];
+			float area = (b.x - a.x) * (d.y - a.y) - (d.x - a.x) * (b.y - a.y);
+			if (area == 0) continue;
+			Rect box = Rect.MinMaxRect(Math.Min(a.x, Math.Min(b.x, d.x)), Math.Min(a.y, Math.Min(b.y, d.y)), Math.Max(a.x, Math.Max(b.x, d.x)), Math.Max(a.y, Math.Max(b.y, d.y)));
+			Fill(box, pass, (x, y) =>
+			{
+				float wa = ((b.x - x) * (d.y - y) - (d.x - x) * (b.y - y)) / area, wb = ((d.x - x) * (a.y - y) - (a.x - x) * (d.y - y)) / area, wd = 1 - wa - wb;
+				if (wa < 0 || wb < 0 || wd < 0) return null;
+				return c.Length == v.Length ? c[tri[i]] * wa + c[tri[i + 1]] * wb + c[tri[i + 2]] * wd : Color.white;
+			});
+		}
+	}
+	public static void DrawTexture(Rect screenRect, Texture texture, Material mat)
+	{
+		if (texture == null || screenRect.width <= 0 || screenRect.height <= 0) return;
+		Fill(screenRect, mat, (x, y) => texture.Pixels[(int)((y - screenRect.y) / screenRect.height * texture.h) * texture.w + (int)((x - screenRect.x) / screenRect.width * texture.w)]);
+	}
+	// every pixel of the active texture whose centre (x, y) is in r gets the colour given for it (none: left alone)
+	static void Fill(Rect r, Material m, Func<float, float, Color?> color)
+	{
+		var t = RenderTexture.active;
+		if (t == null) return;
+		for (int y = Math.Max(0, (int)Math.Ceiling(r.yMin - .5f)); y < t.h && y + .5f < r.yMax; y++)
+			for (int x = Math.Max(0, (int)Math.Ceiling(r.xMin - .5f)); x < t.w && x + .5f < r.xMax; x++)
+			{
+				if (!(color(x + .5f, y + .5f) is Color s)) continue;
+				ref Color32 p = ref t.Pixels[y * t.w + x];
+				p = s * Factor(m, "_SrcBlend", 5, s.a) + (Color)p * Factor(m, "_DstBlend", 10, s.a);
+			}
+	}
+	static float Factor(Material m, string name, int blend, float alpha) =>
+		(m != null && m.HasProperty(name) ? (int)m.GetFloat(name) : blend) switch { 0 => 0, 5 => alpha, 10 => 1 - alpha, _ => 1 };
 }
 public static class Gizmos
 {
