@@ -100,8 +100,63 @@ public class PainterTests
         bot.Edge(Packet.Type.BrushEnded, end);
         Assert.True(Player.RunUntil(() => Pixel(400 + 312, 120 + 48).Equals(new Color32(255, 0, 0, 255)), 60));
 
+        bot.Edge(Packet.Type.ClearCanvas, new ClearCanvas());
+        Assert.True(Player.RunUntil(() => Drawn() == 0, 60));
+        Player.Do("drag 500 300 700 400");
         Player.Do("OnClearCanvas");
         bot.Wait<ClearCanvas>(Packet.Type.ClearCanvas);
         Assert.Equal(0, Drawn());
+    }
+
+    // The eraser clears where it passes (the others get its strokes too); undo goes back a stroke at a time, at
+    // most two (the canvas keeps three), redo forward again; fill paints all of the canvas in the brush's colour.
+    [Fact]
+    public void EraserUndoRedoAndFill()
+    {
+        EnterAtelier();
+        Player.Do("drag 450 150 850 550");
+        int one = Drawn();
+        Player.Do("drag 450 550 850 150");
+        int two = Drawn();
+        using var bot = new Bot(_server, Atelier);
+        Player.Do("Painter.SetEraser");
+        Player.Do("drag 450 350 850 350");
+        Assert.Equal(2, bot.Wait<BrushStarted>(Packet.Type.BrushStarted).tool);
+        Assert.Equal(0, Pixel(650, 350).a);
+        Assert.Equal(255, Pixel(500, 200).g);
+
+        Player.Do("Painter.Undo");
+        Assert.Equal((two, 255), (Drawn(), (int)Pixel(650, 350).g));
+        Player.Do("Painter.Undo");
+        Assert.Equal(one, Drawn());
+        Player.Do("Painter.Undo");
+        Assert.Equal(one, Drawn());
+        Player.Do("Painter.Redo");
+        Player.Do("Painter.Redo");
+        Assert.Equal(0, Pixel(650, 350).a);
+
+        Player.Do("OnFill");
+        Assert.All(Canvas.texture.GetPixels32(), p => Assert.Equal(new Color32(0, 255, 0, 255), p));
+    }
+
+    // Only a touch that starts on the canvas draws, and none while a popup is open.
+    [Fact]
+    public void DrawingStartsOnTheUncoveredCanvasOnly()
+    {
+        EnterAtelier();
+        Player.Do("drag 100 300 700 400");
+        Game.Do("OnSettings", "Scene_Game/popup_parent/Popup_Settings");
+        Player.Do("drag 500 300 700 400");
+        Assert.Equal(0, Drawn());
+    }
+
+    // A room whose map has no canvas shows none.
+    [Fact]
+    public void ARoomWithoutACanvasHasNone()
+    {
+        Game.Start();
+        Game.Do("tableRooms 1 0", "Scene_Game/txtName: Welcome");
+        Player.Do("wait 10");
+        Assert.False(Canvas.gameObject.activeSelf);
     }
 }
