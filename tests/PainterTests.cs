@@ -98,7 +98,7 @@ public class PainterTests
         var end = new BrushEnded();
         end.points.AddRange(new[] { 0.8f, 0.1f });
         bot.Edge(Packet.Type.BrushEnded, end);
-        Assert.True(Player.RunUntil(() => Pixel(400 + 312, 120 + 48).Equals(new Color32(255, 0, 0, 255)), 60));
+        Assert.True(Player.RunUntil(() => Pixel(712, 168).Equals(new Color32(255, 0, 0, 255)), 60));
 
         bot.Edge(Packet.Type.ClearCanvas, new ClearCanvas());
         Assert.True(Player.RunUntil(() => Drawn() == 0, 60));
