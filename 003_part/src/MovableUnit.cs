@@ -30,7 +30,7 @@ public class MovableUnit : MonoBehaviour
 	[NonSerialized] public ObscuredFloat _castingGoalTimer;
 
 	private string _action;
-	private Coroutine _sayCoroutine;
+	private Coroutine _sayCoroutine, _emotionCoroutine;
 
 	public long id
 	{
@@ -69,8 +69,15 @@ public class MovableUnit : MonoBehaviour
 	public virtual void Awake()
 	{
 		enabled = false;
-		if (_starter)
+		if (_starter) {
 			_starter.unit = this;
+			// 프리팹의 배치: 말은 말풍선 안에, 닿기 트리거는 유닛의 자식 TouchTrigger, 유닛은 트리거를 받는 몸
+			_starter.txtSay.transform.SetParent(_starter.panelSay.transform, false);
+			_starter.touchTrigger.name = "TouchTrigger";
+			_starter.touchTrigger.isTrigger = true;
+			_starter.touchTrigger.transform.SetParent(transform, false);
+			gameObject.AddComponent<Rigidbody2D>().isKinematic = true;
+		}
 	}
 
 	public virtual void Update()
@@ -128,8 +135,11 @@ public class MovableUnit : MonoBehaviour
 			spriteAnimator.resSprite = _resUnit.resSprite;
 			spriteCollider.size = new Vector2(_resUnit.width, _resUnit.height);
 			spriteCollider.offset = new Vector2(0f, _resUnit.height / 2f);
+			_starter.touchTrigger.size = spriteCollider.size;
+			_starter.touchTrigger.offset = spriteCollider.offset;
 			_action = null;
 		}
+		_starter.touchTrigger.enabled = tunit.touchable && !isLocalPlayer;
 
 		if (first || fixPosition) {
 			transform.position = new Vector3(tunit.posX, tunit.posY, 0f);
@@ -230,21 +240,21 @@ public class MovableUnit : MonoBehaviour
 		foreach (Image img in _starter.imgChatBalloon)
 			if (img)
 				img.color = bubbleColor;
-		ShowFor(_starter.panelSay, 5f);
+		_sayCoroutine = ShowFor(_sayCoroutine, _starter.panelSay, 5f);
 	}
 
 	public void SayEmotion(string resURL, int loops)
 	{
 		_starter.animatedBalloon.SetActive(true);
 		_starter.animatedBalloon.Play(resURL, loops);
-		ShowFor(_starter.animatedBalloon.gameObject, Mathf.Max(1f, _starter.animatedBalloon.animationLength * loops));
+		_emotionCoroutine = ShowFor(_emotionCoroutine, _starter.animatedBalloon.gameObject, Mathf.Max(1f, _starter.animatedBalloon.animationLength * loops));
 	}
 
-	void ShowFor(GameObject obj, float seconds)
+	Coroutine ShowFor(Coroutine hiding, GameObject obj, float seconds)
 	{
-		if (_sayCoroutine != null)
-			StopCoroutine(_sayCoroutine);
-		_sayCoroutine = Utility.Run(this, () => obj.SetActive(false), seconds);
+		if (hiding != null)
+			StopCoroutine(hiding);
+		return Utility.Run(this, () => obj.SetActive(false), seconds);
 	}
 
 	// ---------------- skills, attacks ----------------
@@ -284,6 +294,9 @@ public class MovableUnit : MonoBehaviour
 
 	public virtual void OnTriggerEnter2D(Collider2D c)
 	{
+		ShotSkill shot = c.GetComponentInParent<ShotSkill>();
+		if (shot)
+			shot.HandleTouched(this);
 	}
 
 	public virtual void OnDrawGizmos()

@@ -38,13 +38,13 @@ namespace GameServerStandIn
         public static TPlayer Public(TPlayer p, int slot) => new TPlayer { id = p.id, @public = p.@public, game = new TPlayerGame { slot = slot } };
 
         /// <summary>A new unit for a player, in the middle of the field, the others beside it.</summary>
-        public TUnit NewUnit(long id, TPlayer p) => new TUnit
+        public TUnit NewUnit(long id, TPlayer p) => Arm(new TUnit
         {
             id = id, playerID = p.id, name = p.@public.name, nameColor = p.@public.nameColor, level = p.@public.level,
             clanName = p.@public.clanName ?? "", clanNameColor = p.@public.clanNameColor,
             dataID = p.@public.avatarUnitID > 0 ? p.@public.avatarUnitID : DefaultUnitDataID,
             posX = Width / 2 + 40 * (OnField.Count() % 5) - 80, posY = Height / 2, dirY = -1,
             moveSpeed = 120, moveEnabled = true, touchable = true, tag = 1, visibleTag = -1,
-        };
+        });
     }
 }

@@ -5,6 +5,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using UnityEngine.EventSystems;
 using UnityEngine.Events;
@@ -340,7 +341,14 @@ internal static class Engine
 	}
 	static object Blank(Type t, string name, GameObject owner)
 	{
-		if (t == typeof(GameObject)) return NewPh(name, owner.tr, owner.depth + 1);
+		// a GameObject field named after a game script (panelEmoticons: Panel_Emoticons) carries that script
+		if (t == typeof(GameObject))
+		{
+			var g = NewPh(name, owner.tr, owner.depth + 1);
+			var script = Regex.Match(name, "^(panel|popup)([A-Z].*)");
+			if (script.Success && FindType(char.ToUpper(name[0]) + script.Groups[1].Value.Substring(1) + "_" + script.Groups[2].Value) is Type s) g.Add(s, true);
+			return g;
+		}
 		if (!typeof(Component).IsAssignableFrom(t)) return Asset(t, name);
 		// a game script of a type that an enclosing object carries is that one (the scene a panel belongs to)
 		if (t.Assembly != Own) for (var a = owner.tr; a != null; a = a.par) if (a.go.Find(t) is Component own) return own;

@@ -1,4 +1,4 @@
-// Part of the headless stand-in for Unity: 2D colliders and rigidbodies as boxes; overlap queries, trigger enter/exit, velocity (no collision response).
+// Part of the headless stand-in for Unity: 2D colliders and rigidbodies as boxes; overlap queries, trigger enter/exit (to the colliders' and their rigidbodies' objects), velocity (no collision response).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -74,9 +74,16 @@ public static class Physics2D
 		foreach (var p in now) if (!was.Contains(p)) Send(p, "OnTriggerEnter2D");
 		foreach (var p in was) if (!now.Contains(p) && p.Item1 && p.Item2) Send(p, "OnTriggerExit2D");
 	}
+	// to the objects of both colliders and of their rigidbodies, as Unity does
 	static void Send((Collider2D a, Collider2D b) p, string msg)
 	{
-		foreach (var m in p.a.go.comps.OfType<MonoBehaviour>().ToArray()) if (m.isActiveAndEnabled) Engine.Call(m, msg, p.b);
-		foreach (var m in p.b.go.comps.OfType<MonoBehaviour>().ToArray()) if (m.isActiveAndEnabled) Engine.Call(m, msg, p.a);
+		Send(p.a, p.b, msg);
+		Send(p.b, p.a, msg);
+	}
+	static void Send(Collider2D c, Collider2D other, string msg)
+	{
+		var rb = c.attachedRigidbody;
+		var gos = rb != null && rb.go != c.go ? new[] { c.go, rb.go } : new[] { c.go };
+		foreach (var m in gos.SelectMany(g => g.comps.OfType<MonoBehaviour>()).ToArray()) if (m.isActiveAndEnabled) Engine.Call(m, msg, other);
 	}
 }

@@ -41,6 +41,7 @@ namespace GameServerStandIn
             p.Unit = room.NewUnit(S.NewUnitID(), p.Player);
             var welcome = new WelcomeField { field = room.Field(), me = p.Unit };
             welcome.units.AddRange(room.OnField.Select(m => m.Unit));
+            s.Push(new ClearChat());   // a field's chat starts empty
             s.Push(welcome);
             PushRoom(room, new UnitJoined { unit = p.Unit }, p);
             PushRoom(room, new RoomUpdated { room = room.Info });

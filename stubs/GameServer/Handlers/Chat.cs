@@ -1,0 +1,91 @@
+// Stand-in for the game server (edge): a room's chat (Say relayed to the room, ClearChat as a unit enters a field),
+// skills (UseSkill: cooldown = the skill's cast time), attacks (UnitAttacked: the skill's Damage off the target's
+// hp, dead at 0), and touches of units and map objects (UnitTouched answers with the touched unit).
+using System;
+using System.Linq;
+using System.Xml.Linq;
+using network;
+
+namespace GameServerStandIn
+{
+    internal sealed partial class Handlers
+    {
+        const uint White = 0xFFFFFF;
+
+        /// <summary>A chat line (or an emoticon's text) to the room's players, the speaker too, as the speaker's.</summary>
+        object Say(Session s, Say req)
+        {
+            PlayerState p = s.Player;
+            if (p?.Unit == null || p.Edge != s || string.IsNullOrWhiteSpace(req.text)) return null;
+            TPlayerPublic pub = p.Player.@public;
+            PushRoom(p.Room, new Say
+            {
+                playerID = p.ID, playerName = pub.name, unitID = p.Unit.id, text = req.text,
+                color = (int)(pub.nameColor != 0 ? pub.nameColor : White), bubbleColor = (int)White,
+            });
+            return null;
+        }
+
+        /// <summary>A skill of Data/Skills.xml, by a live unit, not cooling down (a unit's skill cools down for its cast
+        /// time); a FRONT_ROOM skill only at a map object. Answers the unit's skills.</summary>
+        object UseSkill(Session s, UseSkill req)
+        {
+            PlayerState p = s.Player;
+            TUnit u = p?.Unit;
+            XElement sk = GameFiles.ByID("Skills", req.skillID);
+            TSkill t = u?.equipSkills.FirstOrDefault(x => x.dataID == req.skillID);
+            long now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+            if (u == null || sk == null || u.dead || t?.cooltimeAt > now || ((string)sk.Element("TargetType") == "FRONT_ROOM" && p.MapObject == null))
+                return new UseSkillResult { status = Status.Failed };
+            if (t != null) t.cooltimeAt = now + (long)(((float?)sk.Element("CastTime") ?? 0f) * 1000);
+            var r = new UseSkillResult { status = Status.Success };
+            r.visibleSkills.AddRange(u.equipSkills.Select(x => x.dataID));
+            return r;
+        }
+
+        /// <summary>A unit hit by my skill: the skill's Damage off its hp, told to the room; at 0 hp it is dead.</summary>
+        object UnitAttacked(Session s, UnitAttacked req)
+        {
+            PlayerState p = s.Player;
+            TUnit target = p?.Unit == null || p.Unit.dead ? null : p.Room.FindUnit(req.targetID);
+            XElement sk = GameFiles.ByID("Skills", req.skillID);
+            if (target == null || target.dead || sk == null) return null;
+            int damage = Math.Min(target.hp, (int?)sk.Element("Damage") ?? 0);
+            target.hp -= damage;
+            PushRoom(p.Room, new UnitAttacked { targetID = target.id, skillID = req.skillID, damage = damage, posX = req.posX, posY = req.posY });
+            if (target.hp == 0)
+            {
+                target.dead = true;
+                PushRoom(p.Room, new UnitUpdated { unit = target });
+            }
+            return null;
+        }
+
+        object UnitTouched(Session s, UnitTouched req)
+        {
+            TUnit target = s.Player?.Room?.FindUnit(req.targetID);
+            if (target == null) return null;
+            s.Player.TouchedUnitID = target.id;
+            s.Push(new UnitUpdated { unit = target });
+            return null;
+        }
+
+        object UnitUntouched(Session s, UnitUntouched req)
+        {
+            if (s.Player?.TouchedUnitID == req.targetID) s.Player.TouchedUnitID = 0;
+            return null;
+        }
+
+        object MapObjectTouched(Session s, MapObjectTouched req)
+        {
+            if (s.Player?.Unit != null) s.Player.MapObject = req.name;
+            return null;
+        }
+
+        object MapObjectDetouched(Session s, MapObjectDetouched req)
+        {
+            if (s.Player != null && s.Player.MapObject == req.name) s.Player.MapObject = null;
+            return null;
+        }
+    }
+}

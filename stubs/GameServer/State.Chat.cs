@@ -1,0 +1,29 @@
+// Stand-in for the game server (world and edge): what a room's units have besides a place: hp and the skills they
+// cast (Data/Skills.xml), and what they touch.
+using System.Linq;
+using network;
+
+namespace GameServerStandIn
+{
+    internal sealed partial class PlayerState
+    {
+        public long TouchedUnitID;       // the unit my unit touches (UnitTouched), or 0
+        public string MapObject;         // the map object my unit stands at (MapObjectTouched), or null
+    }
+
+    internal sealed partial class RoomState
+    {
+        public const int MaxHP = 100;
+
+        /// <summary>A new unit's hp and skills: those of Data/Skills.xml that a unit casts (UNIT_SKILL).</summary>
+        public static TUnit Arm(TUnit u)
+        {
+            u.hp = u.maxHP = MaxHP;
+            u.equipSkills.AddRange(GameFiles.Load("Skills").Elements().Where(e => (string)e.Element("TargetType") == "UNIT_SKILL")
+                .Select(e => new TSkill { dataID = (long)e.Attribute("ID"), count = 1 }));
+            return u;
+        }
+
+        public TUnit FindUnit(long id) => OnField.Select(m => m.Unit).FirstOrDefault(u => u.id == id);
+    }
+}
