@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Concurrent;
-using System.Collections.Generic;
 using System.Linq;
 using System.Net.Sockets;
 using network;
@@ -57,12 +56,11 @@ public class ChatTests
         {
             long id = Send(_edge, type, msg);
             Packet p = null;
-            Assert.True(Player.RunUntil(() => _replies.TryRemove(id, out p), 150), "no answer to " + type);
+            Assert.True(Player.RunUntil(() => _replies.TryRemove(id, out p), 150));
             return Get<T>(p);
         }
 
-        /// <summary>The first push of a type that matches (the game's frames run meanwhile); earlier ones are dropped.</summary>
-        public T Wait<T>(Packet.Type type, Func<T, bool> match = null)
+        public T Wait<T>(Packet.Type type, Func<T, bool> match = null)   // the first push that matches
         {
             T found = default;
             Assert.True(Player.RunUntil(() =>
@@ -76,10 +74,9 @@ public class ChatTests
         public void Dispose() { _world.Close(); _edge.Close(); }
     }
 
-    // what the game's edge connection receives
-    sealed class Received : EventListener
+    sealed class Received : EventListener   // what the game receives
     {
-        public readonly List<Packet> Packets = new List<Packet>();
+        public readonly ConcurrentBag<Packet> Packets = new ConcurrentBag<Packet>();
         public void HandleEvent(GameEvent e) { if (e.type == GameEventType.SOCKET_GOT_PACKET) Packets.Add((Packet)e.args[0]); }
     }
 
