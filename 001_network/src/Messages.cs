@@ -1453,6 +1453,8 @@ namespace network
         [ProtoMember(12, Name = @"nameColor")] public uint nameColor { get; set; }
         [ProtoMember(13, Name = @"notice"), DefaultValue("")] public string notice { get; set; } = "";
         [ProtoMember(14, Name = @"players")] public List<TPlayer> players { get; } = new List<TPlayer>();
+        [ProtoMember(15, Name = @"masterID")] public long masterID { get; set; }
+        [ProtoMember(16, Name = @"subMasterID")] public long subMasterID { get; set; }
     }
     [ProtoContract(Name = @"TClanFeature")]
     public class TClanFeature : IExtensible

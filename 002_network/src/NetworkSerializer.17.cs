@@ -2209,6 +2209,8 @@ public sealed partial class NetworkSerializer : TypeModel
   if (obj.nameColor != 0u) { ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer); ProtoWriter.WriteUInt32(obj.nameColor, writer); }
   if (obj.notice != null && obj.notice != "") { ProtoWriter.WriteFieldHeader(13, WireType.String, writer); ProtoWriter.WriteString(obj.notice, writer); }
   foreach (var v in obj.players) { ProtoWriter.WriteFieldHeader(14, WireType.String, writer); SubItemToken t = ProtoWriter.StartSubItem(v, writer); Write(v, writer); ProtoWriter.EndSubItem(t, writer); }
+  if (obj.masterID != 0L) { ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer); ProtoWriter.WriteInt64(obj.masterID, writer); }
+  if (obj.subMasterID != 0L) { ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer); ProtoWriter.WriteInt64(obj.subMasterID, writer); }
   ProtoWriter.AppendExtensionData(obj, writer);
  }
  private static network.TClan Read(network.TClan obj, ProtoReader reader) {
@@ -2230,6 +2232,8 @@ public sealed partial class NetworkSerializer : TypeModel
     case 12: obj.nameColor = reader.ReadUInt32(); break;
     case 13: obj.notice = reader.ReadString(); break;
     case 14: { int f = reader.FieldNumber; do { SubItemToken t = ProtoReader.StartSubItem(reader); obj.players.Add(Read((network.TPlayer)null, reader)); ProtoReader.EndSubItem(t, reader); } while (reader.TryReadFieldHeader(f)); } break;
+    case 15: obj.masterID = reader.ReadInt64(); break;
+    case 16: obj.subMasterID = reader.ReadInt64(); break;
     default: reader.AppendExtensionData(obj); break;
    }
   }
