@@ -96,6 +96,11 @@ public class MyGameManager : MonoBehaviour
 
 	public void DispatchEvent(GameEvent e)
 	{
+		Packet packet = e.type == GameEventType.SOCKET_GOT_PACKET ? e.args[0] as Packet : null;
+		if (packet != null && packet.type == Packet.Type.PlayerUpdated && myPlayer != null) {
+			myPlayer.tplayer = packet.Get<PlayerUpdated>().player;
+			DispatchEvent(GameEvent.Get(GameEventType.MY_PLAYER_UPDATED));
+		}
 		if (scene != null)
 			scene.HandleEvent(e);
 		foreach (UIPopup popup in _popups.ToArray())

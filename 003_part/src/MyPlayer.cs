@@ -6,10 +6,25 @@ using network;
 public class MyPlayer
 {
 	public TPlayer tplayer;
-	public TClan tclan;
+	private TClan _tclan;
 	public int clanRole = ClanRole.NORMAL;
 	public TPlayer clanMaster;
 	public TPlayer clanSubMaster;
+
+	/// <summary>
+	/// 내 클랜 (없으면 null). 넣으면 마스터, 서브 마스터와 내 역할을 정한다.
+	/// </summary>
+	public TClan tclan
+	{
+		get { return _tclan; }
+		set
+		{
+			_tclan        = value;
+			clanMaster    = value == null ? null : value.players.Find(x => x.id == value.masterID);
+			clanSubMaster = value == null ? null : value.players.Find(x => x.id == value.subMasterID);
+			clanRole      = value == null ? ClanRole.NORMAL : value.masterID == id ? ClanRole.MASTER : value.subMasterID == id ? ClanRole.SUB_MASTER : ClanRole.NORMAL;
+		}
+	}
 
 	public MyPlayer(TPlayer tplayer)
 	{

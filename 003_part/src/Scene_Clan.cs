@@ -59,7 +59,7 @@ public class Scene_Clan : Scene_Base {
             GetClanResult result = Utility.Get<GetClanResult>(_packet);
             MyGameManager.Get().myPlayer.tclan = result.clan;
             togglePush.isOn = result.pushEnabled;
-            TextureManagerUtility.LoadImage(this.imgProfile, "http://game.example//dynamic/clan_logos/" + result.clan.id + ".jpg", false, false, this.spriteDefaultLogo);
+            TextureManagerUtility.LoadImage(this.imgProfile, "http://game.example//dynamic/clan_logos/" + (result.clan != null ? result.clan.id : 0) + ".jpg", false, false, this.spriteDefaultLogo);
             _initialized = true;
             Refresh();
         });

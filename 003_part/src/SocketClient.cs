@@ -33,6 +33,8 @@ public class SocketClient
 	public void Connect(string host, int port)
 	{
 		Close();
+		_received.Clear();
+		_stream = null;
 		_closed = false;
 		try {
 			_tcp    = new TcpClient(host, port);
@@ -58,7 +60,7 @@ public class SocketClient
 		try {
 			while (true) {
 				Packet packet = (Packet)Utility.serializer.DeserializeWithLengthPrefix((Stream)stream, null, typeof(Packet), PrefixStyle.Base128, 0);
-				if (packet == null)
+				if (packet == null || stream != _stream)
 					break;
 				_received.Enqueue(packet);
 			}
@@ -67,12 +69,14 @@ public class SocketClient
 			if (!_closed)
 				Debug.LogWarning("disconnected: " + ex.Message);
 		}
-		_closed = true;
+		if (stream == _stream)
+			_closed = true;
 	}
 
 	public void AddListener(EventListener l)
 	{
-		_listeners.Add(l);
+		if (!_listeners.Contains(l))
+			_listeners.Add(l);
 	}
 
 	public void RemoveListener(EventListener l)

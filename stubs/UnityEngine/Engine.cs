@@ -342,6 +342,9 @@ internal static class Engine
 	{
 		if (t == typeof(GameObject)) return NewPh(name, owner.tr, owner.depth + 1);
 		if (!typeof(Component).IsAssignableFrom(t)) return Asset(t, name);
+		// a script field of a type that an object up the hierarchy carries points at it (a panel's link to its scene)
+		if (typeof(MonoBehaviour).IsAssignableFrom(t) && t.Assembly != Own)
+			for (var p = owner.tr; p != null; p = p.par) if (p.go.Find(t) is Component up) return up;
 		var ct = Concrete(t);
 		if (ct == null) return null;
 		var c = NewPh(name, owner.tr, owner.depth + 1);
@@ -397,6 +400,28 @@ internal static class Engine
 		}
 	}
 
+	// ---- links that a scene file holds and no code makes: scene -> (field.member, the scene's fields it lists or the scene's method it calls)
+	static readonly Dictionary<string, (string at, string to)[]> links = new Dictionary<string, (string, string)[]>
+	{
+		["Scene_Clan"] = new[] { ("tab.pages", "tabMain tabMembers tabChats"), ("tab.onChanged", "Refresh"), ("togglePush.onValueChanged", "OnTogglePush") },
+	};
+	static object FieldOf(object o, string name) => o.GetType().GetField(name).GetValue(o);
+	static void Link(MonoBehaviour scene)
+	{
+		if (!links.TryGetValue(scene.GetType().Name, out var list)) return;
+		foreach (var (at, to) in list)
+		{
+			var owner = FieldOf(scene, at.Split('.')[0]);
+			var f = owner.GetType().GetField(at.Split('.')[1]);
+			switch (f.GetValue(owner))
+			{
+				case UnityEvent e: e.AddListener(() => Call(scene, to)); break;
+				case UnityEvent<bool> e: e.AddListener(x => Call(scene, to)); break;
+				default: f.SetValue(owner, to.Split(' ').Select(n => ((Component)FieldOf(scene, n)).gameObject).ToArray()); break;
+			}
+		}
+	}
+
 	// ---- scenes: a scene is a root object named after it, carrying the MonoBehaviour class of that name
 	static void LoadScene()
 	{
@@ -415,7 +440,7 @@ internal static class Engine
 			var rt = (RectTransform)g.tr;
 			rt.sizeDelta = new Vector2(Screen.width, Screen.height);
 			rt.lp = new Vector3(Screen.width / 2f, Screen.height / 2f, 0f);
-			if (t != null) g.AddComponent(t); else Debug.LogWarning("LoadScene: no MonoBehaviour class named " + name);
+			if (t != null) Link((MonoBehaviour)g.AddComponent(t)); else Debug.LogWarning("LoadScene: no MonoBehaviour class named " + name);
 		}
 		finally { prefabMode--; }
 		g.prefab = false;
