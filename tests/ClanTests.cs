@@ -1,0 +1,224 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Net.Sockets;
+using System.Reflection;
+using network;
+using ProtoBuf;
+using UnityEngine;
+using Xunit;
+
+// C1-C7: the clan scene played against the server stand-in; other members play over their own connection.
+[Collection("Game")]
+public class ClanTests
+{
+    const string Pop = "Scene_Clan/popup_parent/", Alert = Pop + "Popup_Alert/txtText: ", Input = Pop + "Popup_Input/";
+    readonly ServerFixture fx;
+    public ClanTests(ServerFixture fx) => this.fx = fx;
+
+    static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+    object ServerPlayer() => ((IDictionary)Field(Field(fx.Server, "_state"), "Players"))[MyGameManager.Get().myPlayer.id];
+    TPlayer Me => (TPlayer)Field(ServerPlayer(), "Player");
+    static string MyName => MyGameManager.Get().myPlayer.tplayer.@public.name;
+    static Scene_Clan Scene => (Scene_Clan)MyGameManager.Get().scene;
+
+    static void OnClan()
+    {
+        Player.Do("OnClan");
+        Assert.True(Player.RunUntil(() => MyGameManager.Get().scene is Scene_Clan, 100));
+        Player.Step(15);
+    }
+
+    static void Enter(string line, string text)
+    {
+        Game.Do(line, Input + "txtTitle: ");
+        Game.Do("input " + text, Input + "input: " + text);
+    }
+
+    // a new guest given the coins to create a clan, in the clan scene with a new clan
+    void StartInClan(string name)
+    {
+        Game.Start();
+        Me.@private.gameMoney = 12000;
+        OnClan();
+        Game.Do("OnCreateClan", Input + "txtBtOkay: Create (10,000 coins)");
+        Game.Do("input " + name, Input + "input: " + name);
+        Game.Do("OnOK", "Scene_Clan/txtName: " + name);
+    }
+
+    void Invite(Other other)
+    {
+        Enter("OnInvite", other.Name);
+        Game.Do("OnOK", Alert + other.Name + " joined the clan.");
+        Game.Do("OnOK", "Scene_Clan/btTabMembers/Text: Members (2/30)");
+    }
+
+    sealed class Other : IDisposable
+    {
+        readonly TcpClient tcp;
+        readonly Stream s;
+        public readonly string Name;
+        public Other(int port)
+        {
+            tcp = new TcpClient("127.0.0.1", port);
+            s = tcp.GetStream();
+            s.ReadTimeout = 5000;
+            Send(Packet.Type.Login, new Login());
+            Name = Next<LoginResult>(Packet.Type.LoginResult).player.@public.name;
+        }
+        public void Send(Packet.Type type, IExtensible msg)
+        {
+            var p = new Packet { type = type, id = 1 };
+            Utility.AppendValue(p, msg);
+            Utility.serializer.SerializeWithLengthPrefix(s, p, typeof(Packet), PrefixStyle.Base128, 0);
+        }
+        public T Next<T>(Packet.Type type) where T : class, IExtensible, new()
+        {
+            Packet p;
+            do p = (Packet)Utility.serializer.DeserializeWithLengthPrefix(s, null, typeof(Packet), PrefixStyle.Base128, 0); while (p.type != type);
+            return p.Get<T>();
+        }
+        public void Say(long chatID, string text) => Send(Packet.Type.ChatWrite, new ChatWrite { chatID = chatID, message = new TChatMessage { text = text } });
+        public void Dispose() => tcp.Close();
+    }
+
+    // C1, C2: no clan, so the create flow; it costs Clan/CreatePrice and shows my clan, in the lobby and the clan ranking too
+    [Fact]
+    public void CreatesAClanAndShowsIt()
+    {
+        StartInClan("Foxes");
+        Assert.True(Game.Shown($"Scene_Clan/txtStats: Master: {MyName}\\nClan coins : 0 coins"), Game.Screen());
+        Game.Do("tab 1", $"Scene_Clan/tabMembers/table/prefabCell(Clone)/Name: Lv.1 {MyName}");
+        Game.Do("OnBack", "Scene_Lobby/txtMyCoin: 2,000");
+        Assert.True(Game.Shown("Scene_Lobby/txtClanName: Foxes"), Game.Screen());
+        OnClan();
+        Player.Do("OnRanking");
+        Assert.True(Player.RunUntil(() => Game.Shown("Scene_Ranking/txtMine: ") && Game.Screen().Contains("  Foxes  0"), 150), Game.Screen());
+    }
+
+    [Fact]
+    public void CreatingWithoutTheCoinsShowsTheAlert()
+    {
+        Game.Start();
+        OnClan();
+        Enter("OnCreateClan", "Foxes");
+        Game.Do("OnOK", Alert + "Not enough coins.");
+        Assert.Equal(1000, Me.@private.gameMoney);
+    }
+
+    // C3, and the clan logo, uploaded to the web server
+    [Fact]
+    public void ChangesTheDescriptionNoticeAndLogo()
+    {
+        StartInClan("Owls");
+        Enter("OnChangeDesc", "We hoot.");
+        Game.Do("OnOK", "Scene_Clan/txtDesc: We hoot.");
+        Enter("OnChangeNotice", "Meet at noon");
+        Game.Do("OnOK", "Scene_Clan/txtNotice: Meet at noon");
+        Player.Do("OnChangePicture");
+        var pictures = (IDictionary)Field(Field(fx.Server, "_state"), "Pictures");
+        Assert.True(Player.RunUntil(() => pictures.Contains($"clan_logos/{MyGameManager.Get().myPlayer.tclan.id}.jpg"), 1500));
+    }
+
+    // C4: the first member invited is the sub-master; the master hands the clan over to them, then leaves
+    [Fact]
+    public void InvitesGivesAndLeaves()
+    {
+        StartInClan("Bats");
+        using var other = new Other(fx.Server.WorldPort);
+        Invite(other);
+        Assert.True(Game.Shown($"Scene_Clan/txtStats: Master: {MyName}, Sub-master: {other.Name}"), Game.Screen());
+        Game.Do("OnSettings", Pop + "Popup_Menu/prefabButton(Clone)/Text: Hand over the clan");
+        Game.Do("popup_parent 0 3", Alert + "Hand the clan over to the sub-master?");
+        Game.Do("OnYes", Alert + other.Name + " is now the master.");
+        Game.Do("OnOK", $"Scene_Clan/txtStats: Master: {other.Name}, Sub-master: {MyName}");
+        Game.Do("OnSettings", Pop + "Popup_Menu/prefabButton(Clone)/Text: Leave the clan");
+        Game.Do("popup_parent 0 2", Alert + "Leave the clan?");
+        Game.Do("OnYes", Alert + "You left the clan Bats.");
+        Assert.True(Player.RunUntil(() => MyGameManager.Get().myPlayer.tclan == null, 100));
+        Game.Do("OnBack", "Scene_Lobby/txtMyCoin");
+        Assert.False(Game.Shown("Scene_Lobby/txtClanName"), Game.Screen());
+    }
+
+    [Fact]
+    public void DisbandingRemovesEveryMember()
+    {
+        StartInClan("Moles");
+        using var other = new Other(fx.Server.WorldPort);
+        Invite(other);
+        Assert.Equal("Moles", other.Next<PlayerUpdated>(Packet.Type.PlayerUpdated).player.@public.clanName);
+        Game.Do("OnSettings", Pop + "Popup_Menu/prefabButton(Clone)/Text: Disband the clan");
+        Game.Do("popup_parent 0 2", Alert + "Disband the clan? This cannot be undone.");
+        Game.Do("OnYes", Alert + "The clan Moles is disbanded.");
+        Assert.Equal("", other.Next<PlayerUpdated>(Packet.Type.PlayerUpdated).player.@public.clanName);
+        Assert.True(Player.RunUntil(() => MyGameManager.Get().myPlayer.tclan == null, 100));
+    }
+
+    [Fact]
+    public void InvitingAnUnknownPlayerOrAMemberFails()
+    {
+        StartInClan("Crows");
+        Enter("OnInvite", "Nobody");
+        Game.Do("OnOK", Alert + "There is no player named Nobody.");
+        Game.Do("OnOK", Input + "input: Nobody");
+        Game.Do("input " + MyName, Input + "input: " + MyName);
+        Game.Do("OnOK", $"{Alert}{MyName} is already in a clan.");
+    }
+
+    // C5: the chat tab joins the clan chat; a message goes to the other members; unread ones show the badges
+    [Fact]
+    public void ClanChat()
+    {
+        const string Row = "Scene_Clan/tabChats/table/Section0/prefabs[0](Clone): ";
+        StartInClan("Wolves");
+        using var other = new Other(fx.Server.WorldPort);
+        Invite(other);
+        long chatID = MyGameManager.Get().myPlayer.tclan.chatID;
+        Player.Do("tab 2");
+        Assert.True(Player.RunUntil(() => Scene.tabChats.chat != null, 100));
+        Game.Do("inputChat hello", "Scene_Clan/tabChats/inputChat: hello");
+        Game.Do("OnWriteChat", $"{Row}{MyName}: hello");
+        ChatWrite got = other.Next<ChatWrite>(Packet.Type.ChatWrite);
+        Assert.Equal((MyGameManager.Get().myPlayer.tclan.id, "hello"), (got.chatClanID, got.message.text));
+        other.Say(chatID, "hi");
+        Game.Do("wait 5", $"{Row}{other.Name}: hi");
+        Game.Do("tab 0", "Scene_Clan/tabMain");
+        other.Say(chatID, "yo");
+        Assert.True(Player.RunUntil(() => GameObject.Find("badgeNewChat") != null, 100));
+        Game.Do("tab 2", $"{Row}{other.Name}: yo");
+        Assert.Null(GameObject.Find("badgeNewChat"));
+        Game.Do("OnBack", "Scene_Lobby/txtClanName: Wolves");
+        other.Say(chatID, "hey");
+        Assert.True(Player.RunUntil(() => GameObject.Find("badgeClanNew") != null, 100));
+    }
+
+    // C6: a clan feature costs the member its price in coins, then waits its cool-down, for the whole clan
+    [Fact]
+    public void ClanFeature()
+    {
+        StartInClan("Bees");
+        using var other = new Other(fx.Server.WorldPort);
+        Invite(other);
+        Game.Do("tabMain 1", $"Scene_Clan/txtCenterLabel: {MyName} calls the clan together!");
+        Game.Do("wait 5", "Scene_Clan/tabMain/prefabPlayCell(Clone)/txtName: Clan Call (500 coins)\\n");
+        Assert.Equal(1500, Me.@private.gameMoney);
+        Assert.Equal($"{MyName} calls the clan together!", other.Next<SendCenterLabel>(Packet.Type.SendCenterLabel).text);
+        other.Send(Packet.Type.DoClanFeature, new DoClanFeature { id = 1 });
+        Assert.Equal("Not available yet.", other.Next<DoClanFeatureResult>(Packet.Type.DoClanFeatureResult).message);
+    }
+
+    // C7: the push toggle is kept by the server
+    [Fact]
+    public void PushToggle()
+    {
+        StartInClan("Seals");
+        Assert.True(Scene.togglePush.isOn);
+        Player.Do("togglePush");
+        Assert.True(Player.RunUntil(() => !(bool)Field(ServerPlayer(), "ClanPush"), 100));
+        TClan old = MyGameManager.Get().myPlayer.tclan;
+        Game.Do("OnBack", "Scene_Lobby/txtMyCoin");
+        OnClan();
+        Assert.True(Player.RunUntil(() => MyGameManager.Get().myPlayer.tclan != old, 100));
+        Assert.False(Scene.togglePush.isOn);
+    }
+}
