@@ -74,7 +74,8 @@ public class SocketClient
 
 	public void AddListener(EventListener l)
 	{
-		_listeners.Add(l);
+		if (!_listeners.Contains(l))
+			_listeners.Add(l);
 	}
 
 	public void RemoveListener(EventListener l)
