@@ -32,7 +32,7 @@ namespace GameServerStandIn
 
         public IEnumerable<PlayerState> OnField => Members.Where(m => m.Unit != null && m.Edge != null && !m.Edge.Closed);
 
-        public TField Field() => new TField { id = (int)Info.id, name = (string)Map.Element("Name"), resID = MapID, fileName = (string)Map.Element("FileName") };
+        public TField Field() => WithTiles(new TField { id = (int)Info.id, name = (string)Map.Element("Name"), resID = MapID, fileName = (string)Map.Element("FileName") });
 
         /// <summary>What the room's other players see of a player.</summary>
         public static TPlayer Public(TPlayer p, int slot) => new TPlayer { id = p.id, @public = p.@public, game = new TPlayerGame { slot = slot } };

@@ -42,6 +42,7 @@ namespace GameServerStandIn
             var welcome = new WelcomeField { field = room.Field(), me = p.Unit };
             welcome.units.AddRange(room.OnField.Select(m => m.Unit));
             s.Push(welcome);
+            SpawnCollectingObject(p);
             PushRoom(room, new UnitJoined { unit = p.Unit }, p);
             PushRoom(room, new RoomUpdated { room = room.Info });
             return new LoginEdge.Result();
@@ -90,7 +91,7 @@ namespace GameServerStandIn
             if (room == null) return;
             room.Members.Remove(p);
             room.Info.players.RemoveAll(x => x.id == p.ID);
-            if (room.Info.masterPlayerID == p.ID) room.Info.masterPlayerID = room.Info.players.FirstOrDefault()?.id ?? 0;
+            if (room.Info.masterPlayerID == p.ID && room.Owner == null) room.Info.masterPlayerID = room.Info.players.FirstOrDefault()?.id ?? 0;
             if (p.Unit != null) PushRoom(room, new UnitLeft { unitID = p.Unit.id });
             PushRoom(room, new RoomUpdated { room = room.Info });
             (p.Room, p.Unit, p.Edge) = (null, null, null);

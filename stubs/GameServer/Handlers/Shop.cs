@@ -19,6 +19,7 @@ namespace GameServerStandIn
             XElement item = GameFiles.ByID("Items", req.itemID);
             if (item == null) return Fail(new BuyItemResult(), "No such item.");
             if (req.priceType == 2) return Fail(new BuyItemResult(), "The purchase could not be verified.");
+            if ((string)item.Element("Type") == "MAP_SIZE") return BuyMapSize(s.Player);
             string error = Pay(s.Player, item, req.untilAtType, req.priceType);
             if (error != null) return Fail(new BuyItemResult(), error);
             XElement price = item.Elements("Price").ElementAt(req.untilAtType);
