@@ -28,8 +28,9 @@ namespace GameServerStandIn
             return new ToggleFarmSecret.Result();
         }
 
-        /// <summary>Puts a tile on my farm: the item req.itemID, or one bought at the tile's first price when I have
-        /// none left. A crop grows for its GrowTime (seconds).</summary>
+        /// <summary>Puts a tile on my farm: one of my items of the tile, or, when I have none left, the tile bought at
+        /// its first price (the game sends itemID -1 then, and keeps sending it while it puts more). A crop grows for
+        /// its GrowTime (seconds).</summary>
         object PutTile(Session s, PutTile req)
         {
             PlayerState p = s.Player;
@@ -38,7 +39,7 @@ namespace GameServerStandIn
             var result = new PutTile.Result { layerID = req.layerID, posX = req.posX, posY = req.posY };
             if (farm?.Owner != p || item == null) return Fail(result, "You can only change your own farm.");
             bool counted = (string)item.Element("UseType") == "COUNT";
-            TItem t = p.Player.@private.items.FirstOrDefault(i => i.id == req.itemID && i.dataID == req.tile.dataID);
+            TItem t = p.Player.@private.items.FirstOrDefault(i => i.dataID == req.tile.dataID);
             if (t == null || (counted ? t.count <= 0 : t.untilAt > 0 && t.untilAt <= State.Now))
             {
                 string error = Pay(p, item, 0, 0);

@@ -1,0 +1,211 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using network;
+using ProtoBuf;
+using UnityEngine;
+using Xunit;
+
+// The farm (F1-F7). No script opens Popup_JoinFarms (the room's buttons are prefab wiring), so a test opens it as
+// such a button would; Panel_Community opens the guestbook. The room's other player is a Bot on raw connections.
+[Collection("Game")]
+public class FarmTests
+{
+    const string G = "Scene_Game/", P = G + "popup_parent/", Tiles = G + "panelPutTiles/table/prefabCell(Clone)/";
+    readonly GameServer _server;
+    public FarmTests(ServerFixture f) => _server = f.Server;
+
+    static TPlayer Me => MyGameManager.Get().myPlayer.tplayer;
+    static Terrain2D Field => Scene_Game.Get().terrain;
+
+    // from the lobby into the Welcome room, and from its farm list (mine comes first) into my farm
+    static void EnterMyFarm()
+    {
+        Game.Start();
+        Game.Do("tableRooms 1 0", G + "txtName: Welcome");
+        OpenFarmList();
+        Game.Do("Popup_JoinFarms 0 0", G + $"txtName: {Me.@public.name}'s Farm (1/8)");
+    }
+
+    static void OpenFarmList()
+    {
+        MyGameManager.Get().ShowPopup("Popup_JoinFarms");
+        Game.Do("wait 5", P + $"Popup_JoinFarms/table/prefabCell(Clone)/Cell_Normal/Name: {Me.@public.name}'s Farm");
+    }
+
+    static void Touch(float x, float y)
+    {
+        Vector3 p = Camera.main.WorldToScreenPoint(new Vector3(x, y));
+        Player.Do(FormattableString.Invariant($"touch {p.x} {p.y}"));
+    }
+
+    sealed class Bot : IDisposable
+    {
+        readonly TcpClient _world, _edge;
+        public readonly long ID;
+        public Bot(GameServer server, long roomID)
+        {
+            _world = new TcpClient("127.0.0.1", server.WorldPort);
+            ID = Call(_world, Packet.Type.Login, new Login()).Get<LoginResult>().player.id;
+            Call(_world, Packet.Type.JoinRoom, new JoinRoom { id = roomID });
+            _edge = new TcpClient("127.0.0.1", server.EdgePort) { ReceiveTimeout = 5000 };
+            Edge(Packet.Type.LoginEdge, new LoginEdge { playerID = ID });
+        }
+        public Packet Edge(Packet.Type type, IExtensible msg) => Call(_edge, type, msg);
+        static Packet Call(TcpClient c, Packet.Type type, IExtensible msg)
+        {
+            var p = new Packet { type = type, id = 1 };
+            Utility.AppendValue(p, msg);
+            Utility.serializer.SerializeWithLengthPrefix(c.GetStream(), p, typeof(Packet), PrefixStyle.Base128, 0);
+            do p = Read(c); while (p.id != 1);
+            return p;
+        }
+        static Packet Read(TcpClient c) => (Packet)Utility.serializer.DeserializeWithLengthPrefix(c.GetStream(), null, typeof(Packet), PrefixStyle.Base128, 0);
+        public T Pushed<T>(Packet.Type type) where T : class, IExtensible, new() { Packet p; do p = Read(_edge); while (p.type != type); return p.Get<T>(); }
+        public void Dispose() { _world.Close(); _edge.Close(); }
+    }
+
+    // F1: my farm shows the Farm map and its field: four layers of tiles, the ground usable up to 10 x 10 tiles
+    [Fact]
+    public void MyFarmShowsItsMapAndField()
+    {
+        EnterMyFarm();
+        Assert.Contains(G + "txtMapName: Farm", Player.Screen());
+        TFieldData d = Field.tfieldData;
+        Assert.Equal((16, 16, 10, 4), (d.width, d.height, d.maxWidth, d.layers.Count));
+        Assert.True(Field.isMyField && Field.terrainLocker.isShowLocked);
+        Assert.Equal(128, Field.autoTileMap.GetAutoTile(0, 15, 0).Id);
+        Assert.True(Field.isSolid(10, 0) && !Field.isSolid(9, 9));
+    }
+
+    // F2: a tile I have none of is bought at its price (3 carrots, 100 coins) and put where I move the cursor; the
+    // others on the field see it
+    [Fact]
+    public void PuttingATileBuysItAndShowsItToTheField()
+    {
+        EnterMyFarm();
+        using var bot = new Bot(_server, MyGameManager.Get().room.troom.id);
+        Player.Do("table 0 2");
+        Player.Do("drag 640 376 576 344");
+        IntVector2 at = Field.ConvToTile(Field.tileCursor.transform.position);
+        Game.Do("Terrain2DCursor.OnPlaceOK", Tiles + "1/Days: (x2)");
+        Assert.Equal(900, Me.@private.gameMoney);
+        PutTile put = bot.Pushed<PutTile>(Packet.Type.PutTile);
+        Assert.Equal((32001, at.x, at.y), (put.tile.dataID, put.posX, put.posY));
+        Assert.Equal(32001, Field.GetDynamicTile(3, at.x, at.y).dataID);
+    }
+
+    // F3: touching a crop offers to water it: without water the server refuses; water bought in the panel halves
+    // the time it has left
+    [Fact]
+    public void WateringACropHalvesItsTimeLeft()
+    {
+        EnterMyFarm();
+        Player.Do("table 0 2");
+        Game.Do("Terrain2DCursor.OnPlaceOK", Tiles + "1/Days: (x2)");
+        Touch(176, 256);
+        Game.Do("wait 5", P + "Popup_PutWater/txtOK: Water (0 left)");
+        Game.Do("OnOK", P + "Popup_Alert/txtText: You have no water.");
+        Player.Do("Popup_Alert.OnOK");
+        Game.Do("table 0 2", P + "Popup_BuyItem/txtOK: 100 coins");
+        Game.Do("Popup_BuyItem.OnOK", Tiles + "0/Days: (x5)");
+        Touch(176, 256);
+        Game.Do("wait 5", P + "Popup_PutWater/txtOK: Water (5 left)");
+        Game.Do("OnOK", Tiles + "0/Days: (x4)");
+        Assert.InRange(Field.GetDynamicTile(3, 5, 8).completeAt - Utility.GetTime(), 290, 300);
+    }
+
+    // F4: the farm list has the others' farms but not the secret ones; I make mine secret, then visit another's,
+    // where only its owner may put tiles
+    [Fact]
+    public void FarmListHasOthersFarmsButNotSecretOnes()
+    {
+        EnterMyFarm();
+        long mine = MyGameManager.Get().room.troom.id;
+        using var bot = new Bot(_server, 2);
+        bool Listed() => bot.Edge(Packet.Type.GetFarmRooms, new GetFarmRooms()).Get<GetFarmRooms.Result>().rooms.Any(r => r.id == mine);
+        Assert.True(Listed());
+        OpenFarmList();
+        Game.Do("OnOK", P + "Popup_JoinFarms/txtBtOK: Secret");
+        Assert.False(Listed());
+        Assert.Contains(G + $"txtNumber: NO. {mine} Editor (Password: {MyGameManager.Get().room.troom.secret})", Player.Screen());
+        int last = Player.Screen().Count(l => l.Contains("Cell_Normal/Name: ")) - 1;   // the newest farm: the bot's
+        Game.Do($"Popup_JoinFarms 0 {last}", G + $"txtName: Guest{bot.ID}'s Farm (1/8)");
+        Player.Do("table 0 2");
+        Game.Do("Terrain2DCursor.OnPlaceOK", P + "Popup_Alert/txtText: You can only change your own farm.");
+    }
+
+    // F5: my farm's guestbook: write (not too short), edit and delete my entry, and change the introduction
+    [Fact]
+    public void GuestbookEntriesAreWrittenEditedAndDeleted()
+    {
+        const string B = P + "Popup_Guestbook/", Row = B + "table/Section0/prefabs[0](Clone)/Text: ";
+        EnterMyFarm();
+        Scene_Game.Get().panelCommunity.OnShowGuestbook();
+        Game.Do("OnPost", P + "Popup_Alert/txtText: The text is too short.");
+        Player.Do("Popup_Alert.OnOK");
+        Player.Do("input Hello farm");
+        Game.Do("OnPost", Row + "Hello farm");
+        Game.Do("Popup_Guestbook 0 0 0 4", P + "Popup_Menu/prefabButton(Clone)/Text: Edit");
+        Game.Do("Popup_Menu 3", B + "btSubmit/Text: Save");
+        Player.Do("input Hello again");
+        Game.Do("OnPost", Row + "Hello again");
+        Game.Do("Popup_Guestbook 0 0 0 4", P + "Popup_Menu/prefabButton(Clone)/Text: Delete");
+        Game.Do("Popup_Menu 2", P + "Popup_Alert/txtText: Delete this entry?");
+        Player.Do("OnYes");
+        Assert.True(Player.RunUntil(() => !Game.Shown(Row), 100), Game.Screen());
+        Game.Do("cellIntroduction 4", P + "Popup_Input/txtTitle: Introduce your farm.");
+        Player.Do("input Welcome to my farm");
+        Game.Do("OnOK", B + "cellIntroduction/Text: Welcome to my farm");
+    }
+
+    // F6: a collecting object waits on my farm; touching it counts for the collecting event, and it goes
+    [Fact]
+    public void TouchingTheCollectingObjectCountsForTheEvent()
+    {
+        const string Clover = "UnitType_0/Unit_9223372036854775807/txtName: Four-leaf Clover";
+        EnterMyFarm();
+        Game.Do("wait 5", Clover);
+        Scene_Game.Get().myPlayerUnit.HandleTouchedUnit(Scene_Game.Get().GetUnitByID(long.MaxValue));   // as its trigger does
+        Assert.True(Player.RunUntil(() => !Game.Shown(Clover), 100), Game.Screen());
+        MyGameManager.Get().ShowPopup("Popup_CollectingEvent");
+        Game.Do("wait 5", P + "Popup_CollectingEvent/txtCount: Collected: 1");
+    }
+
+    // F7: touching the locked ring around the used part of my farm offers the next expansion at its MapSize price;
+    // bought, the field grows by two tiles each way
+    [Fact]
+    public void LockedAreasAreBoughtAtTheMapSizePrice()
+    {
+        EnterMyFarm();
+        Touch(5 * 64 + 32, 32);
+        Game.Do("wait 5", P + "Popup_BuyItem/txtOK: 10,000 coins");
+        Game.Do("OnOK", P + "Popup_Alert/txtText: Not enough coins.");
+        Player.Do("Popup_Alert.OnOK");
+        object state = typeof(GameServer).GetField("_state", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_server);
+        object me = ((IDictionary)state.GetType().GetField("Players").GetValue(state))[Me.id];
+        lock (state.GetType().GetField("Lock").GetValue(state)) ((TPlayer)me.GetType().GetField("Player").GetValue(me)).@private.gameMoney = 10000;
+        Player.Do("OnOK");
+        Assert.True(Player.RunUntil(() => Field.tfieldData.maxWidth == 12 && !Game.Shown(P + "Popup_BuyItem"), 100), Game.Screen());
+        Assert.Equal(0, Me.@private.gameMoney);
+        Touch(6 * 64 + 32, 32);
+        Game.Do("wait 5", P + "Popup_BuyItem/txtOK: 30,000 coins");
+    }
+
+    // The land (31002, given with the farm) takes 3 crops at level 1 (one purchase gives 3 carrots); a pumpkin
+    // needs better land
+    [Fact]
+    public void TheLandLimitsTheCrops()
+    {
+        EnterMyFarm();
+        Player.Do("table 0 2");
+        for (int i = 0; i < 3; i++) { Player.Do("Terrain2DCursor.OnPlaceOK"); Player.Step(5); }
+        Assert.True(Player.RunUntil(() => MyGameManager.Get().myPlayer.GetItemByDataID(32001)?.count == 0, 100));
+        Assert.Equal(900, Me.@private.gameMoney);
+        Game.Do("table 0 2", P + "Popup_Alert/txtText: Your land takes only 3 crops.");
+        Player.Do("Popup_Alert.OnOK");
+        Game.Do("table 0 3", P + "Popup_Alert/txtText: This crop needs Good Lv.1 land.");
+    }
+}
