@@ -8,8 +8,8 @@ using ProtoBuf;
 using UnityEngine;
 using Xunit;
 
-// The farm (F1-F7). No script opens Popup_JoinFarms (the room's buttons are prefab wiring), so a test opens it as
-// such a button would; Panel_Community opens the guestbook. The room's other player is a Bot on raw connections.
+// The farm (F1-F7). No script opens the farm list (a room button's wiring): MyGameManager.ShowPopup does, as that
+// button would. The room's other player is a Bot on raw connections.
 [Collection("Game")]
 public class FarmTests
 {
@@ -29,17 +29,9 @@ public class FarmTests
         Game.Do("Popup_JoinFarms 0 0", G + $"txtName: {Me.@public.name}'s Farm (1/8)");
     }
 
-    static void OpenFarmList()
-    {
-        MyGameManager.Get().ShowPopup("Popup_JoinFarms");
-        Game.Do("wait 5", P + $"Popup_JoinFarms/table/prefabCell(Clone)/Cell_Normal/Name: {Me.@public.name}'s Farm");
-    }
+    static void OpenFarmList() => Game.Do("MyGameManager.ShowPopup Popup_JoinFarms", P + "Popup_JoinFarms/table/");
 
-    static void Touch(float x, float y)
-    {
-        Vector3 p = Camera.main.WorldToScreenPoint(new Vector3(x, y));
-        Player.Do(FormattableString.Invariant($"touch {p.x} {p.y}"));
-    }
+    static void Touch(float x, float y) { var p = Camera.main.WorldToScreenPoint(new Vector3(x, y)); Player.Do(FormattableString.Invariant($"touch {p.x} {p.y}")); }
 
     sealed class Bot : IDisposable
     {
@@ -63,11 +55,11 @@ public class FarmTests
             return p;
         }
         static Packet Read(TcpClient c) => (Packet)Utility.serializer.DeserializeWithLengthPrefix(c.GetStream(), null, typeof(Packet), PrefixStyle.Base128, 0);
-        public T Pushed<T>(Packet.Type type) where T : class, IExtensible, new() { Packet p; do p = Read(_edge); while (p.type != type); return p.Get<T>(); }
+        public Packet Pushed(Packet.Type type) { Packet p; do p = Read(_edge); while (p.type != type); return p; }
         public void Dispose() { _world.Close(); _edge.Close(); }
     }
 
-    // F1: my farm shows the Farm map and its field: four layers of tiles, the ground usable up to 10 x 10 tiles
+    // F1: my farm: the Farm map and its field (four layers of tiles), usable up to 10 x 10 tiles
     [Fact]
     public void MyFarmShowsItsMapAndField()
     {
@@ -80,8 +72,7 @@ public class FarmTests
         Assert.True(Field.isSolid(10, 0) && !Field.isSolid(9, 9));
     }
 
-    // F2: a tile I have none of is bought at its price (3 carrots, 100 coins) and put where I move the cursor; the
-    // others on the field see it
+    // F2: a tile I have none of is bought (3 carrots, 100 coins) and put where I move the cursor; the field sees it
     [Fact]
     public void PuttingATileBuysItAndShowsItToTheField()
     {
@@ -92,13 +83,12 @@ public class FarmTests
         IntVector2 at = Field.ConvToTile(Field.tileCursor.transform.position);
         Game.Do("Terrain2DCursor.OnPlaceOK", Tiles + "1/Days: (x2)");
         Assert.Equal(900, Me.@private.gameMoney);
-        PutTile put = bot.Pushed<PutTile>(Packet.Type.PutTile);
+        PutTile put = bot.Pushed(Packet.Type.PutTile).Get<PutTile>();
         Assert.Equal((32001, at.x, at.y), (put.tile.dataID, put.posX, put.posY));
         Assert.Equal(32001, Field.GetDynamicTile(3, at.x, at.y).dataID);
     }
 
-    // F3: touching a crop offers to water it: without water the server refuses; water bought in the panel halves
-    // the time it has left
+    // F3: touching a crop offers to water it: with no water refused; bought water halves its time left
     [Fact]
     public void WateringACropHalvesItsTimeLeft()
     {
@@ -117,8 +107,8 @@ public class FarmTests
         Assert.InRange(Field.GetDynamicTile(3, 5, 8).completeAt - Utility.GetTime(), 290, 300);
     }
 
-    // F4: the farm list has the others' farms but not the secret ones; I make mine secret, then visit another's,
-    // where only its owner may put tiles
+    // F4: the farm list has others' farms but not secret ones; mine made secret, I visit another's (only its owner
+    // puts tiles there)
     [Fact]
     public void FarmListHasOthersFarmsButNotSecretOnes()
     {
@@ -137,7 +127,7 @@ public class FarmTests
         Game.Do("Terrain2DCursor.OnPlaceOK", P + "Popup_Alert/txtText: You can only change your own farm.");
     }
 
-    // F5: my farm's guestbook: write (not too short), edit and delete my entry, and change the introduction
+    // F5: my guestbook: write (not too short), edit, delete, and the introduction
     [Fact]
     public void GuestbookEntriesAreWrittenEditedAndDeleted()
     {
@@ -161,7 +151,7 @@ public class FarmTests
         Game.Do("OnOK", B + "cellIntroduction/Text: Welcome to my farm");
     }
 
-    // F6: a collecting object waits on my farm; touching it counts for the collecting event, and it goes
+    // F6: touching the collecting object on my farm counts for the collecting event, and it goes
     [Fact]
     public void TouchingTheCollectingObjectCountsForTheEvent()
     {
@@ -170,12 +160,10 @@ public class FarmTests
         Game.Do("wait 5", Clover);
         Scene_Game.Get().myPlayerUnit.HandleTouchedUnit(Scene_Game.Get().GetUnitByID(long.MaxValue));   // as its trigger does
         Assert.True(Player.RunUntil(() => !Game.Shown(Clover), 100), Game.Screen());
-        MyGameManager.Get().ShowPopup("Popup_CollectingEvent");
-        Game.Do("wait 5", P + "Popup_CollectingEvent/txtCount: Collected: 1");
+        Game.Do("MyGameManager.ShowPopup Popup_CollectingEvent", P + "Popup_CollectingEvent/txtCount: Collected: 1");
     }
 
-    // F7: touching the locked ring around the used part of my farm offers the next expansion at its MapSize price;
-    // bought, the field grows by two tiles each way
+    // F7: touching the locked ring offers the next expansion at its MapSize price; bought, the field grows
     [Fact]
     public void LockedAreasAreBoughtAtTheMapSizePrice()
     {
@@ -184,7 +172,7 @@ public class FarmTests
         Game.Do("wait 5", P + "Popup_BuyItem/txtOK: 10,000 coins");
         Game.Do("OnOK", P + "Popup_Alert/txtText: Not enough coins.");
         Player.Do("Popup_Alert.OnOK");
-        object state = typeof(GameServer).GetField("_state", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_server);
+        object state = typeof(GameServer).GetField("_state", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_server);   // coins won elsewhere
         object me = ((IDictionary)state.GetType().GetField("Players").GetValue(state))[Me.id];
         lock (state.GetType().GetField("Lock").GetValue(state)) ((TPlayer)me.GetType().GetField("Player").GetValue(me)).@private.gameMoney = 10000;
         Player.Do("OnOK");
@@ -194,15 +182,14 @@ public class FarmTests
         Game.Do("wait 5", P + "Popup_BuyItem/txtOK: 30,000 coins");
     }
 
-    // The land (31002, given with the farm) takes 3 crops at level 1 (one purchase gives 3 carrots); a pumpkin
-    // needs better land
+    // The land (given with the farm) takes 3 crops at level 1 (one purchase gives 3); a pumpkin needs better land
     [Fact]
     public void TheLandLimitsTheCrops()
     {
         EnterMyFarm();
         Player.Do("table 0 2");
         for (int i = 0; i < 3; i++) { Player.Do("Terrain2DCursor.OnPlaceOK"); Player.Step(5); }
-        Assert.True(Player.RunUntil(() => MyGameManager.Get().myPlayer.GetItemByDataID(32001)?.count == 0, 100));
+        Assert.True(Player.RunUntil(() => Me.@private.items.Any(i => i.dataID == 32001 && i.count == 0), 100));
         Assert.Equal(900, Me.@private.gameMoney);
         Game.Do("table 0 2", P + "Popup_Alert/txtText: Your land takes only 3 crops.");
         Player.Do("Popup_Alert.OnOK");

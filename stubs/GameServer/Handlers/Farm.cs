@@ -140,23 +140,26 @@ namespace GameServerStandIn
             return new ChangeFarmIntroduction.Result { status = Status.Success };
         }
 
-        /// <summary>A collecting object somewhere on the farm a player comes onto (the game gives it the unit id long.MaxValue).</summary>
+        /// <summary>A collecting object at the foot of the farm a player comes onto (the game gives it the unit id long.MaxValue).</summary>
         void SpawnCollectingObject(PlayerState p)
         {
             TFieldData d = p.Room.Data;
             if (d == null) return;
             p.Collecting = true;
-            p.Edge.Push(new SpawnCollectingObject { unit = new TUnit { dataID = State.CollectingObject, posX = State.Rng.Next(d.maxWidth) * 32 + 16, posY = State.Rng.Next(d.maxHeight) * 32 + 16 } });
+            p.Edge.Push(new SpawnCollectingObject { unit = new TUnit { dataID = State.CollectingObject, posX = State.Rng.Next(d.maxWidth) * 32 + 16, posY = State.Rng.Next(3) * 32 + 16 } });
         }
 
-        /// <summary>Touching the collecting object collects it for the collecting event, and it goes.</summary>
-        object UnitTouched(Session s, UnitTouched req)
+        /// <summary>Touching the collecting object (the game gives it the id long.MaxValue) collects it for the
+        /// collecting event, and it goes. The handler of UnitTouched asks this first.</summary>
+        bool Collect(Session s, long targetID)
         {
-            if (req.targetID != long.MaxValue || s.Player?.Collecting != true) return null;
+            if (targetID != long.MaxValue || s.Player?.Collecting != true) return false;
             s.Player.Collecting = false;
             s.Player.Collected++;
             s.Push(new UnitLeft { unitID = long.MaxValue });
-            return null;
+            return true;
         }
+
+        object UnitTouched(Session s, UnitTouched req) { Collect(s, req.targetID); return null; }
     }
 }
