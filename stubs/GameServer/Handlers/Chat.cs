@@ -63,6 +63,7 @@ namespace GameServerStandIn
 
         object UnitTouched(Session s, UnitTouched req)
         {
+            if (Collect(s, req.targetID)) return null;
             TUnit target = s.Player?.Room?.FindUnit(req.targetID);
             if (target == null) return null;
             s.Player.TouchedUnitID = target.id;
