@@ -120,7 +120,7 @@ public class MyGameManager : MonoBehaviour
 		}
 		else if (p.type == Packet.Type.Alert) {
 			Alert a = p.Get<Alert>();
-			ShowAlert(a.type, a.text);
+			ShowAlert(a.type, a.text, a.id == 0 ? null : (Popup_Alert.Callback)(result => WorldClient.Get().SendPacket(Packet.Type.AlertResult, new AlertResult { id = a.id, result = result })));
 		}
 		else if (p.type == Packet.Type.GotGachaItems) {
 			GotGachaItems g = p.Get<GotGachaItems>();

@@ -27,7 +27,7 @@ public class Panel_Community : MonoBehaviour
         var room = MyGameManager.Get().room;
         var myPlayer = MyGameManager.Get().myPlayer;
         Scene_Game scene = Scene_Game.Get();
-        Utility.SetActive(this, false);
+        Utility.SetActive(this, !room.isPlaying);
         if (!isActiveAndEnabled)
             return;
 

@@ -54,7 +54,12 @@ public class Room
 		if (packet.type == Packet.Type.RoomUpdated) {
 			Update(packet.Get<RoomUpdated>().room, GameEventType.MY_ROOM_UPDATED);
 		} else if (packet.type == Packet.Type.RoomStateChanged) {
+			bool wasPlaying = isPlaying;
 			Update(packet.Get<RoomStateChanged>().room, GameEventType.MY_ROOM_STATE_CHANGED);
+			if (isPlaying && !wasPlaying)
+				Scene_Game.Get().ShowDayIngameGuide();
+			else if (wasPlaying && !isPlaying)
+				(MyGameManager.Get().ShowPopup("Popup_GameResult") as Popup_GameResult).Initialize(troom);
 		} else if (packet.type == Packet.Type.PlayerJoined) {
 			Update(packet.Get<PlayerJoined>().room, GameEventType.MY_ROOM_UPDATED);
 		} else if (packet.type == Packet.Type.PlayerLeft) {

@@ -404,6 +404,7 @@ public class Scene_Game : Scene_Base {
         ClearChat();
       } else if (packet.type == Packet.Type.RefreshBottomBar) {
         RefreshBottomBar l = packet.Get<RefreshBottomBar>();
+        panelController.SetActive(l.showController);
       } else if (packet.type == Packet.Type.SendCenterLabel) {
         SendCenterLabel l = packet.Get<SendCenterLabel>();
         ShowCenterText(l.text);
@@ -627,6 +628,7 @@ public class Scene_Game : Scene_Base {
   }
 
   public void ShowDayIngameGuide() {
+    (MyGameManager.Get().ShowPopup("Popup_IngameGuide") as Popup_IngameGuide).Initialize(LocalizerUtility.L("IngameGuide_Day_Title"), LocalizerUtility.L("IngameGuide_Day"));
 	}
 
 	public void ShowNightIngameGuide() {

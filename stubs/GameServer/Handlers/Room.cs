@@ -18,6 +18,7 @@ namespace GameServerStandIn
                     .OrderByDescending(r => r.Info.players.Count).FirstOrDefault()
                 : S.FindRoom(req.id);
             if (p == null || room == null) return Fail(new JoinRoomResult(), "The room does not exist.");
+            if (Banned(room, p) is string ban) return Fail(new JoinRoomResult(), ban);
             if (p.Room == room) return new JoinRoomResult { status = Status.Success, room = room.Info };
             if (room.Info.players.Count >= room.Info.maxPlayers) return Fail(new JoinRoomResult(), "The room is full.");
             Leave(p);
@@ -94,6 +95,7 @@ namespace GameServerStandIn
             if (p.Unit != null) PushRoom(room, new UnitLeft { unitID = p.Unit.id });
             PushRoom(room, new RoomUpdated { room = room.Info });
             (p.Room, p.Unit, p.Edge) = (null, null, null);
+            if (room.Info.players.Count == 0 && room.Info.state == State.Playing) EndRound(room);
         }
 
         /// <summary>Sends a message to the edge connections of the room's players (but one).</summary>

@@ -14,6 +14,7 @@ namespace GameServerStandIn
             s.Player = ps;
             var result = new LoginResult { status = Status.Success, player = ps.Player, mainEdgeID = ps.MainEdgeID, noticeText = "" };
             result.edges.AddRange(S.Edges);
+            result.events.Add(new TEvent { name = "Collecting event", type = EventType.COLLECTING_EVENT, showInLobbyLeft = true, showBadge = true });
             Notice(result);
             GameServer.Log($"{s.Server}: login as {ps.Player.@public.name} (#{ps.ID})");
             return result;
