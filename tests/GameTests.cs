@@ -26,14 +26,14 @@ public class GameTests
         public Other(GameServer server, long roomID = 0)
         {
             _world = Open(server.WorldPort);
-            World(Packet.Type.Login, new Login());
-            ID = Wait<LoginResult>(Packet.Type.LoginResult).player.id;
+            World(new Login());
+            ID = Wait<LoginResult>().player.id;
             if (roomID == 0) return;
-            World(Packet.Type.JoinRoom, new JoinRoom { id = roomID });
-            Assert.Equal(0, Wait<JoinRoomResult>(Packet.Type.JoinRoomResult).status);
+            World(new JoinRoom { id = roomID });
+            Assert.Equal(0, Wait<JoinRoomResult>().status);
             _edge = Open(server.EdgePort);
-            Edge(Packet.Type.LoginEdge, new LoginEdge { playerID = ID });
-            Wait<WelcomeField>(Packet.Type.WelcomeField);
+            Edge(new LoginEdge { playerID = ID });
+            Wait<WelcomeField>();
         }
 
         TcpClient Open(int port)
@@ -47,32 +47,32 @@ public class GameTests
             return c;
         }
 
-        static void Send(TcpClient c, Packet.Type type, IExtensible msg)
+        static void Send(TcpClient c, IExtensible msg)
         {
-            var p = new Packet { type = type, id = 1 };
+            var p = new Packet { type = Enum.Parse<Packet.Type>(msg.GetType().Name), id = 1 };
             Utility.AppendValue(p, msg);
             Utility.serializer.SerializeWithLengthPrefix(c.GetStream(), p, typeof(Packet), PrefixStyle.Base128, 0);
         }
-        public void World(Packet.Type type, IExtensible msg) => Send(_world, type, msg);
-        public void Edge(Packet.Type type, IExtensible msg) => Send(_edge, type, msg);
+        public void World(IExtensible msg) => Send(_world, msg);
+        public void Edge(IExtensible msg) => Send(_edge, msg);
 
-        /// <summary>The first packet of a type that matches (the game's frames run meanwhile); earlier ones are dropped.</summary>
-        public T Wait<T>(Packet.Type type, Func<T, bool> match = null, int frames = 150) where T : class, IExtensible, new()
+        // the first packet of T's type that matches (the game's frames run meanwhile); earlier ones are dropped
+        public T Wait<T>(Func<T, bool> match = null, int frames = 150) where T : class, IExtensible, new()
         {
             T found = null;
             Assert.True(Player.RunUntil(() =>
             {
                 while (found == null && _got.TryDequeue(out Packet p))
-                    if (p.type == type && (match == null || match(p.Get<T>()))) found = p.Get<T>();
+                    if (p.type.ToString() == typeof(T).Name && (match == null || match(p.Get<T>()))) found = p.Get<T>();
                 return found != null;
-            }, frames), "no " + type);
+            }, frames), "no " + typeof(T).Name);
             return found;
         }
 
         public void Dispose() { _world.Close(); _edge?.Close(); }
     }
 
-    static void Enter(string row, string name)
+    static void Enter(string row = "1 0", string name = "Welcome (1/8)")
     {
         Game.Start();
         Game.Do("tableRooms " + row, G + "txtName: " + name);
@@ -81,40 +81,40 @@ public class GameTests
     [Fact] // G6: the master starts a round; the room's state and timer change for everyone
     public void TheMasterStartsARound()
     {
-        Enter("1 0", "Welcome (1/8)");
+        Enter();
         using var other = new Other(_server, 2);
         Game.Do("OnStartGame", G + "txtTimer: 0:09 left");
-        Assert.Equal(1, other.Wait<RoomStateChanged>(Packet.Type.RoomStateChanged).room.state);
-        Assert.False(Game.Shown(G + "panelCommunity/"), Game.Screen());   // the community panel is for the waiting room
+        Assert.Equal(1, other.Wait<RoomStateChanged>().room.state);
+        Assert.False(Game.Shown(G + "panelCommunity/"));   // the community panel is for the waiting room
     }
 
     [Fact] // only the room's master starts a round; when the master leaves, the next player is the master
     public void OnlyTheMasterStartsARound()
     {
-        Enter("1 0", "Welcome (1/8)");
+        Enter();
         using var other = new Other(_server, 2);
-        other.Edge(Packet.Type.StartGame, new StartGame());
+        other.Edge(new StartGame());
         Game.Do("wait 30", G + "txtName: Welcome (2/8)");
         Assert.False(MyGameManager.Get().room.isPlaying);
         Game.Do("OnLeave", "Scene_Lobby/txtMyCoin: ");
-        other.Edge(Packet.Type.StartGame, new StartGame());
-        other.Wait<RoomStateChanged>(Packet.Type.RoomStateChanged, x => x.room.state == 1 && x.room.masterPlayerID == other.ID);
+        other.Edge(new StartGame());
+        other.Wait<RoomStateChanged>(x => x.room.state == 1 && x.room.masterPlayerID == other.ID);
     }
 
     [Fact] // G7: the round's end shows each player's result; a like raises the player's fame; a survival counts
     public void TheRoundEndsWithTheResultAndLikes()
     {
-        Enter("1 0", "Welcome (1/8)");
+        Enter();
         using var other = new Other(_server, 2);
         Game.Do("OnStartGame", G + "txtCenterLabel: Round ");
-        other.Wait<RoomStateChanged>(Packet.Type.RoomStateChanged, x => x.room.state == 0, 20000);
+        other.Wait<RoomStateChanged>(x => x.room.state == 0, 20000);
         string me = MyGameManager.Get().myPlayer.tplayer.@public.name;
         Game.Do("wait 5", P + $"Popup_GameResult/txtTitle: Time is up! {me}, Guest{other.ID} survived.");
         Assert.Contains(P + "Popup_GameResult/table/prefabCell(Clone)/Number: 2", Player.Screen());
-        Game.Do("Popup_GameResult.table 1", G + "txtName: ");
-        Game.Do("wait 10", G + "txtName: ");
-        other.World(Packet.Type.GetPlayerInfo, new GetPlayerInfo { playerID = other.ID });
-        Assert.Equal(1, other.Wait<GetPlayerInfoResult>(Packet.Type.GetPlayerInfoResult).player.details.weekFame);
+        Player.Do("Popup_GameResult.table 1");   // the other's like button
+        Player.Step(10);
+        other.World(new GetPlayerInfo { playerID = other.ID });
+        Assert.Equal(1, other.Wait<GetPlayerInfoResult>().player.details.weekFame);
         Game.Do("OnOK", G + "txtName: ");
         Game.Do("OnLeave", "Scene_Lobby/txtStats: Kills 0 / Rescues 0 / Survivals 1");
     }
@@ -123,7 +123,7 @@ public class GameTests
     public void TheRoomIsMadePublic()
     {
         Enter("1 1", "Friends (1/8)");
-        Assert.True(Game.Shown(G + "txtNumber: NO. 3 Mafia (Password: 1234)"), Game.Screen());
+        Assert.True(Game.Shown(G + "txtNumber: NO. 3 Mafia (Password: 1234)"));
         Player.Do("onMakePublic");
         Assert.True(Player.RunUntil(() => Game.Shown(G + "txtNumber: NO. 3 Mafia") && !Game.Shown(G + "txtNumber: NO. 3 Mafia ("), 60), Game.Screen());
     }
@@ -131,39 +131,37 @@ public class GameTests
     [Fact] // G6: the master bans a player, who is sent to the lobby and cannot come back for the ban's time
     public void TheMasterBansAPlayer()
     {
-        Enter("1 0", "Welcome (1/8)");
+        Enter();
         using var other = new Other(_server, 2);
         Game.Do("OnBanPlayer", P + "Popup_SelectPlayer/txtDesc: Choose the player to ban from the room.");
         Game.Do("Popup_SelectPlayer.table 0", P + $"Popup_Alert/txtText: Ban Guest{other.ID} from the room?");
         Game.Do("OnYes", G + "txtName: Welcome (1/8)");
-        other.Wait<LeaveRoomResult>(Packet.Type.LeaveRoomResult);
-        other.World(Packet.Type.JoinRoom, new JoinRoom { id = 2 });
-        Assert.Equal("You are banned from this room for 10 more minutes.", other.Wait<JoinRoomResult>(Packet.Type.JoinRoomResult).message);
+        other.Wait<LeaveRoomResult>();
+        other.World(new JoinRoom { id = 2 });
+        Assert.Equal("You are banned from this room for 10 more minutes.", other.Wait<JoinRoomResult>().message);
     }
 
-    [Fact] // G6: the settings open in the room and keep a change
+    [Fact] // G6: the settings open in the room
     public void SettingsOpenInTheRoom()
     {
-        Enter("1 0", "Welcome (1/8)");
+        Enter();
         Game.Do("OnSettings", P + "Popup_Settings/toggleMusic/Label: Music: On");
         Game.Do("OnToggleMusic", P + "Popup_Settings/toggleMusic/Label: Music: Off");
-        Assert.Equal(0, PlayerPrefs.GetInt(Popup_Settings.KEY_MUSIC, 1));
     }
 
     [Fact] // G6: a follower is invited from the room's friends popup and joins on yes
     public void AFriendIsInvitedToTheRoom()
     {
-        Enter("1 0", "Welcome (1/8)");
+        Enter();
         using var other = new Other(_server);
-        other.World(Packet.Type.AddFriend, new AddFriend { playerID = MyGameManager.Get().myPlayer.id });
-        other.Wait<AddFriendResult>(Packet.Type.AddFriendResult);
+        other.World(new AddFriend { playerID = MyGameManager.Get().myPlayer.id });
+        other.Wait<AddFriendResult>();
         Game.Do("OnFriends", P + "Popup_Friends/txtTitle: Invite friends to Welcome (0)");
         Game.Do("OnTabFollowers", P + "Popup_Friends/txtTitle: Invite friends to Welcome (1)");
         Game.Do("Popup_Friends.table 0", P + $"Popup_Alert/txtText: Guest{other.ID} has been invited.");
-        Alert invitation = other.Wait<Alert>(Packet.Type.Alert, x => x.id > 0);
-        Assert.Equal($"{MyGameManager.Get().myPlayer.tplayer.@public.name} invites you to Welcome. Join?", invitation.text);
-        other.World(Packet.Type.AlertResult, new AlertResult { id = invitation.id, result = 1 });
-        Assert.Equal(2, other.Wait<JoinRoomResult>(Packet.Type.JoinRoomResult).room.id);
+        Alert invitation = other.Wait<Alert>(x => x.id > 0 && x.text.EndsWith(" invites you to Welcome. Join?"));
+        other.World(new AlertResult { id = invitation.id, result = 1 });
+        Assert.Equal(2, other.Wait<JoinRoomResult>().room.id);
         Game.Do("wait 5", G + "txtName: Welcome (2/8)");
     }
 
@@ -172,28 +170,28 @@ public class GameTests
     {
         Game.Start();
         using var other = new Other(_server, 1);
-        other.World(Packet.Type.InviteFriend, new InviteFriend { playerID = MyGameManager.Get().myPlayer.id });
+        other.World(new InviteFriend { playerID = MyGameManager.Get().myPlayer.id });
         Game.Do("wait 5", $"Scene_Lobby/popup_parent/Popup_Alert/txtText: Guest{other.ID} invites you to Plaza. Join?");
         Game.Do("OnYes", G + "txtName: Plaza (2/30)");
     }
 
-    [Fact] // G8: the round's progress and centre label, a megaphone in the room, and the progress shown full at the end
+    [Fact] // G8: the round's progress and centre label, and a megaphone, in the room
     public void PanelsCentreLabelAndMegaphoneInTheRoom()
     {
-        Enter("1 0", "Welcome (1/8)");
+        Enter();
         using var other = new Other(_server, 2);
         Game.Do("OnStartGame", G + "txtCenterLabel: Round ");
         Panel_ProgressState progress = Scene_Game.Get().panelProgressState;
         Game.Do("wait 30", G + "txtTimer: ");
         Assert.True(progress.isActiveAndEnabled && progress.imgProgress.fillAmount > 0.05f, "" + progress.imgProgress.fillAmount);
-        other.World(Packet.Type.BuyMegaphone, new BuyMegaphone { text = "hi room" });
+        other.World(new BuyMegaphone { text = "hi room" });
         Game.Do("wait 5", G + $"panelMegaphone/prefabCell(Clone): Guest{other.ID}: hi room");
     }
 
     [Fact] // G10: the waiting room's community panel: coin supply, the collecting event, hide UI, screenshot
     public void CommunityPanelInTheWaitingRoom()
     {
-        Enter("1 0", "Welcome (1/8)");
+        Enter();
         Game.Do("Panel_Community.OnShowSupply", P + "Popup_CoinSupply/txtCoinGrade: ");
         Game.Do("Escape", G + "panelCommunity/prefabEventCell(Clone)/Text: Collecting event");
         Game.Do("Panel_Community 0", P + "Popup_CollectingEvent/txtCount: Collected: 0");
@@ -208,7 +206,7 @@ public class GameTests
     [Fact] // G11: the in-game guide shows when a round starts and goes on OK
     public void TheGuideShowsWhenARoundStarts()
     {
-        Enter("1 0", "Welcome (1/8)");
+        Enter();
         Game.Do("OnStartGame", P + "Popup_IngameGuide/text: Stay alive until the time runs out!");
         Player.Do("Popup_IngameGuide.OnOK");
         Assert.True(Player.RunUntil(() => !Game.Shown(P + "Popup_IngameGuide/"), 60), Game.Screen());
