@@ -104,6 +104,7 @@ public class FarmTests
         Touch(176, 256);
         Game.Do("wait 5", P + "Popup_PutWater/txtOK: Water (5 left)");
         Game.Do("OnOK", Tiles + "0/Days: (x4)");
+        Player.RunUntil(() => Field.GetDynamicTile(3, 5, 8).completeAt - Utility.GetTime() <= 300, 60);
         Assert.InRange(Field.GetDynamicTile(3, 5, 8).completeAt - Utility.GetTime(), 290, 300);
     }
 
