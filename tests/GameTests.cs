@@ -133,6 +133,7 @@ public class GameTests
     {
         Enter();
         using var other = new Other(_server, 2);
+        Assert.True(Game.Sees(G + "txtName: Welcome (2/8)"), Game.Screen());
         Game.Do("OnBanPlayer", P + "Popup_SelectPlayer/txtDesc: Choose the player to ban from the room.");
         Game.Do("Popup_SelectPlayer.table 0", P + $"Popup_Alert/txtText: Ban Guest{other.ID} from the room?");
         Game.Do("OnYes", G + "txtName: Welcome (1/8)");
