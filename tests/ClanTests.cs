@@ -1,10 +1,6 @@
-using System;
 using System.Collections;
-using System.IO;
-using System.Net.Sockets;
 using System.Reflection;
 using network;
-using ProtoBuf;
 using UnityEngine;
 using Xunit;
 
@@ -46,41 +42,14 @@ public class ClanTests
         Game.Do("OnOK", "Scene_Clan/txtName: " + name);
     }
 
-    void Invite(Other other)
+    void Invite(OtherPlayer other)
     {
         Enter("OnInvite", other.Name);
         Game.Do("OnOK", Alert + other.Name + " joined the clan.");
         Game.Do("OnOK", "Scene_Clan/btTabMembers/Text: Members (2/30)");
     }
 
-    sealed class Other : IDisposable
-    {
-        readonly TcpClient tcp;
-        readonly Stream s;
-        public readonly string Name;
-        public Other(int port)
-        {
-            tcp = new TcpClient("127.0.0.1", port);
-            s = tcp.GetStream();
-            s.ReadTimeout = 5000;
-            Send(Packet.Type.Login, new Login());
-            Name = Next<LoginResult>(Packet.Type.LoginResult).player.@public.name;
-        }
-        public void Send(Packet.Type type, IExtensible msg)
-        {
-            var p = new Packet { type = type, id = 1 };
-            Utility.AppendValue(p, msg);
-            Utility.serializer.SerializeWithLengthPrefix(s, p, typeof(Packet), PrefixStyle.Base128, 0);
-        }
-        public T Next<T>(Packet.Type type) where T : class, IExtensible, new()
-        {
-            Packet p;
-            do p = (Packet)Utility.serializer.DeserializeWithLengthPrefix(s, null, typeof(Packet), PrefixStyle.Base128, 0); while (p.type != type);
-            return p.Get<T>();
-        }
-        public void Say(long chatID, string text) => Send(Packet.Type.ChatWrite, new ChatWrite { chatID = chatID, message = new TChatMessage { text = text } });
-        public void Dispose() => tcp.Close();
-    }
+    static void Say(OtherPlayer other, long chatID, string text) => other.World(new ChatWrite { chatID = chatID, message = new TChatMessage { text = text } });
 
     // C1, C2: no clan, so the create flow; it costs Clan/CreatePrice and shows my clan, in the lobby and the clan ranking too
     [Fact]
@@ -125,7 +94,7 @@ public class ClanTests
     public void InvitesGivesAndLeaves()
     {
         StartInClan("Bats");
-        using var other = new Other(fx.Server.WorldPort);
+        using var other = new OtherPlayer(fx.Server);
         Invite(other);
         Assert.True(Game.Shown($"Scene_Clan/txtStats: Master: {MyName}, Sub-master: {other.Name}"), Game.Screen());
         Game.Do("OnSettings", Pop + "Popup_Menu/prefabButton(Clone)/Text: Hand over the clan");
@@ -144,13 +113,13 @@ public class ClanTests
     public void DisbandingRemovesEveryMember()
     {
         StartInClan("Moles");
-        using var other = new Other(fx.Server.WorldPort);
+        using var other = new OtherPlayer(fx.Server);
         Invite(other);
-        Assert.Equal("Moles", other.Next<PlayerUpdated>(Packet.Type.PlayerUpdated).player.@public.clanName);
+        Assert.Equal("Moles", other.Wait<PlayerUpdated>().player.@public.clanName);
         Game.Do("OnSettings", Pop + "Popup_Menu/prefabButton(Clone)/Text: Disband the clan");
         Game.Do("popup_parent 0 2", Alert + "Disband the clan? This cannot be undone.");
         Game.Do("OnYes", Alert + "The clan Moles is disbanded.");
-        Assert.Equal("", other.Next<PlayerUpdated>(Packet.Type.PlayerUpdated).player.@public.clanName);
+        Assert.Equal("", other.Wait<PlayerUpdated>().player.@public.clanName);
         Assert.True(Player.RunUntil(() => MyGameManager.Get().myPlayer.tclan == null, 100));
     }
 
@@ -171,24 +140,24 @@ public class ClanTests
     {
         const string Row = "Scene_Clan/tabChats/table/Section0/prefabs[0](Clone): ";
         StartInClan("Wolves");
-        using var other = new Other(fx.Server.WorldPort);
+        using var other = new OtherPlayer(fx.Server);
         Invite(other);
         long chatID = MyGameManager.Get().myPlayer.tclan.chatID;
         Player.Do("tab 2");
         Assert.True(Player.RunUntil(() => Scene.tabChats.chat != null, 100));
         Game.Do("inputChat hello", "Scene_Clan/tabChats/inputChat: hello");
         Game.Do("OnWriteChat", $"{Row}{MyName}: hello");
-        ChatWrite got = other.Next<ChatWrite>(Packet.Type.ChatWrite);
+        ChatWrite got = other.Wait<ChatWrite>();
         Assert.Equal((MyGameManager.Get().myPlayer.tclan.id, "hello"), (got.chatClanID, got.message.text));
-        other.Say(chatID, "hi");
+        Say(other, chatID, "hi");
         Game.Do("wait 5", $"{Row}{other.Name}: hi");
         Game.Do("tab 0", "Scene_Clan/tabMain");
-        other.Say(chatID, "yo");
+        Say(other, chatID, "yo");
         Assert.True(Player.RunUntil(() => GameObject.Find("badgeNewChat") != null, 100));
         Game.Do("tab 2", $"{Row}{other.Name}: yo");
         Assert.Null(GameObject.Find("badgeNewChat"));
         Game.Do("OnBack", "Scene_Lobby/txtClanName: Wolves");
-        other.Say(chatID, "hey");
+        Say(other, chatID, "hey");
         Assert.True(Player.RunUntil(() => GameObject.Find("badgeClanNew") != null, 100));
     }
 
@@ -197,14 +166,14 @@ public class ClanTests
     public void ClanFeature()
     {
         StartInClan("Bees");
-        using var other = new Other(fx.Server.WorldPort);
+        using var other = new OtherPlayer(fx.Server);
         Invite(other);
         Game.Do("tabMain 1", $"Scene_Clan/txtCenterLabel: {MyName} calls the clan together!");
         Game.Do("wait 5", "Scene_Clan/tabMain/prefabPlayCell(Clone)/txtName: Clan Call (500 coins)\\n");
         Assert.Equal(1500, Me.@private.gameMoney);
-        Assert.Equal($"{MyName} calls the clan together!", other.Next<SendCenterLabel>(Packet.Type.SendCenterLabel).text);
-        other.Send(Packet.Type.DoClanFeature, new DoClanFeature { id = 1 });
-        Assert.Equal("Not available yet.", other.Next<DoClanFeatureResult>(Packet.Type.DoClanFeatureResult).message);
+        Assert.Equal($"{MyName} calls the clan together!", other.Wait<SendCenterLabel>().text);
+        other.World(new DoClanFeature { id = 1 });
+        Assert.Equal("Not available yet.", other.Wait<DoClanFeatureResult>().message);
     }
 
     // C7: the push toggle is kept by the server

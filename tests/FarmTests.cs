@@ -1,15 +1,13 @@
 using System;
 using System.Collections;
 using System.Linq;
-using System.Net.Sockets;
 using System.Reflection;
 using network;
-using ProtoBuf;
 using UnityEngine;
 using Xunit;
 
 // The farm (F1-F7). No script opens the farm list (a room button's wiring): MyGameManager.ShowPopup does, as that
-// button would. The room's other player is a Bot on raw connections.
+// button would. The room's other player is an OtherPlayer.
 [Collection("Game")]
 public class FarmTests
 {
@@ -33,32 +31,6 @@ public class FarmTests
 
     static void Touch(float x, float y) { var p = Camera.main.WorldToScreenPoint(new Vector3(x, y)); Player.Do(FormattableString.Invariant($"touch {p.x} {p.y}")); }
 
-    sealed class Bot : IDisposable
-    {
-        readonly TcpClient _world, _edge;
-        public readonly long ID;
-        public Bot(GameServer server, long roomID)
-        {
-            _world = new TcpClient("127.0.0.1", server.WorldPort);
-            ID = Call(_world, Packet.Type.Login, new Login()).Get<LoginResult>().player.id;
-            Call(_world, Packet.Type.JoinRoom, new JoinRoom { id = roomID });
-            _edge = new TcpClient("127.0.0.1", server.EdgePort) { ReceiveTimeout = 5000 };
-            Edge(Packet.Type.LoginEdge, new LoginEdge { playerID = ID });
-        }
-        public Packet Edge(Packet.Type type, IExtensible msg) => Call(_edge, type, msg);
-        static Packet Call(TcpClient c, Packet.Type type, IExtensible msg)
-        {
-            var p = new Packet { type = type, id = 1 };
-            Utility.AppendValue(p, msg);
-            Utility.serializer.SerializeWithLengthPrefix(c.GetStream(), p, typeof(Packet), PrefixStyle.Base128, 0);
-            do p = Read(c); while (p.id != 1);
-            return p;
-        }
-        static Packet Read(TcpClient c) => (Packet)Utility.serializer.DeserializeWithLengthPrefix(c.GetStream(), null, typeof(Packet), PrefixStyle.Base128, 0);
-        public Packet Pushed(Packet.Type type) { Packet p; do p = Read(_edge); while (p.type != type); return p; }
-        public void Dispose() { _world.Close(); _edge.Close(); }
-    }
-
     // F1: my farm: the Farm map and its field (four layers of tiles), usable up to 10 x 10 tiles
     [Fact]
     public void MyFarmShowsItsMapAndField()
@@ -77,13 +49,13 @@ public class FarmTests
     public void PuttingATileBuysItAndShowsItToTheField()
     {
         EnterMyFarm();
-        using var bot = new Bot(_server, MyGameManager.Get().room.troom.id);
+        using var bot = new OtherPlayer(_server, MyGameManager.Get().room.troom.id);
         Player.Do("table 0 2");
         Player.Do("drag 640 376 576 344");
         IntVector2 at = Field.ConvToTile(Field.tileCursor.transform.position);
         Game.Do("Terrain2DCursor.OnPlaceOK", Tiles + "1/Days: (x2)");
         Assert.Equal(900, Me.@private.gameMoney);
-        PutTile put = bot.Pushed(Packet.Type.PutTile).Get<PutTile>();
+        PutTile put = bot.Wait<PutTile>();
         Assert.Equal((32001, at.x, at.y), (put.tile.dataID, put.posX, put.posY));
         Assert.Equal(32001, Field.GetDynamicTile(3, at.x, at.y).dataID);
     }
@@ -115,8 +87,8 @@ public class FarmTests
     {
         EnterMyFarm();
         long mine = MyGameManager.Get().room.troom.id;
-        using var bot = new Bot(_server, 2);
-        bool Listed() => bot.Edge(Packet.Type.GetFarmRooms, new GetFarmRooms()).Get<GetFarmRooms.Result>().rooms.Any(r => r.id == mine);
+        using var bot = new OtherPlayer(_server, 2);
+        bool Listed() => bot.Edge(new GetFarmRooms()).Wait<GetFarmRooms.Result>().rooms.Any(r => r.id == mine);
         Assert.True(Listed());
         OpenFarmList();
         Game.Do("OnOK", P + "Popup_JoinFarms/txtBtOK: Secret");

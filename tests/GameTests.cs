@@ -1,9 +1,4 @@
-using System;
-using System.Collections.Concurrent;
-using System.Net.Sockets;
-using System.Threading;
 using network;
-using ProtoBuf;
 using UnityEngine;
 using Xunit;
 
@@ -16,62 +11,6 @@ public class GameTests
     readonly GameServer _server;
     public GameTests(ServerFixture f) => _server = f.Server;
 
-    // another player's game: its world (and, in a room, edge) connection; what it gets is queued
-    sealed class Other : IDisposable
-    {
-        readonly TcpClient _world, _edge;
-        readonly ConcurrentQueue<Packet> _got = new ConcurrentQueue<Packet>();
-        public readonly long ID;
-
-        public Other(GameServer server, long roomID = 0)
-        {
-            _world = Open(server.WorldPort);
-            World(new Login());
-            ID = Wait<LoginResult>().player.id;
-            if (roomID == 0) return;
-            World(new JoinRoom { id = roomID });
-            Assert.Equal(0, Wait<JoinRoomResult>().status);
-            _edge = Open(server.EdgePort);
-            Edge(new LoginEdge { playerID = ID });
-            Wait<WelcomeField>();
-        }
-
-        TcpClient Open(int port)
-        {
-            var c = new TcpClient("127.0.0.1", port);
-            new Thread(() =>
-            {
-                try { for (Packet p; (p = (Packet)Utility.serializer.DeserializeWithLengthPrefix(c.GetStream(), null, typeof(Packet), PrefixStyle.Base128, 0)) != null;) _got.Enqueue(p); }
-                catch { }
-            }) { IsBackground = true }.Start();
-            return c;
-        }
-
-        static void Send(TcpClient c, IExtensible msg)
-        {
-            var p = new Packet { type = Enum.Parse<Packet.Type>(msg.GetType().Name), id = 1 };
-            Utility.AppendValue(p, msg);
-            Utility.serializer.SerializeWithLengthPrefix(c.GetStream(), p, typeof(Packet), PrefixStyle.Base128, 0);
-        }
-        public void World(IExtensible msg) => Send(_world, msg);
-        public void Edge(IExtensible msg) => Send(_edge, msg);
-
-        // the first packet of T's type that matches (the game's frames run meanwhile); earlier ones are dropped
-        public T Wait<T>(Func<T, bool> match = null, int frames = 150) where T : class, IExtensible, new()
-        {
-            T found = null;
-            Assert.True(Player.RunUntil(() =>
-            {
-                while (found == null && _got.TryDequeue(out Packet p))
-                    if (p.type.ToString() == typeof(T).Name && (match == null || match(p.Get<T>()))) found = p.Get<T>();
-                return found != null;
-            }, frames), "no " + typeof(T).Name);
-            return found;
-        }
-
-        public void Dispose() { _world.Close(); _edge?.Close(); }
-    }
-
     static void Enter(string row = "1 0", string name = "Welcome (1/8)")
     {
         Game.Start();
@@ -82,7 +21,7 @@ public class GameTests
     public void TheMasterStartsARound()
     {
         Enter();
-        using var other = new Other(_server, 2);
+        using var other = new OtherPlayer(_server, 2);
         Game.Do("OnStartGame", G + "txtTimer: 0:09 left");
         Assert.Equal(1, other.Wait<RoomStateChanged>().room.state);
         Assert.False(Game.Shown(G + "panelCommunity/"));   // the community panel is for the waiting room
@@ -92,7 +31,7 @@ public class GameTests
     public void OnlyTheMasterStartsARound()
     {
         Enter();
-        using var other = new Other(_server, 2);
+        using var other = new OtherPlayer(_server, 2);
         other.Edge(new StartGame());
         Game.Do("wait 30", G + "txtName: Welcome (2/8)");
         Assert.False(MyGameManager.Get().room.isPlaying);
@@ -105,7 +44,7 @@ public class GameTests
     public void TheRoundEndsWithTheResultAndLikes()
     {
         Enter();
-        using var other = new Other(_server, 2);
+        using var other = new OtherPlayer(_server, 2);
         Game.Do("OnStartGame", G + "txtCenterLabel: Round ");
         other.Wait<RoomStateChanged>(x => x.room.state == 0, 20000);
         string me = MyGameManager.Get().myPlayer.tplayer.@public.name;
@@ -132,7 +71,7 @@ public class GameTests
     public void TheMasterBansAPlayer()
     {
         Enter();
-        using var other = new Other(_server, 2);
+        using var other = new OtherPlayer(_server, 2);
         Game.Do("OnBanPlayer", P + "Popup_SelectPlayer/txtDesc: Choose the player to ban from the room.");
         Game.Do("Popup_SelectPlayer.table 0", P + $"Popup_Alert/txtText: Ban Guest{other.ID} from the room?");
         Game.Do("OnYes", G + "txtName: Welcome (1/8)");
@@ -153,7 +92,7 @@ public class GameTests
     public void AFriendIsInvitedToTheRoom()
     {
         Enter();
-        using var other = new Other(_server);
+        using var other = new OtherPlayer(_server);
         other.World(new AddFriend { playerID = MyGameManager.Get().myPlayer.id });
         other.Wait<AddFriendResult>();
         Game.Do("OnFriends", P + "Popup_Friends/txtTitle: Invite friends to Welcome (0)");
@@ -169,7 +108,7 @@ public class GameTests
     public void AnInvitationIsAnsweredInTheGame()
     {
         Game.Start();
-        using var other = new Other(_server, 1);
+        using var other = new OtherPlayer(_server, 1);
         other.World(new InviteFriend { playerID = MyGameManager.Get().myPlayer.id });
         Game.Do("wait 5", $"Scene_Lobby/popup_parent/Popup_Alert/txtText: Guest{other.ID} invites you to Plaza. Join?");
         Game.Do("OnYes", G + "txtName: Plaza (2/30)");
@@ -179,7 +118,7 @@ public class GameTests
     public void PanelsCentreLabelAndMegaphoneInTheRoom()
     {
         Enter();
-        using var other = new Other(_server, 2);
+        using var other = new OtherPlayer(_server, 2);
         Game.Do("OnStartGame", G + "txtCenterLabel: Round ");
         Panel_ProgressState progress = Scene_Game.Get().panelProgressState;
         Game.Do("wait 30", G + "txtTimer: ");

@@ -1,63 +1,16 @@
-using System;
-using System.Collections.Concurrent;
 using System.Linq;
-using System.Net.Sockets;
 using network;
-using ProtoBuf;
 using UnityEngine;
 using Xunit;
 
 // D1 the canvas of the Atelier (its map has one): draw and see others draw, fill, eraser, undo, redo, clear. The
-// canvas is 480 px square at (400, 120) on the screen; the room's other player is a Bot, a plain client of the server.
+// canvas is 480 px square at (400, 120) on the screen; the room's other player is an OtherPlayer.
 [Collection("Game")]
 public class PainterTests
 {
     const long Atelier = 3;
     readonly GameServer _server;
     public PainterTests(ServerFixture f) { _server = f.Server; }
-
-    sealed class Bot : IDisposable
-    {
-        readonly TcpClient _world, _edge;
-        readonly ConcurrentQueue<Packet> _got = new ConcurrentQueue<Packet>();   // the edge's pushes
-
-        public Bot(GameServer server, long roomID)
-        {
-            _world = new TcpClient("127.0.0.1", server.WorldPort);
-            long id = Ask(Packet.Type.Login, new Login()).Get<LoginResult>().player.id;
-            Assert.Equal(0, Ask(Packet.Type.JoinRoom, new JoinRoom { id = roomID }).Get<JoinRoomResult>().status);
-            _edge = new TcpClient("127.0.0.1", server.EdgePort);
-            Send(_edge, Packet.Type.LoginEdge, new LoginEdge { playerID = id });
-            new System.Threading.Thread(() => { try { for (;;) _got.Enqueue(Read(_edge)); } catch { } }) { IsBackground = true }.Start();
-            Wait<WelcomeField>(Packet.Type.WelcomeField);
-        }
-
-        static void Send(TcpClient c, Packet.Type type, IExtensible msg)
-        {
-            var p = new Packet { type = type, id = 1 };
-            Utility.AppendValue(p, msg);
-            Utility.serializer.SerializeWithLengthPrefix(c.GetStream(), p, typeof(Packet), PrefixStyle.Base128, 0);
-        }
-        static Packet Read(TcpClient c) => (Packet)Utility.serializer.DeserializeWithLengthPrefix(c.GetStream(), null, typeof(Packet), PrefixStyle.Base128, 0);
-        Packet Ask(Packet.Type type, IExtensible msg)
-        {
-            Send(_world, type, msg);
-            Packet p;
-            do p = Read(_world); while (p.id != 1);
-            return p;
-        }
-        public void Edge(Packet.Type type, IExtensible msg) => Send(_edge, type, msg);
-
-        /// <summary>The next push of a type (the game's frames run meanwhile); earlier ones of other types are dropped.</summary>
-        public T Wait<T>(Packet.Type type) where T : class, IExtensible, new()
-        {
-            Packet found = null;
-            Assert.True(Player.RunUntil(() => { while (found == null && _got.TryDequeue(out Packet p)) if (p.type == type) found = p; return found != null; }, 150), "no " + type);
-            return found.Get<T>();
-        }
-
-        public void Dispose() { _world.Close(); _edge.Close(); }
-    }
 
     static Painter Canvas => Scene_Game.Get().panelPainter.painter;
     static Color32 Pixel(float screenX, float screenY) => Canvas.texture.GetPixel((int)screenX - 400, (int)screenY - 120);
@@ -76,35 +29,35 @@ public class PainterTests
     public void StrokesAreDrawnOnEveryCanvasOfTheRoomAndClearedForAll()
     {
         EnterAtelier();
-        using var bot = new Bot(_server, Atelier);
+        using var bot = new OtherPlayer(_server, Atelier);
         Assert.Equal(0, Drawn());
 
         Player.Do("drag 500 300 700 400");
-        BrushStarted start = bot.Wait<BrushStarted>(Packet.Type.BrushStarted);
+        BrushStarted start = bot.Wait<BrushStarted>();
         Assert.Equal(new[] { 100 / 480f, 180 / 480f }, start.points);
         Assert.Equal((0x00FF00, 1), (start.color, start.tool));
-        Assert.Equal(new[] { 300 / 480f, 280 / 480f }, bot.Wait<BrushEnded>(Packet.Type.BrushEnded).points);
+        Assert.Equal(new[] { 300 / 480f, 280 / 480f }, bot.Wait<BrushEnded>().points);
         Assert.Equal(new Color32(0, 255, 0, 255), Pixel(600, 350));
 
         var red = new BrushStarted { color = 0xFF0000, tool = 1, lineWidth = 4 };
         red.points.AddRange(new[] { 0.5f, 0.1f });
-        bot.Edge(Packet.Type.BrushStarted, red);
+        bot.Edge(red);
         for (int i = 1; i <= 5; i++)
         {
             var move = new BrushMoved();
             move.points.AddRange(new[] { 0.5f + i * 0.05f, 0.1f });
-            bot.Edge(Packet.Type.BrushMoved, move);
+            bot.Edge(move);
         }
         var end = new BrushEnded();
         end.points.AddRange(new[] { 0.8f, 0.1f });
-        bot.Edge(Packet.Type.BrushEnded, end);
+        bot.Edge(end);
         Assert.True(Player.RunUntil(() => Pixel(712, 168).Equals(new Color32(255, 0, 0, 255)), 60));
 
-        bot.Edge(Packet.Type.ClearCanvas, new ClearCanvas());
+        bot.Edge(new ClearCanvas());
         Assert.True(Player.RunUntil(() => Drawn() == 0, 60));
         Player.Do("drag 500 300 700 400");
         Player.Do("OnClearCanvas");
-        bot.Wait<ClearCanvas>(Packet.Type.ClearCanvas);
+        bot.Wait<ClearCanvas>();
         Assert.Equal(0, Drawn());
     }
 
@@ -118,10 +71,10 @@ public class PainterTests
         int one = Drawn();
         Player.Do("drag 450 550 850 150");
         int two = Drawn();
-        using var bot = new Bot(_server, Atelier);
+        using var bot = new OtherPlayer(_server, Atelier);
         Player.Do("Painter.SetEraser");
         Player.Do("drag 450 350 850 350");
-        Assert.Equal(2, bot.Wait<BrushStarted>(Packet.Type.BrushStarted).tool);
+        Assert.Equal(2, bot.Wait<BrushStarted>().tool);
         Assert.Equal(0, Pixel(650, 350).a);
         Assert.Equal(255, Pixel(500, 200).g);
 

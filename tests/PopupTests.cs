@@ -2,10 +2,8 @@ using System;
 using System.Collections;
 using System.Linq;
 using System.Net.Http;
-using System.Net.Sockets;
 using System.Reflection;
 using network;
-using ProtoBuf;
 using UnityEngine;
 using Xunit;
 
@@ -26,21 +24,12 @@ public class PopupTests
     }
 
     // another player, on a connection of its own, adds me as a friend
-    TcpClient OtherAddsMe(out long id)
+    OtherPlayer OtherAddsMe()
     {
-        var tcp = new TcpClient("127.0.0.1", _server.WorldPort);
-        Packet Call(Packet.Type type, IExtensible msg)
-        {
-            var p = new Packet { type = type, id = 1 };
-            Utility.AppendValue(p, msg);
-            Utility.serializer.SerializeWithLengthPrefix(tcp.GetStream(), p, typeof(Packet), PrefixStyle.Base128, 0);
-            do p = (Packet)Utility.serializer.DeserializeWithLengthPrefix(tcp.GetStream(), null, typeof(Packet), PrefixStyle.Base128, 0); while (p.id != 1);
-            return p;
-        }
-        id = Call(Packet.Type.Login, new Login()).Get<LoginResult>().player.id;
-        Call(Packet.Type.AddFriend, new AddFriend { playerID = MyGameManager.Get().myPlayer.id });
-        Game.Do("wait 5", P + $"Popup_PocketMoney/txtText1: Guest{id} sent you 500 coins of pocket money!");
-        return tcp;
+        var other = new OtherPlayer(_server);
+        other.World(new AddFriend { playerID = MyGameManager.Get().myPlayer.id }).Wait<AddFriendResult>();
+        Game.Do("wait 5", P + $"Popup_PocketMoney/txtText1: Guest{other.ID} sent you 500 coins of pocket money!");
+        return other;
     }
 
     static void Gone(string line, string text)
@@ -178,7 +167,7 @@ public class PopupTests
         Game.Start();
         for (int i = 1; i <= 4; i++)
         {
-            using var other = OtherAddsMe(out _);
+            using var other = OtherAddsMe();
             Game.Do("OnTake", i < 4 ? Coins + $"{1000 + 500 * i:n0}" : "Scene_Lobby/txtCenterLabel: You have taken all");
             Gone("Escape", "Popup_PocketMoney");
         }
@@ -198,16 +187,16 @@ public class PopupTests
         Assert.True(Player.RunUntil(() => new HttpClient().GetAsync(photo).Result.IsSuccessStatusCode, 150));
         Gone("Escape", "Popup_PlayerInfo");
 
-        using var tcp = OtherAddsMe(out long other);
+        using var other = OtherAddsMe();
         Gone("Escape", "Popup_PocketMoney");
         Game.Do("OnFriends", P + "Popup_Friends/txtTitle: Friends (0)");
         Game.Do("OnTabFollowers", P + "Popup_Friends/txtTitle: Followers (1)");
         Game.Do("table 0", P + "Popup_PlayerInfo/txtStatus: Online");
-        foreach (var alert in new[] { $"You added Guest{other} as a friend.", $"You have already added Guest{other}." })
+        foreach (var alert in new[] { $"You added Guest{other.ID} as a friend.", $"You have already added Guest{other.ID}." })
         {
             Game.Do("OnAddFriend", P + "Popup_Alert/txtText: " + alert);
             Gone("OnOK", "Popup_Alert");
         }
-        Game.Do("OnFollow", P + $"Popup_Alert/txtText: Guest{other} is not in a room.");
+        Game.Do("OnFollow", P + $"Popup_Alert/txtText: Guest{other.ID} is not in a room.");
     }
 }

@@ -1,6 +1,5 @@
-using System.Net.Sockets;
+using System.Linq;
 using network;
-using ProtoBuf;
 using UnityEngine;
 using Xunit;
 
@@ -37,22 +36,16 @@ public class ShopTests
     public void MegaphoneIsBoughtAndShownToEveryone()
     {
         Game.Start();
-        using var other = new TcpClient("127.0.0.1", _server.Server.WorldPort) { ReceiveTimeout = 5000 };
-        var login = new Packet { type = Packet.Type.Login, id = 1 };   // another player's game
-        Utility.AppendValue(login, new Login());
-        Utility.serializer.SerializeWithLengthPrefix(other.GetStream(), login, typeof(Packet), PrefixStyle.Base128, 0);
-        Packet Read() => (Packet)Utility.serializer.DeserializeWithLengthPrefix(other.GetStream(), null, typeof(Packet), PrefixStyle.Base128, 0);
-        Assert.Equal(Packet.Type.LoginResult, Read().type);
+        using var other = new OtherPlayer(_server.Server);   // another player's game
+        Assert.Equal(Packet.Type.LoginResult, other.Got.First().type);
         Game.Do("Panel_Megaphone.OnBuyMegaphone", "Scene_Lobby/popup_parent/Popup_InputMegaphone/txtTitle: Megaphone");
         Game.Do("input hello all", "Scene_Lobby/popup_parent/Popup_InputMegaphone/input: hello all");
         Game.Do("Popup_InputMegaphone.OnBuyMegaphone 0", "Scene_Lobby/txtMyCoin: 0");
         string name = Player.Screen().Find(l => l.StartsWith("Scene_Lobby/txtName: ")).Substring("Scene_Lobby/txtName: Lv.1 ".Length);
         Game.Do("wait 30", "Scene_Lobby/panelMegaphone/prefabCell(Clone): " + name + ": hello all");
-        Packet p;
-        do p = Read();
-        while (p.type != Packet.Type.GotMegaphone);
-        Assert.Equal(name + ": hello all", p.Get<GotMegaphone>().text);
-        Assert.Equal(0xFFFFFFu, p.Get<GotMegaphone>().color);
+        GotMegaphone got = other.Wait<GotMegaphone>();
+        Assert.Equal(name + ": hello all", got.text);
+        Assert.Equal(0xFFFFFFu, got.color);
     }
 
     [Fact] // L6: a special (coloured) megaphone costs 10 rubies and is every lobby's centre label
