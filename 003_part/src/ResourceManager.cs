@@ -5,7 +5,7 @@ using UnityEngine;
 
 /// <summary>
 /// Registry of the game's static definitions, loaded once from the XML files under Resources/Data:
-/// Units.xml (&lt;Units&gt;&lt;Unit/&gt;..), Items.xml (&lt;Items&gt;&lt;Item/&gt;..), Achievements.xml, Buffs.xml and
+/// Units.xml (&lt;Units&gt;&lt;Unit/&gt;..), Items.xml (&lt;Items&gt;&lt;Item/&gt;..), Achievements.xml and
 /// Banners.xml (&lt;Banners&gt;&lt;CoinShop&gt;sprite path&lt;/CoinShop&gt;&lt;Game&gt;..&lt;/Game&gt;..), Skills.xml and Maps.xml; and the
 /// speech balloons' sprites.
 /// </summary>
@@ -16,7 +16,6 @@ public class ResourceManager
     public readonly Dictionary<long, ResourceItem> items = new Dictionary<long, ResourceItem>();
     public readonly Dictionary<long, ResourceUnit> units = new Dictionary<long, ResourceUnit>();
     public readonly Dictionary<long, ResourceAchievement> achievements = new Dictionary<long, ResourceAchievement>();
-    public readonly Dictionary<long, ResourceBuff> buffs = new Dictionary<long, ResourceBuff>();
     public readonly List<Sprite> coinShopBanners = new List<Sprite>();
     public readonly Dictionary<long, ResourceSkill> skills = new Dictionary<long, ResourceSkill>();
     public readonly Dictionary<long, ResourceMap> maps = new Dictionary<long, ResourceMap>();
@@ -42,8 +41,6 @@ public class ResourceManager
             Add(items, new ResourceItem(e));
         foreach (XmlNode e in LoadNodes("Data/Achievements", "Achievement"))
             Add(achievements, new ResourceAchievement(this, e));
-        foreach (XmlNode e in LoadNodes("Data/Buffs", "Buff"))
-            Add(buffs, new ResourceBuff(e));
         foreach (XmlNode e in LoadNodes("Data/Banners", "CoinShop"))
         {
             Sprite banner = Utility.LoadResource<Sprite>(e.InnerText.Trim());
@@ -121,11 +118,5 @@ public class ResourceManager
     {
         ResourceMap res;
         return maps.TryGetValue(id, out res) ? res : null;
-    }
-
-    public ResourceBuff GetBuffByID(long id)
-    {
-        ResourceBuff res;
-        return buffs.TryGetValue(id, out res) ? res : null;
     }
 }
