@@ -115,15 +115,24 @@ public class ChatTests
         Assert.True(Player.RunUntil(() => got.Packets.Any(p => p.type == Packet.Type.UnitUpdated && p.Get<UnitUpdated>().unit.id == bot.Unit.id), 30));
     }
 
-    // FRONT_ROOM skills are for a unit at a map object: the server knows where it stands from the touches.
+    // The functions panel: at a map object the server lists the FRONT_ROOM skill (Knock), away from it none; a
+    // function used there (at a player too) is answered with that list, away from a map object it fails.
     [Fact]
-    public void AFrontRoomSkillNeedsAMapObject()
+    public void TheFunctionsPanelListsKnockAtAMapObject()
     {
         using OtherPlayer bot = EnterWithBot(_server, 500);
-        Assert.Equal(1, bot.Edge(new UseSkill { skillID = 3 }).Wait<UseSkillResult>().status);
+        const string Cell = "Scene_Game/panelFunctions/prefabCell(Clone)/Name: ";
+        Game.Do("LeftArrow 20", Cell + "Knock");
+        Player.Do("Panel_Functions 0");
+        Game.Do("wait 10", Cell + "Knock");
+        Assert.False(Game.Shown(Cell + "Punch"), Game.Screen());
+        Game.Do("RightArrow 90", "Scene_Game/txtName: ");
+        Assert.False(Game.Shown(Cell), Game.Screen());
+        var knock = new UseSkill { skillID = 3, targetID = MyGameManager.Get().myPlayer.id };
+        Assert.Equal(1, bot.Edge(knock).Wait<UseSkillResult>().status);
         bot.Edge(new MapObjectTouched { name = "@fountain" });
-        Assert.Equal(0, bot.Edge(new UseSkill { skillID = 3 }).Wait<UseSkillResult>().status);
-        bot.Edge(new MapObjectDetouched { name = "@fountain" });
-        Assert.Equal(1, bot.Edge(new UseSkill { skillID = 3 }).Wait<UseSkillResult>().status);
+        Assert.Equal(3, bot.Wait<UseSkillResult>().visibleSkills.Single());
+        UseSkillResult r = bot.Edge(knock).Wait<UseSkillResult>();
+        Assert.Equal((0, 3L), (r.status, r.visibleSkills.Single()));
     }
 }

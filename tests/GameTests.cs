@@ -128,6 +128,22 @@ public class GameTests
         Game.Do("wait 5", G + $"panelMegaphone/prefabCell(Clone): Guest{other.ID}: hi room");
     }
 
+    [Fact] // G8: walking into the plaza's scarecrow casts a repair: its panel fills for the cast time, then hides; it
+    // hides too when I walk away before
+    public void TheRepairPanelShowsWhileCastingAtTheScarecrow()
+    {
+        Enter("0 0", "Plaza (1/30)");
+        Panel_RepairState repair = Scene_Game.Get().panelRepairState;
+        Game.Do("RightArrow 60", G + "panelRepairState/txtName: Repairing Scarecrow");
+        Game.Do("wait 20", G + "txtName: ");
+        Assert.InRange(repair.imgProgress.fillAmount, 0.2f, 0.9f);
+        Assert.True(Player.RunUntil(() => !repair.isActiveAndEnabled, 60));
+        Game.Do("LeftArrow 20", G + "txtName: ");
+        Game.Do("RightArrow 20", G + "panelRepairState/txtName: Repairing Scarecrow");
+        Game.Do("RightArrow 30", G + "txtName: ");
+        Assert.True(Player.RunUntil(() => !repair.isActiveAndEnabled, 10));
+    }
+
     [Fact] // G10: the waiting room's community panel: coin supply, the collecting event, hide UI, screenshot
     public void CommunityPanelInTheWaitingRoom()
     {

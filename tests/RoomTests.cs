@@ -55,6 +55,25 @@ public class RoomTests
         Assert.False(Game.Shown($"UnitType_0/Unit_{bot.Unit.id}/"), Game.Screen());
     }
 
+    // G2: states outlive a room update: my Hide (state 16) and another's stay when a third player joins.
+    [Fact]
+    public void HidingOutlivesAnotherPlayersJoin()
+    {
+        Game.Start();
+        Game.Do("tableRooms 1 0", "Scene_Game/txtName: Welcome (1/8)");
+        using var bot = new OtherPlayer(_server, 2);
+        Game.Do("Alpha2", "Scene_Game/txtName: Welcome (2/8)");
+        bot.Edge(new UnitMove { unit = new TUnit { posX = 400, posY = 200, state = 16 } });
+        Assert.True(Player.RunUntil(() => !Game.Shown($"UnitType_0/Unit_{bot.Unit.id}/txtName"), 60), Game.Screen());
+        using var third = new OtherPlayer(_server, 2);
+        Game.Do("wait 5", "Scene_Game/txtName: Welcome (3/8)");
+        Assert.False(Game.Shown($"UnitType_0/Unit_{bot.Unit.id}/txtName"), Game.Screen());
+        MovableUnit me = Scene_Game.Get().myPlayerUnit;
+        Assert.True(me.HasState(16));
+        Player.Do("RightArrow 5");
+        Assert.Equal(16, third.Wait<UnitMove>(x => x.unit.id == me.id && x.velX == 0).unit.state);
+    }
+
     // G6: leaving returns to the lobby, whose room list no longer counts me.
     [Fact]
     public void LeavingReturnsToTheLobby()

@@ -125,6 +125,22 @@ public class ShopTests
         Assert.True(Game.Sees("Scene_Shop/txtMyCoin: 8,000"));
     }
 
+    [Fact] // S3: a trail item, used, is on my unit in a room: its trailer leaves the item's sprite where I walk
+    public void ATrailUsedFollowsMyUnitInARoom()
+    {
+        Game.Start();
+        Shop(2, "Clover Trail");
+        Game.Do("tableShop 12", Alert + "Buy Clover Trail?");
+        Game.Do("Popup_Alert.OnYes", Row + "Buy/Text: 7 days left");
+        Game.Do("tableShop 12", Row + "Buy/Text: In use");
+        Game.Do("OnLobby", "Scene_Lobby/txtMyCoin: 0");
+        Game.Do("tableRooms 1 0", "Scene_Game/txtName: Welcome");
+        UnitTrailer trailer = Scene_Game.Get().myPlayerUnit._starter.trailer;
+        Assert.True(trailer.trailEnabled && trailer.resSprite == ResourceManager.Get().GetItemByID(4101).trail.resSprite);
+        Game.Do("RightArrow 20", "Scene_Game/txtName: ");
+        Assert.NotEmpty(Object.FindObjectsOfType<AnimatedSprite>().Where(a => a.resSprite == trailer.resSprite));
+    }
+
     [Fact] // S4: the tooltip of an item (the bingo board's rewards open it)
     public void ItemTooltip()
     {

@@ -76,6 +76,10 @@ public class MovableUnit : MonoBehaviour
 			_starter.touchTrigger.name = "TouchTrigger";
 			_starter.touchTrigger.isTrigger = true;
 			_starter.touchTrigger.transform.SetParent(transform, false);
+			// 자취는 유닛의 그림을 따른다
+			_starter.trailer.unitTransform = transform;
+			_starter.trailer.sprite = spriteAnimator.renderer;
+			_starter.trailer.ownerSpriteAnimator = spriteAnimator;
 			gameObject.AddComponent<Rigidbody2D>().isKinematic = true;
 		}
 	}
@@ -130,6 +134,10 @@ public class MovableUnit : MonoBehaviour
 		txtName.text = tunit.name;
 		txtName.color = tunit.nameColor != 0 ? Utility.ColorFrom(tunit.nameColor) : Color.white;
 		_starter.txtClanName.text = tunit.clanName;
+		ResourceItem trail = ResourceManager.Get().GetItemByID(tunit.unitTrailID);
+		_starter.trailer.trailEnabled = trail != null && trail.trail != null;
+		if (_starter.trailer.trailEnabled)
+			_starter.trailer.HandleData(trail);
 
 		if (_resUnit != null) {
 			spriteAnimator.resSprite = _resUnit.resSprite;
@@ -160,7 +168,7 @@ public class MovableUnit : MonoBehaviour
 		if (m.unit.dirX != 0f || m.unit.dirY != 0f)
 			direction = new Vector2(m.unit.dirX, m.unit.dirY);
 		_velocity = new Vector2(m.velX, m.velY);
-		state = m.unit.state;
+		state = tunit.state = m.unit.state;
 		UpdateVisible();
 	}
 
@@ -207,6 +215,7 @@ public class MovableUnit : MonoBehaviour
 
 	protected virtual void HandleStateChanged(int command = 0, long[] args = null, bool fixPosition = false)
 	{
+		tunit.state = state;
 		UpdateVisible();
 	}
 

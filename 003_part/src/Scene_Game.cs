@@ -480,6 +480,10 @@ public class Scene_Game : Scene_Base {
 
           JoinUnit(t);
         }
+      } else if (packet.type == Packet.Type.UseSkillResult) {
+        UseSkillResult l = packet.Get<UseSkillResult>();
+
+        panelFunctions.Initialize(l.visibleSkills);
       } else if (packet.type == Packet.Type.RepairStateUpdated) {
         RepairStateUpdated l = packet.Get<RepairStateUpdated>();
 

@@ -1,6 +1,8 @@
 // Stand-in for the game server (world and edge): what a room's units have besides a place: hp and the skills they
-// cast (Data/Skills.xml), and what they touch.
+// cast (Data/Skills.xml), what they touch, and the field's own units (the repaired ones of Data/Units.xml).
+using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using network;
 
 namespace GameServerStandIn
@@ -9,11 +11,14 @@ namespace GameServerStandIn
     {
         public long TouchedUnitID;       // the unit my unit touches (UnitTouched), or 0
         public string MapObject;         // the map object my unit stands at (MapObjectTouched), or null
+        public long RepairUnitID;        // the unit my unit repairs (a cast at it), or 0
+        public Timer RepairTimer;        // ends that cast
     }
 
     internal sealed partial class RoomState
     {
         public const int MaxHP = 100;
+        public readonly List<TUnit> Units = new List<TUnit>();   // the field's own units (not the players')
 
         /// <summary>A new unit's hp and skills: those of Data/Skills.xml that a unit casts (UNIT_SKILL).</summary>
         public static TUnit Arm(TUnit u)

@@ -43,8 +43,9 @@ namespace GameServerStandIn
             id = id, playerID = p.id, name = p.@public.name, nameColor = p.@public.nameColor, level = p.@public.level,
             clanName = p.@public.clanName ?? "", clanNameColor = p.@public.clanNameColor,
             dataID = p.@public.avatarUnitID > 0 ? p.@public.avatarUnitID : DefaultUnitDataID,
+            unitTrailID = p.@public.avatarTrail?.dataID ?? 0,
             posX = Width / 2 + 40 * (OnField.Count() % 5) - 80, posY = Height / 2, dirY = -1,
-            moveSpeed = 120, moveEnabled = true, touchable = true, tag = 1, visibleTag = -1,
+            moveSpeed = 120, moveEnabled = true, touchable = true, tag = 1, visibleTag = -1, teamTag = 1,
         });
     }
 }

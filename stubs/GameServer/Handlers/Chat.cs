@@ -1,8 +1,10 @@
 // Stand-in for the game server (edge): a room's chat (Say relayed to the room, ClearChat as a unit enters a field),
 // skills (UseSkill: cooldown = the skill's cast time), attacks (UnitAttacked: the skill's Damage off the target's
-// hp, dead at 0), and touches of units and map objects (UnitTouched answers with the touched unit).
+// hp, dead at 0), touches of units and map objects (UnitTouched answers with the touched unit; at a map object the
+// unit's functions are its FRONT_ROOM skills), and repairs (a cast at a TOUCH_AFTER_CASTING unit: RepairStateUpdated).
 using System;
 using System.Linq;
+using System.Threading;
 using System.Xml.Linq;
 using network;
 
@@ -27,7 +29,7 @@ namespace GameServerStandIn
         }
 
         /// <summary>A skill of Data/Skills.xml, by a live unit, not cooling down (a unit's skill cools down for its cast
-        /// time); a FRONT_ROOM skill only at a map object. Answers the unit's skills.</summary>
+        /// time); a FRONT_ROOM skill only at a map object. Answers the unit's functions.</summary>
         object UseSkill(Session s, UseSkill req)
         {
             PlayerState p = s.Player;
@@ -36,10 +38,17 @@ namespace GameServerStandIn
             TSkill t = u?.equipSkills.FirstOrDefault(x => x.dataID == req.skillID);
             long now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
             if (u == null || sk == null || u.dead || t?.cooltimeAt > now || ((string)sk.Element("TargetType") == "FRONT_ROOM" && p.MapObject == null))
-                return new UseSkillResult { status = Status.Failed };
+                return Functions(p, Status.Failed);
             if (t != null) t.cooltimeAt = now + (long)(((float?)sk.Element("CastTime") ?? 0f) * 1000);
-            var r = new UseSkillResult { status = Status.Success };
-            r.visibleSkills.AddRange(u.equipSkills.Select(x => x.dataID));
+            return Functions(p, Status.Success);
+        }
+
+        /// <summary>The skills of a unit's functions panel: the FRONT_ROOM ones while it stands at a map object.</summary>
+        static UseSkillResult Functions(PlayerState p, int status)
+        {
+            var r = new UseSkillResult { status = status };
+            if (p?.MapObject != null)
+                r.visibleSkills.AddRange(GameFiles.Load("Skills").Elements().Where(e => (string)e.Element("TargetType") == "FRONT_ROOM").Select(e => (long)e.Attribute("ID")));
             return r;
         }
 
@@ -74,18 +83,45 @@ namespace GameServerStandIn
         object UnitUntouched(Session s, UnitUntouched req)
         {
             if (s.Player?.TouchedUnitID == req.targetID) s.Player.TouchedUnitID = 0;
+            if (s.Player?.RepairUnitID == req.targetID) EndRepair(s.Player);
             return null;
+        }
+
+        /// <summary>A cast of <paramref name="ms"/> at the room's nearest TOUCH_AFTER_CASTING unit (UnitMove command 1):
+        /// the repair panel shows it filling in that time, and hides when it is done.</summary>
+        void Repair(PlayerState p, long ms)
+        {
+            TUnit unit = p.Room.Units.Where(u => GameFiles.ByID("Units", u.dataID).Elements("Tag").Any(t => t.Value == "TOUCH_AFTER_CASTING"))
+                .OrderBy(u => Math.Abs(u.posX - p.Unit.posX) + Math.Abs(u.posY - p.Unit.posY)).FirstOrDefault();
+            if (unit == null) return;
+            EndRepair(p);
+            p.RepairUnitID = unit.id;
+            p.Edge.Push(new RepairStateUpdated { show = true, speed = 1000f / ms, unitID = unit.dataID });
+            Timer timer = null;
+            timer = p.RepairTimer = new Timer(_ => { lock (S.Lock) if (p.RepairTimer == timer) EndRepair(p); }, null, ms, Timeout.Infinite);
+        }
+
+        void EndRepair(PlayerState p)
+        {
+            if (p.RepairUnitID == 0) return;
+            p.RepairTimer.Dispose();
+            (p.RepairUnitID, p.RepairTimer) = (0, null);
+            p.Edge?.Push(new RepairStateUpdated { show = false });
         }
 
         object MapObjectTouched(Session s, MapObjectTouched req)
         {
-            if (s.Player?.Unit != null) s.Player.MapObject = req.name;
+            if (s.Player?.Unit == null) return null;
+            s.Player.MapObject = req.name;
+            s.Push(Functions(s.Player, Status.Success));
             return null;
         }
 
         object MapObjectDetouched(Session s, MapObjectDetouched req)
         {
-            if (s.Player != null && s.Player.MapObject == req.name) s.Player.MapObject = null;
+            if (s.Player == null || s.Player.MapObject != req.name) return null;
+            s.Player.MapObject = null;
+            s.Push(Functions(s.Player, Status.Success));
             return null;
         }
     }

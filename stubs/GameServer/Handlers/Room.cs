@@ -41,7 +41,7 @@ namespace GameServerStandIn
             p.Edge = s;
             p.Unit = room.NewUnit(S.NewUnitID(), p.Player);
             var welcome = new WelcomeField { field = room.Field(), me = p.Unit };
-            welcome.units.AddRange(room.OnField.Select(m => m.Unit));
+            welcome.units.AddRange(room.OnField.Select(m => m.Unit).Concat(room.Units));
             s.Push(new ClearChat());   // a field's chat starts empty
             s.Push(welcome);
             SpawnCollectingObject(p);
@@ -59,6 +59,7 @@ namespace GameServerStandIn
             TUnit u = p.Unit;
             float x = Math.Clamp(req.unit.posX, 0, p.Room.Width), y = Math.Clamp(req.unit.posY, 0, p.Room.Height);
             (u.posX, u.posY, u.dirX, u.dirY, u.state) = (x, y, req.unit.dirX, req.unit.dirY, req.unit.state);
+            if (req.command == 1) Repair(p, req.args[0]);
             if (x != req.unit.posX || y != req.unit.posY)
             {
                 PushRoom(p.Room, new UnitUpdated { unit = u, fixPosition = true });

@@ -90,6 +90,7 @@ namespace GameServerStandIn
                 case "AVATAR": p.@public.avatar = t; p.@public.avatarUnitID = p.@private.unitDataID = unit; break;
                 case "PET": p.@public.pet = t; p.@public.petUnitID = unit; p.@private.petDataID = t.dataID; break;
                 case "NAMETAG": p.@public.nameTag = t; p.@public.nameTagID = t.dataID; break;
+                case "AVATAR_TRAIL": p.@public.avatarTrail = t; break;
                 default: return Fail(new UseItemResult(), "This item cannot be used here.");
             }
             Updated(s.Player);
