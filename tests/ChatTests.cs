@@ -86,6 +86,28 @@ public class ChatTests
         Assert.False(Me.UseSkill(1));
     }
 
+    // G4, G7: my punches kill the other in a round: no survivor, my kill; the round gives EXP (GameData Room/EXP 60:
+    // level 2 at 50, then 10 of 100), my place in the web ranking as my rank, and bingo points (Room/BingoPoints 50)
+    [Fact]
+    public void AKillAndTheRoundsEXPAndPointsCount()
+    {
+        using OtherPlayer bot = EnterWithBot(_server, 340);
+        Game.Do("RightArrow 1", "Scene_Game/panelSkills/prefabCell(Clone)/Text: Punch");
+        Game.Do("OnStartGame", "Scene_Game/txtCenterLabel: Round ");
+        for (int i = 0; i < 4; i++) { Player.RunUntil(() => false, 35); Player.Do("panelSkills 0"); bot.Wait<UnitAttacked>(); }
+        bot.Wait<RoomStateChanged>(x => x.room.state == 0, 20000);
+        string me = MyGameManager.Get().myPlayer.tplayer.@public.name;
+        Game.Do("wait 5", $"Scene_Game/popup_parent/Popup_GameResult/txtTitle: Time is up! {me} survived.");
+        Game.Do("OnOK", "Scene_Game/txtName: ");
+        Game.Do("OnLeave", "Scene_Lobby/txtEXP: EXP 10.0%");
+        Assert.Contains("Scene_Lobby/txtName: Lv.2 " + me, Player.Screen());
+        int rank = MyGameManager.Get().myPlayer.tplayer.details.weeklyRank;   // the ranking below shows it is my place
+        Assert.Contains($"Scene_Lobby/txtStats: Kills 1 / Rescues 0 / Survivals 1\\nWeekly rank {rank} / Monthly rank {rank}", Player.Screen());
+        Game.Do("OnBingo", "Scene_Lobby/popup_parent/Popup_Bingo/txtBingoPoints: 150");
+        Game.Do("Escape", "Scene_Lobby/txtStats: ");
+        Game.Do("OnRanking", $"Scene_Ranking/txtMine: {rank}  {me}  60");
+    }
+
     // G5: the emoticons panel lists the Emotions table; one sends its text, the room sees it, and my unit shows
     // the emotion (not a chat line).
     [Fact]

@@ -30,5 +30,9 @@ namespace GameServerStandIn
         public static string Dict(string key, string entry) =>
             (string)Load("GameData").Elements("Dict").FirstOrDefault(d => (string)d.Attribute("Key") == key)
                 ?.Elements("Entry").FirstOrDefault(e => (string)e.Attribute("Key") == entry)?.Attribute("Value");
+
+        /// <summary>The numbers of a GameData.xml Array.</summary>
+        public static int[] Array(string key) =>
+            ((string)Load("GameData").Elements("Array").First(a => (string)a.Attribute("Key") == key)).Split(',').Select(int.Parse).ToArray();
     }
 }

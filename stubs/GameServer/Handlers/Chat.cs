@@ -1,6 +1,7 @@
 // Stand-in for the game server (edge): a room's chat (Say relayed to the room, ClearChat as a unit enters a field),
 // skills (UseSkill: cooldown = the skill's cast time), attacks (UnitAttacked: the skill's Damage off the target's
-// hp, dead at 0), and touches of units and map objects (UnitTouched answers with the touched unit).
+// hp, dead at 0: a player's unit killed is the attacker's kill in the round), and touches of units and map objects
+// (UnitTouched answers with the touched unit).
 using System;
 using System.Linq;
 using System.Xml.Linq;
@@ -43,7 +44,8 @@ namespace GameServerStandIn
             return r;
         }
 
-        /// <summary>A unit hit by my skill: the skill's Damage off its hp, told to the room; at 0 hp it is dead.</summary>
+        /// <summary>A unit hit by my skill: the skill's Damage off its hp, told to the room; at 0 hp it is dead, and a
+        /// player's unit is dead in the round's game and my kill there.</summary>
         object UnitAttacked(Session s, UnitAttacked req)
         {
             PlayerState p = s.Player;
@@ -57,6 +59,12 @@ namespace GameServerStandIn
             {
                 target.dead = true;
                 PushRoom(p.Room, new UnitUpdated { unit = target });
+                if (p.Room.Info.players.FirstOrDefault(x => x.id == target.playerID) is TPlayer killed)
+                {
+                    killed.game.dead = true;
+                    p.Room.Info.players.First(x => x.id == p.ID).game.kills++;
+                    PushRoom(p.Room, new RoomUpdated { room = p.Room.Info });
+                }
             }
             return null;
         }

@@ -1,8 +1,9 @@
 // Stand-in for the game server (world and edge): the room's game (Scene_Game). A round, started by the room's
 // master (StartGame), lasts GameData Room/RoundSeconds; when its time is up the players not dead win, and the
-// room's players get the result (RoomStateChanged, TRoom.winText). Also: making the room public, banning a
-// player (out of the room, kept out for GameData Room/BanMinutes), liking a player, and inviting a player to my
-// room (an Alert with an id, whose AlertResult "yes" joins the room). One method per request type; see Handlers.cs.
+// room's players get the result (RoomStateChanged, TRoom.winText), their kills and the round's EXP and bingo points.
+// Also: making the room public, banning a player (out of the room, kept out for GameData Room/BanMinutes), liking a
+// player, and inviting a player to my room (an Alert with an id, whose AlertResult "yes" joins the room). One method
+// per request type; see Handlers.cs.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -39,7 +40,8 @@ namespace GameServerStandIn
             if (room.Info.stateTimer <= 0 || room.Info.players.Count == 0) EndRound(room);
         }
 
-        /// <summary>The round's end: the players not dead win; each player counts a game played, each winner a win and a survival.</summary>
+        /// <summary>The round's end: the players not dead win; each player counts a game played, its kills, and gets the
+        /// round's EXP (GameData Room/EXP, then the ranks) and bingo points (Room/BingoPoints); each winner a win and a survival.</summary>
         void EndRound(RoomState room)
         {
             room.RoundTimer?.Dispose();
@@ -50,9 +52,13 @@ namespace GameServerStandIn
             foreach (PlayerState m in room.Members)
             {
                 m.CountEvent("Play");
+                m.Player.@public.kills += r.players.First(p => p.id == m.ID).game.kills;
+                m.Player.@private.bingoPoints += (int)State.DictLong("Room", "BingoPoints");
+                State.GiveEXP(m, (int)State.DictLong("Room", "EXP"));
                 if (winners.Any(p => p.id == m.ID)) { m.CountEvent("Win"); m.Player.@public.survivals++; }
-                S.PushTo(m, new PlayerUpdated { player = m.Player });
             }
+            S.Rank();
+            foreach (PlayerState m in room.Members) S.PushTo(m, new PlayerUpdated { player = m.Player });
             PushRoom(room, new RoomStateChanged { room = r });
             PushRoom(room, new ShowProgress { value = 1f });
             PushRoom(room, new RefreshBottomBar { showController = true });
