@@ -118,9 +118,16 @@ public class PopupTests
     public void BingoLinesGiveTheirRewardsAndPointsRunOut()
     {
         Game.Start();
-        OnServer((_, me) => ((TPlayer)me.GetType().GetField("Player").GetValue(me)).@private.bingoPoints = 25 * 30 + 10);
-        Game.Do("OnBingo", P + "Popup_Bingo/txtBingoPoints: 760");
-        for (int i = 1; i <= 25; i++) Yes("Popup_Bingo.OnCorrectOpen", P + $"Popup_Bingo/txtBingoPoints: {760 - 30 * i}");
+        Game.Do("tableRooms 1 0", "Scene_Game/txtName: ");
+        for (int i = 0; i < 13; i++)   // a round gives 50 points (GameData Room/BingoPoints): 100 + 13 * 50 for the 25 cells
+        {
+            Player.Do("OnStartGame");
+            Assert.True(Player.RunUntil(() => Game.Shown("Scene_Game/popup_parent/Popup_GameResult/txtTitle: "), 600), Game.Screen());
+            Gone("OnOK", "Scene_Game/popup_parent/Popup_GameResult/");
+        }
+        Game.Do("OnLeave", Coins);
+        Game.Do("OnBingo", P + "Popup_Bingo/txtBingoPoints: 750");
+        for (int i = 1; i <= 25; i++) Yes("Popup_Bingo.OnCorrectOpen", P + $"Popup_Bingo/txtBingoPoints: {750 - 30 * i}");
         // the 12 lines of pack 90002 (1,800 coins, 9 rubies, items)
         Game.Do("wait 5", Coins + "2,800");
         Assert.Contains("Scene_Lobby/txtMyRuby: 19", Player.Screen());
