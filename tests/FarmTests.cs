@@ -124,16 +124,28 @@ public class FarmTests
         Game.Do("OnOK", B + "cellIntroduction/Text: Welcome to my farm");
     }
 
-    // F6: touching the collecting object on my farm counts for the collecting event, and it goes
+    // F6: walking onto the collecting object on my farm (down, then across) collects it for the event, and it goes
     [Fact]
-    public void TouchingTheCollectingObjectCountsForTheEvent()
+    public void WalkingOntoTheCollectingObjectCountsForTheEvent()
     {
         const string Clover = "UnitType_0/Unit_9223372036854775807/txtName: Four-leaf Clover";
         EnterMyFarm();
         Game.Do("wait 5", Clover);
-        Scene_Game.Get().myPlayerUnit.HandleTouchedUnit(Scene_Game.Get().GetUnitByID(long.MaxValue));   // as its trigger does
+        Vector3 d = Scene_Game.Get().GetUnitByID(long.MaxValue).transform.position - Scene_Game.Get().myPlayerUnit.transform.position;
+        Player.Do("DownArrow " + (int)(-d.y / 4));   // 4 px a frame
+        Player.Do((d.x < 0 ? "LeftArrow " : "RightArrow ") + (int)(Math.Abs(d.x) / 4 + 1));
         Assert.True(Player.RunUntil(() => !Game.Shown(Clover), 100), Game.Screen());
         Game.Do("MyGameManager.ShowPopup Popup_CollectingEvent", P + "Popup_CollectingEvent/txtCount: Collected: 1");
+    }
+
+    // F2: my land is mine from the start: in a room (no farm field) a tile is picked too, but its cursor puts it nowhere
+    [Fact]
+    public void ATileIsPickedOutsideAFarmButNotPut()
+    {
+        Game.Start();
+        Game.Do("tableRooms 1 0", G + "txtName: Welcome");
+        Player.Do("table 0 2");
+        Assert.True(Field.tileCursor.isActiveAndEnabled && !Field.tileCursor.btOK.interactable);
     }
 
     // F7: touching the locked ring offers the next expansion at its MapSize price; bought, the field grows
@@ -155,7 +167,7 @@ public class FarmTests
         Game.Do("wait 5", P + "Popup_BuyItem/txtOK: 30,000 coins");
     }
 
-    // The land (given with the farm) takes 3 crops at level 1 (one purchase gives 3); a pumpkin needs better land
+    // The land (mine from the start) takes 3 crops at level 1 (one purchase gives 3); a pumpkin needs better land
     [Fact]
     public void TheLandLimitsTheCrops()
     {

@@ -86,6 +86,24 @@ public class PopupTests
         Game.Do("OnBack", Coins + "1,100");
     }
 
+    // A1: a purchase counts for Shopper, a crop put on my farm for Green Thumb
+    [Fact]
+    public void PurchasesAndCropsCountForTheirAchievements()
+    {
+        Game.Start();
+        Game.Do("OnAddCoin", P + "Popup_CoinShop/btCells[0]/Name: 10,000 Coins");
+        Yes("btCells 0", Coins + "11,000");
+        Gone("Escape", P + "Popup_CoinShop");
+        Game.Do("tableRooms 1 0", "Scene_Game/txtName: Welcome");
+        Game.Do("MyGameManager.ShowPopup Popup_JoinFarms", "Scene_Game/popup_parent/Popup_JoinFarms/table/");
+        Game.Do("Popup_JoinFarms 0 0", "Scene_Game/txtName: Guest");
+        Player.Do("table 0 2");
+        Game.Do("Terrain2DCursor.OnPlaceOK", "Scene_Game/panelPutTiles/table/prefabCell(Clone)/1/Days: (x2)");
+        Game.Do("OnLeave", Coins + "10,900");
+        Game.Do("OnAchievement", Ach + "tableNormal/prefabCell(Clone)/EXPText: 1/3");
+        Assert.Contains(Ach + "tablePocketFarm/prefabCell(Clone)/EXPText: 1/5", Player.Screen());
+    }
+
     // A3: not signed in (stand-in), the Google Play button opens nothing
     [Fact]
     public void GooglePlayAchievementsNeedASignIn()
@@ -141,6 +159,7 @@ public class PopupTests
         Assert.Contains(MyGameManager.Get().myPlayer.tplayer.@private.items, i => i.dataID == 3101 && i.count == 1);
         Game.Do("OnGetGift", P + "Popup_Alert/txtText: The gift is not ready yet.");
         Game.Do("OnShowCoinHelp", P + "Popup_CoinSupply_Help/txtCoinHowto: Coins pile up while you are away, up to 1,000.");
+        Assert.Contains(P + "Popup_CoinSupply_Help/txtTitle: How coin supply works", Player.Screen());
         Game.Do("OnGetCoin", P + "Popup_Alert/txtText: There are no coins to collect yet.");
     }
 

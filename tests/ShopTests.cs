@@ -108,8 +108,8 @@ public class ShopTests
         Game.Do("Popup_GotItems.OnBuy", Alert + "Not enough rubies.");
     }
 
-    [Fact] // S3: rubies for coins, an avatar for coins, then it is worn, also after the player is fetched again
-    public void UseAnItem()
+    /// <summary>A new guest in the shop: its 10 rubies for 10,000 coins.</summary>
+    static void RubiesForCoins()
     {
         Game.Start();
         Game.Do("OnShop", "Scene_Shop/npcSay/prefabSelection(Clone)/Text: Never mind");
@@ -117,12 +117,43 @@ public class ShopTests
         Game.Do("btCells 0", Alert + "Buy 10,000 Coins?");
         Game.Do("Popup_Alert.OnYes", "Scene_Shop/txtMyCoin: 11,000");
         Game.Do("Escape", "Scene_Shop/txtMyRuby: 0");
+    }
+
+    [Fact] // S3: rubies for coins, an avatar for coins, then it is worn, also after the player is fetched again
+    public void UseAnItem()
+    {
+        RubiesForCoins();
         Game.Do("npcSay 2", Row + "Name: Farmer Boy");
         Game.Do("tableShop 0", Alert + "Buy Farmer Boy?");
         Game.Do("Popup_Alert.OnYes", Row + "Buy/Text: 7 days left");
         Game.Do("tableShop 0", Row + "Buy/Text: In use");
         Game.Do("OnApplicationFocus", Row + "Buy/Text: In use");
         Assert.True(Game.Sees("Scene_Shop/txtMyCoin: 8,000"));
+    }
+
+    [Fact] // S3: a pet snack is given to my pet (none worn: refused), from its shop row or from the pet's cell
+    public void APetItemIsGivenToMyPet()
+    {
+        const string Use = "Scene_Shop/popup_parent/Popup_UseItem/";
+        RubiesForCoins();
+        Game.Do("npcSay 4", Row + "Name: Pet Snack");
+        Game.Do("tableShop 9", Alert + "Buy Pet Snack?");
+        Game.Do("Popup_Alert.OnYes", "Scene_Shop/txtMyCoin: 10,500");
+        Game.Do("tableShop 9", Alert + "You have no pet to use it on.");
+        Game.Do("Popup_Alert.OnOK", Row + "Name: Puppy");
+        Game.Do("tableShop 7", Alert + "Buy Puppy?");
+        Game.Do("Popup_Alert.OnYes", "Scene_Shop/txtMyCoin: 5,500");
+        Game.Do("tableShop 7", Row + "Buy/Text: In use");
+        Player.Do("tableShop 9");
+        TItem Mine(long id) => MyGameManager.Get().myPlayer.GetItemByDataID(id);
+        Assert.True(Player.RunUntil(() => Mine(3001).exp == 20 && Mine(3101).count == 4, 60), Game.Screen());
+        (MyGameManager.Get().ShowPopup("Popup_GotItems") as Popup_GotItems).Initialize(new[] { Mine(3001) }, new[] { -1 }, new[] { 0 }, 0);   // a lucky box's puppy
+        Assert.True(Game.Sees("Scene_Shop/popup_parent/Popup_GotItems/tableView/prefabCell(Clone)/0/txtEXP: 20/100"));
+        Assert.True(Object.FindObjectOfType<ShopItem_Cell>().btUseItem.isActiveAndEnabled);
+        Game.Do("ShopItem_Cell.OnUseItem", Use + "txtDesc: Give Pet Snack to your pet?");
+        Assert.Contains(Use + "txtCount: x4", Player.Screen());
+        Player.Do("Popup_UseItem.OnOK");
+        Assert.True(Player.RunUntil(() => Mine(3001).exp == 40 && Mine(3101).count == 3 && !Game.Shown(Use), 60), Game.Screen());
     }
 
     [Fact] // S4: the tooltip of an item (the bingo board's rewards open it)

@@ -4,7 +4,8 @@ using UnityEngine.UI;
 using network;
 
 /// <summary>
-/// 아이템을 쓸지 묻고 UseItem 을 보낸다. petItemIDs 의 아이템은 펫에게 쓰므로 펫이 있어야 한다.
+/// 펫의 셀 (ShopItem_Cell) 이 연다: 내 펫 아이템 (petItemIDs 중 가진 것) 을 펫에게 줄지 묻고 UseItem 을 보낸다.
+/// 서버는 장착한 펫에게 쓰므로 펫을 장착해야 한다.
 /// </summary>
 public class Popup_UseItem : UIPopup
 {
@@ -14,36 +15,30 @@ public class Popup_UseItem : UIPopup
 	public Image imgIcon;
 
 	private TItem _titem;
-	private bool _isPetItem;
 
-	public void Initialize(TItem titem, long[] petItemIDs)
+	public void Initialize(TItem pet, long[] petItemIDs)
 	{
-		_titem     = titem;
-		_isPetItem = petItemIDs != null && Array.IndexOf(petItemIDs, titem.dataID) >= 0;
+		_titem = MyGameManager.Get().myPlayer.tplayer.@private.items.Find(x => x.count > 0 && Array.IndexOf(petItemIDs, x.dataID) >= 0);
 
-		ResourceItem resItem = ResourceManager.Get().GetItemByID(titem.dataID);
-		txtName.text  = resItem != null ? resItem.name : titem.name;
-		txtDesc.text  = LocalizerUtility.L(_isPetItem ? "Popup_UseItem_Pet" : "Popup_UseItem_Confirm", txtName.text);
-		txtCount.text = titem.count > 1 ? "x" + titem.count : string.Empty;
-		if (resItem != null && resItem.sprite != null)
+		ResourceItem resItem = ResourceManager.Get().GetItemByID(_titem != null ? _titem.dataID : petItemIDs[0]);
+		txtName.text  = resItem.name;
+		txtDesc.text  = LocalizerUtility.L("Popup_UseItem_Pet", txtName.text);
+		txtCount.text = "x" + (_titem != null ? _titem.count : 0);
+		if (resItem.sprite != null)
 			imgIcon.sprite = resItem.sprite;
 	}
 
 	public override void OnOK()
 	{
 		PlayClick();
-		if (_titem == null)
-			return;
-
-		MyPlayer myPlayer = MyGameManager.Get().myPlayer;
-		if (_isPetItem && (myPlayer == null || myPlayer.tplayer.@private == null || myPlayer.tplayer.@private.petDataID <= 0)) {
+		if (MyGameManager.Get().myPlayer.tplayer.@private.petDataID <= 0) {
 			MyGameManager.Get().ShowAlert(Popup_Alert.Type.OK, LocalizerUtility.L("Alert_NoPet"));
 			return;
 		}
 
 		WorldClient.Get().SendPacket(Packet.Type.UseItem, new UseItem()
 		{
-			itemID = _titem.id
+			itemID = _titem != null ? _titem.id : 0L
 		}, delegate(Packet packet)
 		{
 			if (packet == null)

@@ -959,7 +959,7 @@ public class Terrain2D : MonoBehaviour, TouchListener
 
 	public bool IsAvailablePut(int x, int y)
 	{
-		if (x >= tfieldData.minWidth && y >= tfieldData.minHeight && x < width && y < height && x < tfieldData.maxWidth)
+		if (tfieldData != null && x >= tfieldData.minWidth && y >= tfieldData.minHeight && x < width && y < height && x < tfieldData.maxWidth)
 		{
 			return y < tfieldData.maxHeight;
 		}

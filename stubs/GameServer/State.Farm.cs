@@ -18,7 +18,7 @@ namespace GameServerStandIn
         long _nextGuestbookID = 1;
         public long NewGuestbookID() => _nextGuestbookID++;
 
-        /// <summary>The player's farm, made (with the player's land) the first time it is asked for.</summary>
+        /// <summary>The player's farm, made the first time it is asked for.</summary>
         public RoomState FarmOf(PlayerState p)
         {
             if (p.Farm != null) return p.Farm;
@@ -30,8 +30,6 @@ namespace GameServerStandIn
             for (int i = 0; i < 4; i++)
                 f.Data.layers.Add(new TFieldLayer { id = i, tiles = Enumerable.Range(0, f.Data.width * f.Data.height).Select(_ => new TTile()).ToArray() });
             f.Resize();
-            if (!p.Player.@private.items.Any(t => t.dataID == Land)) GiveItem(p, Land, 0, 0);
-            PushTo(p, new PlayerUpdated { player = p.Player });
             return f;
         }
     }

@@ -50,7 +50,7 @@ namespace GameServerStandIn
         public readonly Dictionary<string, long> PocketMoney = new Dictionary<string, long>(); // pocketMoneyID -> sender
         public readonly List<DateTime> PocketMoneyTaken = new List<DateTime>();
 
-        /// <summary>Counts an event for the achievements whose Complete Event names it (e.g. "Play", "BuyItem", "Win", "Harvest").</summary>
+        /// <summary>Counts an event for the achievements whose Complete Event names it (e.g. "Play", "BuyItem", "Win", "Plant").</summary>
         public void CountEvent(string ev, int times = 1)
         {
             Counts[ev] = Count(ev, false) + times;

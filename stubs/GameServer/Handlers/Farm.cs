@@ -48,6 +48,7 @@ namespace GameServerStandIn
                 t = S.GiveItem(p, req.tile.dataID, (int?)price.Attribute("Days") ?? 0, (int?)price.Attribute("Count") ?? 0);
             }
             if (counted) t.count--;
+            if (item.Elements("Tag").Any(e => e.Value == "CROP_TILE")) p.CountEvent("Plant");
             uint now = (uint)State.Now;
             result.tile = farm.Data.layers[req.layerID].tiles[req.posY * farm.Data.width + req.posX] =
                 new TTile { id = req.tile.id, dataID = req.tile.dataID, startAt = now, completeAt = now + ((uint?)item.Element("GrowTime") ?? 0) };
@@ -146,7 +147,7 @@ namespace GameServerStandIn
             TFieldData d = p.Room.Data;
             if (d == null) return;
             p.Collecting = true;
-            p.Edge.Push(new SpawnCollectingObject { unit = new TUnit { dataID = State.CollectingObject, posX = State.Rng.Next(d.maxWidth) * 32 + 16, posY = State.Rng.Next(3) * 32 + 16 } });
+            p.Edge.Push(new SpawnCollectingObject { unit = new TUnit { dataID = State.CollectingObject, touchable = true, posX = State.Rng.Next(d.maxWidth) * 32 + 16, posY = State.Rng.Next(3) * 32 + 16 } });
         }
 
         /// <summary>Touching the collecting object (the game gives it the id long.MaxValue) collects it for the

@@ -28,6 +28,7 @@ namespace GameServerStandIn
             if (type == "GAME_MONEY") s.Player.Player.@private.gameMoney += (int)item.Element("GameMoney");
             else if (type == "GATCHA") Gacha(s, req.itemID, count);
             else S.GiveItem(s.Player, req.itemID, days, count);
+            s.Player.CountEvent("BuyItem");
             return Updated(s.Player);
         }
 
@@ -76,7 +77,8 @@ namespace GameServerStandIn
             return new BuyItemResult { status = Status.Success, player = ps.Player };
         }
 
-        /// <summary>Equips an item the player has, in the slot of its type.</summary>
+        /// <summary>Equips an item the player has, in the slot of its type; a pet item (one of its count) gives the
+        /// equipped pet its EXP (Items.xml), a level at the pet's maxEXP.</summary>
         object UseItem(Session s, UseItem req)
         {
             TPlayer p = s.Player.Player;
@@ -90,6 +92,14 @@ namespace GameServerStandIn
                 case "AVATAR": p.@public.avatar = t; p.@public.avatarUnitID = p.@private.unitDataID = unit; break;
                 case "PET": p.@public.pet = t; p.@public.petUnitID = unit; p.@private.petDataID = t.dataID; break;
                 case "NAMETAG": p.@public.nameTag = t; p.@public.nameTagID = t.dataID; break;
+                case "PET_ITEM" when p.@public.pet == null: return Fail(new UseItemResult(), "You have no pet to use it on.");
+                case "PET_ITEM" when t.count <= 0: return Fail(new UseItemResult(), "You have none left.");
+                case "PET_ITEM":
+                    TItem pet = p.@public.pet;
+                    t.count--;
+                    pet.exp += (int)item.Element("EXP");
+                    if (pet.exp >= pet.maxEXP) { pet.level++; pet.exp -= pet.maxEXP; }
+                    break;
                 default: return Fail(new UseItemResult(), "This item cannot be used here.");
             }
             Updated(s.Player);
