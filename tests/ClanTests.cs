@@ -39,14 +39,14 @@ public class ClanTests
         OnClan();
         Game.Do("OnCreateClan", Input + "txtBtOkay: Create (10,000 coins)");
         Game.Do("input " + name, Input + "input: " + name);
-        Game.Do("OnOK", "Scene_Clan/txtName: " + name);
+        Game.Do("OnOK", "Scene_Clan/panelJoined/txtName: " + name);
     }
 
     void Invite(OtherPlayer other)
     {
         Enter("OnInvite", other.Name);
         Game.Do("OnOK", Alert + other.Name + " joined the clan.");
-        Game.Do("OnOK", "Scene_Clan/btTabMembers/Text: Members (2/30)");
+        Game.Do("OnOK", "Scene_Clan/panelJoined/btTabMembers/Text: Members (2/30)");
     }
 
     static void Say(OtherPlayer other, long chatID, string text) => other.World(new ChatWrite { chatID = chatID, message = new TChatMessage { text = text } });
@@ -56,8 +56,8 @@ public class ClanTests
     public void CreatesAClanAndShowsIt()
     {
         StartInClan("Foxes");
-        Assert.True(Game.Shown($"Scene_Clan/txtStats: Master: {MyName}\\nClan coins : 0 coins"), Game.Screen());
-        Game.Do("tab 1", $"Scene_Clan/tabMembers/table/prefabCell(Clone)/Name: Lv.1 {MyName}");
+        Assert.True(Game.Shown($"Scene_Clan/panelJoined/txtStats: Master: {MyName}\\nClan coins : 0 coins"), Game.Screen());
+        Game.Do("tab 1", $"Scene_Clan/panelJoined/tabMembers/table/prefabCell(Clone)/Name: Lv.1 {MyName}");
         Game.Do("OnBack", "Scene_Lobby/txtMyCoin: 2,000");
         Assert.True(Game.Shown("Scene_Lobby/txtClanName: Foxes"), Game.Screen());
         OnClan();
@@ -81,9 +81,9 @@ public class ClanTests
     {
         StartInClan("Owls");
         Enter("OnChangeDesc", "We hoot.");
-        Game.Do("OnOK", "Scene_Clan/txtDesc: We hoot.");
+        Game.Do("OnOK", "Scene_Clan/panelJoined/txtDesc: We hoot.");
         Enter("OnChangeNotice", "Meet at noon");
-        Game.Do("OnOK", "Scene_Clan/txtNotice: Meet at noon");
+        Game.Do("OnOK", "Scene_Clan/panelJoined/txtNotice: Meet at noon");
         Player.Do("OnChangePicture");
         var pictures = (IDictionary)Field(Field(fx.Server, "_state"), "Pictures");
         Assert.True(Player.RunUntil(() => pictures.Contains($"clan_logos/{MyGameManager.Get().myPlayer.tclan.id}.jpg"), 1500));
@@ -96,15 +96,15 @@ public class ClanTests
         StartInClan("Bats");
         using var other = new OtherPlayer(fx.Server);
         Invite(other);
-        Assert.True(Game.Shown($"Scene_Clan/txtStats: Master: {MyName}, Sub-master: {other.Name}"), Game.Screen());
+        Assert.True(Game.Shown($"Scene_Clan/panelJoined/txtStats: Master: {MyName}, Sub-master: {other.Name}"), Game.Screen());
         Game.Do("OnSettings", Pop + "Popup_Menu/prefabButton(Clone)/Text: Hand over the clan");
         Game.Do("popup_parent 0 3", Alert + "Hand the clan over to the sub-master?");
         Game.Do("OnYes", Alert + other.Name + " is now the master.");
-        Game.Do("OnOK", $"Scene_Clan/txtStats: Master: {other.Name}, Sub-master: {MyName}");
+        Game.Do("OnOK", $"Scene_Clan/panelJoined/txtStats: Master: {other.Name}, Sub-master: {MyName}");
         Game.Do("OnSettings", Pop + "Popup_Menu/prefabButton(Clone)/Text: Leave the clan");
         Game.Do("popup_parent 0 2", Alert + "Leave the clan?");
         Game.Do("OnYes", Alert + "You left the clan Bats.");
-        Assert.True(Player.RunUntil(() => MyGameManager.Get().myPlayer.tclan == null, 100));
+        Assert.True(Player.RunUntil(() => !Game.Shown("Scene_Clan/panelJoined/"), 100), Game.Screen());
         Game.Do("OnBack", "Scene_Lobby/txtMyCoin");
         Assert.False(Game.Shown("Scene_Lobby/txtClanName"), Game.Screen());
     }
@@ -138,20 +138,20 @@ public class ClanTests
     [Fact]
     public void ClanChat()
     {
-        const string Row = "Scene_Clan/tabChats/table/Section0/prefabs[0](Clone): ";
+        const string Row = "Scene_Clan/panelJoined/tabChats/table/Section0/prefabs[0](Clone): ";
         StartInClan("Wolves");
         using var other = new OtherPlayer(fx.Server);
         Invite(other);
         long chatID = MyGameManager.Get().myPlayer.tclan.chatID;
         Player.Do("tab 2");
         Assert.True(Player.RunUntil(() => Scene.tabChats.chat != null, 100));
-        Game.Do("inputChat hello", "Scene_Clan/tabChats/inputChat: hello");
+        Game.Do("inputChat hello", "Scene_Clan/panelJoined/tabChats/inputChat: hello");
         Game.Do("OnWriteChat", $"{Row}{MyName}: hello");
         ChatWrite got = other.Wait<ChatWrite>();
         Assert.Equal((MyGameManager.Get().myPlayer.tclan.id, "hello"), (got.chatClanID, got.message.text));
         Say(other, chatID, "hi");
         Game.Do("wait 5", $"{Row}{other.Name}: hi");
-        Game.Do("tab 0", "Scene_Clan/tabMain");
+        Game.Do("tab 0", "Scene_Clan/panelJoined/tabMain");
         Say(other, chatID, "yo");
         Assert.True(Player.RunUntil(() => GameObject.Find("badgeNewChat") != null, 100));
         Game.Do("tab 2", $"{Row}{other.Name}: yo");
@@ -168,8 +168,8 @@ public class ClanTests
         StartInClan("Bees");
         using var other = new OtherPlayer(fx.Server);
         Invite(other);
-        Game.Do("tabMain 1", $"Scene_Clan/txtCenterLabel: {MyName} calls the clan together!");
-        Game.Do("wait 5", "Scene_Clan/tabMain/prefabPlayCell(Clone)/txtName: Clan Call (500 coins)\\n");
+        Game.Do("tabMain 1", $"Scene_Clan/panelCenterLabel/txtCenterLabel: {MyName} calls the clan together!");
+        Game.Do("wait 5", "Scene_Clan/panelJoined/tabMain/prefabPlayCell(Clone)/txtName: Clan Call (500 coins)\\n");
         Assert.Equal(1500, Me.@private.gameMoney);
         Assert.Equal($"{MyName} calls the clan together!", other.Wait<SendCenterLabel>().text);
         other.World(new DoClanFeature { id = 1 });

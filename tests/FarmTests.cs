@@ -51,8 +51,9 @@ public class FarmTests
         EnterMyFarm();
         using var bot = new OtherPlayer(_server, MyGameManager.Get().room.troom.id);
         Player.Do("table 0 2");
-        Player.Do("drag 640 376 576 344");
+        Player.Do("drag 640 376 576 344");   // the cursor: from my tile, 2 left and 1 down (my unit stays)
         IntVector2 at = Field.ConvToTile(Field.tileCursor.transform.position);
+        Assert.Equal((3, 7), (at.x, at.y));
         Game.Do("Terrain2DCursor.OnPlaceOK", Tiles + "1/Days: (x2)");
         Assert.Equal(900, Me.@private.gameMoney);
         PutTile put = bot.Wait<PutTile>();
@@ -73,7 +74,7 @@ public class FarmTests
         Player.Do("Popup_Alert.OnOK");
         Game.Do("table 0 2", P + "Popup_BuyItem/txtOK: 100 coins");
         Game.Do("Popup_BuyItem.OnOK", Tiles + "0/Days: (x5)");
-        Touch(176, 256);
+        Touch(180, 252);   // off the crop's foot, on its 32 px picture
         Game.Do("wait 5", P + "Popup_PutWater/txtOK: Water (5 left)");
         Game.Do("OnOK", Tiles + "0/Days: (x4)");
         Player.RunUntil(() => Field.GetDynamicTile(3, 5, 8).completeAt - Utility.GetTime() <= 300, 60);

@@ -45,7 +45,7 @@ public class GameTests
     {
         Enter();
         using var other = new OtherPlayer(_server, 2);
-        Game.Do("OnStartGame", G + "txtCenterLabel: Round ");
+        Game.Do("OnStartGame", G + "panelCenterLabel/txtCenterLabel: Round ");
         other.Wait<RoomStateChanged>(x => x.room.state == 0, 20000);
         string me = MyGameManager.Get().myPlayer.tplayer.@public.name;
         Game.Do("wait 5", P + $"Popup_GameResult/txtTitle: Time is up! {me}, Guest{other.ID} survived.");
@@ -120,7 +120,7 @@ public class GameTests
     {
         Enter();
         using var other = new OtherPlayer(_server, 2);
-        Game.Do("OnStartGame", G + "txtCenterLabel: Round ");
+        Game.Do("OnStartGame", G + "panelCenterLabel/txtCenterLabel: Round ");
         Panel_ProgressState progress = Scene_Game.Get().panelProgressState;
         Game.Do("wait 30", G + "txtTimer: ");
         Assert.True(progress.isActiveAndEnabled && progress.imgProgress.fillAmount > 0.05f, "" + progress.imgProgress.fillAmount);

@@ -70,6 +70,10 @@ public class PopupTests
             Game.Do(open, P + "Popup_" + popup);
             Gone("Escape", P);
         }
+        Player.Do("OnAddRuby");   // a popup with no script: blank, open until Escape closes it
+        Player.Do("Escape");
+        Assert.False(Game.Sees(P + "Popup_Exit"));
+        Game.Do("Escape", P + "Popup_Exit");
     }
 
     // A1, A2: my progress; the daily visit's reward, once (a 2nd tap before the list comes back)
@@ -168,7 +172,7 @@ public class PopupTests
         for (int i = 1; i <= 4; i++)
         {
             using var other = OtherAddsMe();
-            Game.Do("OnTake", i < 4 ? Coins + $"{1000 + 500 * i:n0}" : "Scene_Lobby/txtCenterLabel: You have taken all");
+            Game.Do("OnTake", i < 4 ? Coins + $"{1000 + 500 * i:n0}" : "Scene_Lobby/panelCenterLabel/txtCenterLabel: You have taken all");
             Gone("Escape", "Popup_PocketMoney");
         }
     }

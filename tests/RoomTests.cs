@@ -43,6 +43,9 @@ public class RoomTests
         Player.Do("RightArrow 20");
         UnitMove m = bot.Wait<UnitMove>(x => x.unit.id == myUnit && x.velX == 0);
         Assert.True(m.unit.posX > x0 + 50 && m.unit.dirX == 1, $"{x0} -> {m.unit.posX}");
+        Player.Do("drag 640 360 700 360");   // off the d-pad (the bottom-left corner): no walk
+        Player.Do("drag 120 120 40 120");
+        Assert.Equal(-1, bot.Wait<UnitMove>(x => x.unit.id == myUnit).unit.dirX);
 
         Move(bot, 300, 200);
         Assert.True(Player.RunUntil(() => UnitPosition(bot.Unit.id) == new Vector3(300, 200), 60));
@@ -55,14 +58,20 @@ public class RoomTests
         Assert.False(Game.Shown($"UnitType_0/Unit_{bot.Unit.id}/"), Game.Screen());
     }
 
-    // G6: leaving returns to the lobby, whose room list no longer counts me.
+    // G6: leaving returns to the lobby, whose room list no longer counts me; the room goes, a megaphone shown there too.
     [Fact]
     public void LeavingReturnsToTheLobby()
     {
         Game.Start();
         Game.Do("tableRooms 1 0", "Scene_Game/txtName: Welcome (1/8)");
+        using var other = new OtherPlayer(_server);
+        other.World(new BuyMegaphone { text = "hi" });
+        Game.Do("wait 5", $"Scene_Game/panelMegaphone/prefabCell(Clone): Guest{other.ID}: hi");
         Game.Do("OnLeave", "Scene_Lobby/txtMyCoin: ");
         Game.Do("wait 100", "Scene_Lobby/tableRooms/Section1/prefabs[1](Clone)/Players: 0/8");
+        Assert.False(Game.Shown("Scene_Game"), Game.Screen());
+        Game.Do("tableRooms 1 0", "Scene_Game/txtName: Welcome (1/8)");
+        Assert.Single(Object.FindObjectsOfType<Scene_Game>());
     }
 
     // Quick join of a mode that no room has: the server says so and the game stays in the lobby.

@@ -56,8 +56,9 @@ public class ShopTests
         Game.Do("OnBuyMegaphone", "Scene_Shop/popup_parent/Popup_InputMegaphone/txtSpecial: Coloured (10 rubies)");
         Game.Do("input big news", "Scene_Shop/popup_parent/Popup_InputMegaphone/input: big news");
         Game.Do("Popup_InputMegaphone.OnBuyMegaphone 1", "Scene_Shop/popup_parent/Popup_ColorInput/txtPreview: big news");
-        Game.Do("Popup_ColorInput.OnOK", "Scene_Shop/txtCenterLabel: Guest");
+        Game.Do("Popup_ColorInput.OnOK", "Scene_Shop/panelCenterLabel/txtCenterLabel: Guest");
         Assert.True(Player.RunUntil(() => Game.Shown("Scene_Shop/txtMyRuby: 0"), 60), Game.Screen());
+        Assert.True(Player.RunUntil(() => !Game.Shown("Scene_Shop/panelCenterLabel/"), 200), Game.Screen());   // it fades out
     }
 
     [Fact] // L8
@@ -105,6 +106,7 @@ public class ShopTests
         Game.Do("tableShop 11", Alert + "Buy Lucky Box?");
         Game.Do("Popup_Alert.OnYes", "Scene_Shop/popup_parent/Popup_GotItems/tableView/prefabCell(Clone)/0/txtName: ");
         Assert.True(Game.Sees("Scene_Shop/txtMyRuby: 0") && Game.Sees("Scene_Shop/popup_parent/Popup_GotItems/txtBuy: 10 rubies"));
+        Assert.DoesNotContain(Player.Screen(), l => l.Contains("/txtEXP: "));   // a pet's only
         Game.Do("Popup_GotItems.OnBuy", Alert + "Not enough rubies.");
     }
 
@@ -169,5 +171,7 @@ public class ShopTests
         Game.Do("OnShop", Alert + "Your last purchase was not finished.");
         Game.Do("Popup_Alert.OnOK", Alert + "The purchase could not be verified.");
         Assert.True(Game.Sees("Scene_Shop/txtMyRuby: 10") && !PlayerPrefs.HasKey("LAST_PURCHASED_ITEM_ID"));
+        MyGameManager.Get().myPlayer.tplayer.@private.promotion3 = true;   // as the login of one who bought it
+        Game.Do("MyGameManager.ShowPopup Popup_Promotion", "Scene_Shop/popup_parent/Popup_Promotion/btCells[2]/Price: Purchased");
     }
 }

@@ -200,8 +200,8 @@ public class MyGameManager : MonoBehaviour
 			obj.AddComponent<UIPopup>();
 		}
 		obj.name = name;
-		obj.SetActive(true);
 		UIPopup popup = obj.GetComponent<UIPopup>();
+		obj.SetActive(true);
 		_popups.Add(popup);
 		return popup;
 	}

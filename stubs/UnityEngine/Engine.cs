@@ -319,6 +319,7 @@ internal static class Engine
 	{
 		var g = m.go;
 		if (!g.ph || g.depth >= 4 || m.GetType().Assembly == Own) return;
+		int Count(string f) => links.TryGetValue(m.GetType().Name, out var l) && l.FirstOrDefault(x => x.at == f + ".Length").to is string n ? int.Parse(n) : 4;
 		foreach (var f in SerializedFields(m.GetType()))
 		{
 			var ft = f.FieldType;
@@ -331,13 +332,14 @@ internal static class Engine
 			}
 			else if (ElementOf(ft) is Type et && typeof(Object).IsAssignableFrom(et) && !(v is ICollection col && col.Count > 0))
 			{
-				var items = Enumerable.Range(0, 4).Select(i => Blank(et, f.Name + "[" + i + "]", g)).ToArray();
+				var items = Enumerable.Range(0, Count(f.Name)).Select(i => Blank(et, f.Name + "[" + i + "]", g)).ToArray();
 				if (items.Any(x => x == null)) continue;
-				IList l = ft.IsArray ? Array.CreateInstance(et, 4) : (IList)Activator.CreateInstance(ft);
-				for (int i = 0; i < 4; i++) { if (ft.IsArray) l[i] = items[i]; else l.Add(items[i]); }
+				IList l = ft.IsArray ? Array.CreateInstance(et, items.Length) : (IList)Activator.CreateInstance(ft);
+				for (int i = 0; i < items.Length; i++) { if (ft.IsArray) l[i] = items[i]; else l.Add(items[i]); }
 				f.SetValue(m, l);
 			}
 		}
+		Link(m);
 	}
 	static object Blank(Type t, string name, GameObject owner)
 	{
@@ -407,18 +409,38 @@ internal static class Engine
 		}
 	}
 
-	// ---- links that a scene file holds and no code makes: scene -> (field.member, the scene's fields it lists or the scene's method it calls)
+	// ---- links that a scene or prefab file holds and no code makes: script -> (field.member, the script's fields it lists or the script's method
+	// it calls; .transform: the listed fields' objects are its children; .rect: its screen rectangle x y w h; .Length: the array's length, else 4)
+	static readonly (string, string) centerLabel = ("panelCenterLabel.transform", "txtCenterLabel");
 	static readonly Dictionary<string, (string at, string to)[]> links = new Dictionary<string, (string, string)[]>
 	{
-		["Scene_Clan"] = new[] { ("tab.pages", "tabMain tabMembers tabChats"), ("tab.onChanged", "Refresh"), ("togglePush.onValueChanged", "OnTogglePush") },
+		["Scene_Clan"] = new[] { ("tab.pages", "tabMain tabMembers tabChats"), ("tab.onChanged", "Refresh"), ("togglePush.onValueChanged", "OnTogglePush"), centerLabel,
+			("panelJoined.transform", "txtName txtLevel txtDesc imgEXPSlider txtEXP txtStats imgProfile txtNotice imgLogo btSettings btInvite btTabMembers"
+				+ " togglePush tab tabMain tabMembers tabChats badgeNewChat") },
+		["Scene_Lobby"] = new[] { centerLabel }, ["Scene_Shop"] = new[] { centerLabel }, ["Scene_Achievement"] = new[] { centerLabel },
+		["Scene_Game"] = new[] { centerLabel, ("dpadController.rect", "0 0 240 240") },
+		["ShopItem_Cell"] = new[] { ("panelEXP.transform", "txtEXP") },
+		["Popup_Promotion"] = new[] { ("btCells.Length", "3") },
 	};
 	static object FieldOf(object o, string name) => o.GetType().GetField(name).GetValue(o);
+	static Transform Tr(object o) => o is GameObject g ? g.tr : ((Component)o).transform;
 	static void Link(MonoBehaviour scene)
 	{
 		if (!links.TryGetValue(scene.GetType().Name, out var list)) return;
 		foreach (var (at, to) in list)
 		{
 			var owner = FieldOf(scene, at.Split('.')[0]);
+			var r = to.Split(' ');
+			switch (at.Split('.')[1])
+			{
+				case "Length": continue;
+				case "transform": foreach (var n in r) Tr(FieldOf(scene, n)).SetParent(Tr(owner), false); continue;
+				case "rect":
+					var rt = (RectTransform)Tr(owner);
+					rt.sizeDelta = new Vector2(int.Parse(r[2]), int.Parse(r[3]));
+					rt.position = new Vector3(int.Parse(r[0]) + rt.sizeDelta.x / 2, int.Parse(r[1]) + rt.sizeDelta.y / 2);
+					continue;
+			}
 			var f = owner.GetType().GetField(at.Split('.')[1]);
 			switch (f.GetValue(owner))
 			{
@@ -447,7 +469,7 @@ internal static class Engine
 			var rt = (RectTransform)g.tr;
 			rt.sizeDelta = new Vector2(Screen.width, Screen.height);
 			rt.lp = new Vector3(Screen.width / 2f, Screen.height / 2f, 0f);
-			if (t != null) Link((MonoBehaviour)g.AddComponent(t)); else Debug.LogWarning("LoadScene: no MonoBehaviour class named " + name);
+			if (t != null) g.AddComponent(t); else Debug.LogWarning("LoadScene: no MonoBehaviour class named " + name);
 		}
 		finally { prefabMode--; }
 		g.prefab = false;

@@ -41,8 +41,8 @@ public class Object
 	public static void DontDestroyOnLoad(Object target)
 	{
 		var t = (target as GameObject ?? (target as Component)?.go)?.tr;
-		while (t?.par != null) t = t.par;
-		if (t != null) t.go.ddol = true;
+		if (t?.par != null) Debug.LogWarning("DontDestroyOnLoad only works for root GameObjects or components on root GameObjects.");
+		else if (t != null) t.go.ddol = true;
 	}
 
 	public static Object Instantiate(Object original) => Engine.Clone(original, null, true);
