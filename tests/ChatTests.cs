@@ -93,7 +93,7 @@ public class ChatTests
     {
         using OtherPlayer bot = EnterWithBot(_server, 340);
         Game.Do("RightArrow 1", "Scene_Game/panelSkills/prefabCell(Clone)/Text: Punch");
-        Game.Do("OnStartGame", "Scene_Game/txtCenterLabel: Round ");
+        Game.Do("OnStartGame", "Scene_Game/panelCenterLabel/txtCenterLabel: Round ");
         for (int i = 0; i < 4; i++) { Player.RunUntil(() => false, 35); Player.Do("panelSkills 0"); bot.Wait<UnitAttacked>(); }
         bot.Wait<RoomStateChanged>(x => x.room.state == 0, 20000);
         string me = MyGameManager.Get().myPlayer.tplayer.@public.name;

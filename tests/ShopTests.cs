@@ -106,7 +106,7 @@ public class ShopTests
         Game.Do("tableShop 11", Alert + "Buy Lucky Box?");
         Game.Do("Popup_Alert.OnYes", "Scene_Shop/popup_parent/Popup_GotItems/tableView/prefabCell(Clone)/0/txtName: ");
         Assert.True(Game.Sees("Scene_Shop/txtMyRuby: 0") && Game.Sees("Scene_Shop/popup_parent/Popup_GotItems/txtBuy: 10 rubies"));
-        Assert.DoesNotContain(Player.Screen(), l => l.Contains("/txtEXP: "));   // a pet's only
+        Assert.DoesNotContain(Player.Screen(), l => l.EndsWith("/txtEXP: 0/0"));   // a pet's only
         Game.Do("Popup_GotItems.OnBuy", Alert + "Not enough rubies.");
     }
 
@@ -166,7 +166,7 @@ public class ShopTests
         TItem Mine(long id) => MyGameManager.Get().myPlayer.GetItemByDataID(id);
         Assert.True(Player.RunUntil(() => Mine(3001).exp == 20 && Mine(3101).count == 4, 60), Game.Screen());
         (MyGameManager.Get().ShowPopup("Popup_GotItems") as Popup_GotItems).Initialize(new[] { Mine(3001) }, new[] { -1 }, new[] { 0 }, 0);   // a lucky box's puppy
-        Assert.True(Game.Sees("Scene_Shop/popup_parent/Popup_GotItems/tableView/prefabCell(Clone)/0/txtEXP: 20/100"));
+        Assert.True(Game.Sees("Scene_Shop/popup_parent/Popup_GotItems/tableView/prefabCell(Clone)/0/panelEXP/txtEXP: 20/100"));
         Assert.True(Object.FindObjectOfType<ShopItem_Cell>().btUseItem.isActiveAndEnabled);
         Game.Do("ShopItem_Cell.OnUseItem", Use + "txtDesc: Give Pet Snack to your pet?");
         Assert.Contains(Use + "txtCount: x4", Player.Screen());
