@@ -19,9 +19,9 @@ public class FarmTests
     static Terrain2D Field => Scene_Game.Get().terrain;
 
     // from the lobby into the Welcome room, and from its farm list (mine comes first) into my farm
-    static void EnterMyFarm()
+    static void EnterMyFarm(bool start = true)
     {
-        Game.Start();
+        if (start) Game.Start();
         Game.Do("tableRooms 1 0", G + "txtName: Welcome");
         OpenFarmList();
         Game.Do("Popup_JoinFarms 0 0", G + $"txtName: {Me.@public.name}'s Farm (1/8)");
@@ -125,18 +125,27 @@ public class FarmTests
         Game.Do("OnOK", B + "cellIntroduction/Text: Welcome to my farm");
     }
 
-    // F6: walking onto the collecting object on my farm (down, then across) collects it for the event, and it goes
+    // F6, P2: walking onto the collecting object on my farm (down, then across) collects it, and it goes; one waits
+    // each time I enter my farm; the event's first step (10 collected) gives its reward once, and I am first
     [Fact]
     public void WalkingOntoTheCollectingObjectCountsForTheEvent()
     {
-        const string Clover = "UnitType_0/Unit_9223372036854775807/txtName: Four-leaf Clover";
+        const string Clover = "UnitType_0/Unit_9223372036854775807/txtName: Four-leaf Clover", E = P + "Popup_CollectingEvent/";
         EnterMyFarm();
-        Game.Do("wait 5", Clover);
-        Vector3 d = Scene_Game.Get().GetUnitByID(long.MaxValue).transform.position - Scene_Game.Get().myPlayerUnit.transform.position;
-        Player.Do("DownArrow " + (int)(-d.y / 4));   // 4 px a frame
-        Player.Do((d.x < 0 ? "LeftArrow " : "RightArrow ") + (int)(Math.Abs(d.x) / 4 + 1));
-        Assert.True(Player.RunUntil(() => !Game.Shown(Clover), 100), Game.Screen());
-        Game.Do("MyGameManager.ShowPopup Popup_CollectingEvent", P + "Popup_CollectingEvent/txtCount: Collected: 1");
+        for (int i = 1; i <= 10; i++)
+        {
+            Game.Do("wait 5", Clover);
+            Vector3 d = Scene_Game.Get().GetUnitByID(long.MaxValue).transform.position - Scene_Game.Get().myPlayerUnit.transform.position;
+            Player.Do("DownArrow " + (int)(-d.y / 4));   // 4 px a frame
+            Player.Do((d.x < 0 ? "LeftArrow " : "RightArrow ") + (int)(Math.Abs(d.x) / 4 + 1));
+            Assert.True(Player.RunUntil(() => !Game.Shown(Clover), 100), Game.Screen());
+            Game.Do("MyGameManager.ShowPopup Popup_CollectingEvent", E + "txtCount: Collected: " + i);
+            Player.Do("Escape");
+            if (i < 10) { Game.Do("OnLeave", "Scene_Lobby/txtMyCoin: "); EnterMyFarm(false); }
+        }
+        Game.Do("MyGameManager.ShowPopup Popup_CollectingEvent", E + "rewards[0]/Name: 5,000 coins");
+        Assert.Contains(E + "txtRank: Rank: 1", Player.Screen());
+        Assert.True(Player.RunUntil(() => Me.@private.gameMoney == 6000, 30) && !Player.RunUntil(() => Me.@private.gameMoney != 6000, 30));
     }
 
     // F2: my land is mine from the start: in a room (no farm field) a tile is picked too, but its cursor puts it nowhere

@@ -174,22 +174,6 @@ public class PopupTests
         Game.Do("OnGetCoin", P + "Popup_Alert/txtText: There are no coins to collect yet.");
     }
 
-    // P2: the objects collected, my rank, and each step's reward given once
-    [Fact]
-    public void CollectingEventGivesEachStepOnce()
-    {
-        Game.Start();
-        OnServer((_, me) => me.GetType().GetField("Collected").SetValue(me, 10));
-        for (int i = 0; i < 2; i++)
-        {
-            MyGameManager.Get().ShowPopup("Popup_CollectingEvent");
-            Game.Do("wait 5", P + "Popup_CollectingEvent/rewards[0]/Name: 5,000 coins");
-            Assert.Contains(P + "Popup_CollectingEvent/txtRank: Rank: 1", Player.Screen());
-            Game.Do("wait 50", Coins + "6,000");
-            Gone("Escape", "Popup_CollectingEvent");
-        }
-    }
-
     // P3: players who add me send pocket money; I take it, up to 3 a day
     [Fact]
     public void PocketMoneyFromFriendsUpToThreeADay()
