@@ -86,26 +86,47 @@ public class ChatTests
         Assert.False(Me.UseSkill(1));
     }
 
-    // G4, G7: my punches kill the other in a round: no survivor, my kill; the round gives EXP (GameData Room/EXP 60:
-    // level 2 at 50, then 10 of 100), my place in the web ranking as my rank, and bingo points (Room/BingoPoints 50)
+    // G4, G7, L1: the other's round passes me in the ranking while I am in the lobby. In its next round the other kills
+    // me (no survivor; a function cannot pick me dead); in the one after I am back (full hp), move and punch the other
+    // dead: no survivor, my kill. Each round gives EXP (GameData Room/EXP 60: level 2 at 50, then 70 of 100), my place
+    // in the web ranking as my rank, and bingo points (Room/BingoPoints 50)
     [Fact]
     public void AKillAndTheRoundsEXPAndPointsCount()
     {
-        using OtherPlayer bot = EnterWithBot(_server, 340);
-        Game.Do("RightArrow 1", "Scene_Game/panelSkills/prefabCell(Clone)/Text: Punch");
-        Game.Do("OnStartGame", "Scene_Game/panelCenterLabel/txtCenterLabel: Round ");
+        const string Result = "Scene_Game/popup_parent/Popup_GameResult/txtTitle: Time is up! ";
+        Game.Start();
+        int rank = MyGameManager.Get().myPlayer.tplayer.details.weeklyRank;
+        using var bot = new OtherPlayer(_server, 2);
+        bot.Edge(new StartGame()).Wait<RoomStateChanged>(x => x.room.state == 0, 20000);
+        Game.Do("wait 5", $"Scene_Lobby/txtStats: Kills 0 / Rescues 0 / Survivals 0\\nWeekly rank {rank + 1} / Monthly rank {rank + 1}");
+        Game.Do("tableRooms 1 0", "Scene_Game/txtName: Welcome (2/8)");
+        bot.Edge(new UnitMove { unit = new TUnit { posX = 340, posY = Me.position.y, dirX = -1 } });
+        bot.Edge(new StartGame());
+        Game.Do("wait 5", "Scene_Game/panelCenterLabel/txtCenterLabel: Round ");
+        for (int i = 0; i < 4; i++) bot.Edge(new UnitAttacked { skillID = 1, targetID = Me.id });
+        Assert.True(Player.RunUntil(() => Me.tunit.dead, 30));
+        long myID = MyGameManager.Get().myPlayer.id;
+        Assert.Equal(1, bot.Edge(new UseSkill { skillID = 4, targetID = myID }).Wait<UseSkillResult>().status);
+        bot.Wait<RoomStateChanged>(x => x.room.state == 0, 20000);
+        Game.Do("wait 5", Result + $"Guest{bot.ID} survived.");
+        Game.Do("OnOK", "Scene_Game/txtName: ");
+        bot.Edge(new StartGame());
+        Assert.True(Player.RunUntil(() => !Me.tunit.dead && Me._starter.imgHP.fillAmount == 1, 60));
+        float x0 = Me.position.x;
+        Game.Do("RightArrow 3", "Scene_Game/panelSkills/prefabCell(Clone)/Text: Punch");
+        Assert.True(Me.position.x > x0, $"{x0} {Me.position.x}");
         for (int i = 0; i < 4; i++) { Player.RunUntil(() => false, 35); Player.Do("panelSkills 0"); bot.Wait<UnitAttacked>(); }
         bot.Wait<RoomStateChanged>(x => x.room.state == 0, 20000);
         string me = MyGameManager.Get().myPlayer.tplayer.@public.name;
-        Game.Do("wait 5", $"Scene_Game/popup_parent/Popup_GameResult/txtTitle: Time is up! {me} survived.");
+        Game.Do("wait 5", Result + $"{me} survived.");
         Game.Do("OnOK", "Scene_Game/txtName: ");
-        Game.Do("OnLeave", "Scene_Lobby/txtEXP: EXP 10.0%");
+        Game.Do("OnLeave", "Scene_Lobby/txtEXP: EXP 70.0%");
         Assert.Contains("Scene_Lobby/txtName: Lv.2 " + me, Player.Screen());
-        int rank = MyGameManager.Get().myPlayer.tplayer.details.weeklyRank;   // the ranking below shows it is my place
+        rank = MyGameManager.Get().myPlayer.tplayer.details.weeklyRank;   // the ranking below shows it is my place
         Assert.Contains($"Scene_Lobby/txtStats: Kills 1 / Rescues 0 / Survivals 1\\nWeekly rank {rank} / Monthly rank {rank}", Player.Screen());
-        Game.Do("OnBingo", "Scene_Lobby/popup_parent/Popup_Bingo/txtBingoPoints: 150");
+        Game.Do("OnBingo", "Scene_Lobby/popup_parent/Popup_Bingo/txtBingoPoints: 200");
         Game.Do("Escape", "Scene_Lobby/txtStats: ");
-        Game.Do("OnRanking", $"Scene_Ranking/txtMine: {rank}  {me}  60");
+        Game.Do("OnRanking", $"Scene_Ranking/txtMine: {rank}  {me}  120");
     }
 
     // G5: the emoticons panel lists the Emotions table; one sends its text, the room sees it, and my unit shows
@@ -137,24 +158,32 @@ public class ChatTests
         Assert.True(Player.RunUntil(() => got.Packets.Any(p => p.type == Packet.Type.UnitUpdated && p.Get<UnitUpdated>().unit.id == bot.Unit.id), 30));
     }
 
-    // The functions panel: at a map object the server lists the FRONT_ROOM skill (Knock), away from it none; a
-    // function used there (at a player too) is answered with that list, away from a map object it fails.
+    // The functions panel: at a map object the server lists the FRONT_ROOM skill (Knock) and the SELECT_PLAYER one
+    // (Wave, at the other player chosen in its popup; not at myself), away from it none; a function used there (at a
+    // player too) is answered with that list, away from a map object Knock fails.
     [Fact]
     public void TheFunctionsPanelListsKnockAtAMapObject()
     {
         using OtherPlayer bot = EnterWithBot(_server, 500);
         const string Cell = "Scene_Game/panelFunctions/prefabCell(Clone)/Name: ";
-        Game.Do("LeftArrow 20", Cell + "Knock");
+        var log = new ConcurrentQueue<string>();
+        GameServer.Logger += log.Enqueue;
+        Game.Do("LeftArrow 20", Cell + "Wave");
         Player.Do("Panel_Functions 0");
         Game.Do("wait 10", Cell + "Knock");
         Assert.False(Game.Shown(Cell + "Punch"), Game.Screen());
+        Game.Do("Panel_Functions 1", "Scene_Game/popup_parent/Popup_SelectPlayer/txtDesc: Choose the player to wave at.");
+        Game.Do("Popup_SelectPlayer.table 0", Cell + "Wave");
+        Assert.True(Player.RunUntil(() => log.Any(l => l.EndsWith(" uses skill 4 on #" + bot.ID)), 30));
+        GameServer.Logger -= log.Enqueue;
+        Assert.Equal(1, bot.Edge(new UseSkill { skillID = 4, targetID = bot.ID }).Wait<UseSkillResult>().status);
         Game.Do("RightArrow 90", "Scene_Game/txtName: ");
         Assert.False(Game.Shown(Cell), Game.Screen());
         var knock = new UseSkill { skillID = 3, targetID = MyGameManager.Get().myPlayer.id };
         Assert.Equal(1, bot.Edge(knock).Wait<UseSkillResult>().status);
         bot.Edge(new MapObjectTouched { name = "@fountain" });
-        Assert.Equal(3, bot.Wait<UseSkillResult>().visibleSkills.Single());
+        Assert.Equal(new long[] { 3, 4 }, bot.Wait<UseSkillResult>().visibleSkills);
         UseSkillResult r = bot.Edge(knock).Wait<UseSkillResult>();
-        Assert.Equal((0, 3L), (r.status, r.visibleSkills.Single()));
+        Assert.Equal((0, "3 4"), (r.status, string.Join(" ", r.visibleSkills)));
     }
 }

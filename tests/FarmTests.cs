@@ -92,6 +92,8 @@ public class FarmTests
         bool Listed() => bot.Edge(new GetFarmRooms()).Wait<GetFarmRooms.Result>().rooms.Any(r => r.id == mine);
         Assert.True(Listed());
         OpenFarmList();
+        Game.Do("Popup_JoinFarms 0 0", P + "Popup_Alert/txtText: You are in this room already.");   // mine, the top row
+        Game.Do("Popup_Alert.OnOK", G + $"txtName: {Me.@public.name}'s Farm (1/8)");
         Game.Do("OnOK", P + "Popup_JoinFarms/txtBtOK: Secret");
         Assert.False(Listed());
         Assert.Contains(G + $"txtNumber: NO. {mine} Editor (Password: {MyGameManager.Get().room.troom.secret})", Player.Screen());
@@ -148,14 +150,18 @@ public class FarmTests
         Assert.True(Player.RunUntil(() => Me.@private.gameMoney == 6000, 30) && !Player.RunUntil(() => Me.@private.gameMoney != 6000, 30));
     }
 
-    // F2: my land is mine from the start: in a room (no farm field) a tile is picked too, but its cursor puts it nowhere
+    // F2: my land is mine from the start: in a room (no farm field) a tile is picked too (the Scarecrow, limited to one
+    // on the field, and a crop), but its cursor puts it nowhere
     [Fact]
     public void ATileIsPickedOutsideAFarmButNotPut()
     {
         Game.Start();
         Game.Do("tableRooms 1 0", G + "txtName: Welcome");
-        Player.Do("table 0 2");
-        Assert.True(Field.tileCursor.isActiveAndEnabled && !Field.tileCursor.btOK.interactable);
+        foreach (string tile in new[] { "table 1 0", "table 0 2" })
+        {
+            Player.Do(tile);
+            Assert.True(Field.tileCursor.isActiveAndEnabled && !Field.tileCursor.btOK.interactable, tile);
+        }
     }
 
     // F7: touching the locked ring offers the next expansion at its MapSize price; bought, the field grows

@@ -90,7 +90,7 @@ public class PopupTests
         Game.Do("OnBack", Coins + "1,100");
     }
 
-    // A1: a purchase counts for Shopper, a crop put on my farm for Green Thumb
+    // A1: a purchase counts for Shopper, a crop put on my farm for Green Thumb (which the land's 3 crops finish)
     [Fact]
     public void PurchasesAndCropsCountForTheirAchievements()
     {
@@ -102,10 +102,11 @@ public class PopupTests
         Game.Do("MyGameManager.ShowPopup Popup_JoinFarms", "Scene_Game/popup_parent/Popup_JoinFarms/table/");
         Game.Do("Popup_JoinFarms 0 0", "Scene_Game/txtName: Guest");
         Player.Do("table 0 2");
-        Game.Do("Terrain2DCursor.OnPlaceOK", "Scene_Game/panelPutTiles/table/prefabCell(Clone)/1/Days: (x2)");
+        for (int i = 0; i < 3; i++) { Player.Do("Terrain2DCursor.OnPlaceOK"); Player.Step(5); }
+        Assert.True(Player.RunUntil(() => MyGameManager.Get().myPlayer.GetItemByDataID(32001).count == 0, 100), Game.Screen());
         Game.Do("OnLeave", Coins + "10,900");
         Game.Do("OnAchievement", Ach + "tableNormal/prefabCell(Clone)/EXPText: 1/3");
-        Assert.Contains(Ach + "tablePocketFarm/prefabCell(Clone)/EXPText: 1/5", Player.Screen());
+        Assert.Contains(Ach + "tablePocketFarm/prefabCell(Clone)/EXPText: 3/3", Player.Screen());
     }
 
     // A3: not signed in (stand-in), the Google Play button opens nothing

@@ -172,6 +172,13 @@ public class ShopTests
         Assert.Contains(Use + "txtCount: x4", Player.Screen());
         Player.Do("Popup_UseItem.OnOK");
         Assert.True(Player.RunUntil(() => Mine(3001).exp == 40 && Mine(3101).count == 3 && !Game.Shown(Use), 60), Game.Screen());
+        for (int left = 2; left >= 0; left--)
+        {
+            Player.Do("tableShop 9");
+            Assert.True(Player.RunUntil(() => (Mine(3101)?.count ?? 0) == left, 60), Game.Screen());
+        }
+        Assert.True(Mine(3101) == null && Mine(3001).level == 2, Game.Screen());   // used up: no longer mine
+        Game.Do("tableShop 9", Alert + "Buy Pet Snack?");
     }
 
     [Fact] // S4: the tooltip of an item (the bingo board's rewards open it)

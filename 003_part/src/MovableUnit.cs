@@ -134,6 +134,7 @@ public class MovableUnit : MonoBehaviour
 		txtName.text = tunit.name;
 		txtName.color = tunit.nameColor != 0 ? Utility.ColorFrom(tunit.nameColor) : Color.white;
 		_starter.txtClanName.text = tunit.clanName;
+		_starter.imgHP.fillAmount = tunit.maxHP > 0 ? (float)tunit.hp / tunit.maxHP : 0f;
 		ResourceItem trail = ResourceManager.Get().GetItemByID(tunit.unitTrailID);
 		_starter.trailer.trailEnabled = trail != null && trail.trail != null;
 		if (_starter.trailer.trailEnabled)

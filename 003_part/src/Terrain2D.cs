@@ -222,6 +222,8 @@ public class Terrain2D : MonoBehaviour, TouchListener
 	public int CountDynamicTiles(int layer, int itemID)
 	{
 		int num = 0;
+		if (layer >= tfieldLayers.Count)
+			return num;
 		TTile[] tiles = tfieldLayers[layer].tiles;
 		foreach (TTile tTile in tiles)
 		{

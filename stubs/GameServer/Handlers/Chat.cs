@@ -1,7 +1,8 @@
 // Stand-in for the game server (edge): a room's chat (Say relayed to the room, ClearChat as a unit enters a field),
 // skills (UseSkill: cooldown = the skill's cast time), attacks (UnitAttacked: the skill's Damage off the target's
 // hp, dead at 0: a player's unit killed is the attacker's kill in the round), touches of units and map objects
-// (UnitTouched answers with the touched unit; at a map object the unit's functions are its FRONT_ROOM skills), and
+// (UnitTouched answers with the touched unit; at a map object the unit's functions are its FRONT_ROOM skills and
+// the SELECT_PLAYER ones, used on a player of the room whom the skill's flags allow), and
 // repairs (a cast at a TOUCH_AFTER_CASTING unit: RepairStateUpdated).
 using System;
 using System.Linq;
@@ -38,18 +39,30 @@ namespace GameServerStandIn
             XElement sk = GameFiles.ByID("Skills", req.skillID);
             TSkill t = u?.equipSkills.FirstOrDefault(x => x.dataID == req.skillID);
             long now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
-            if (u == null || sk == null || u.dead || t?.cooltimeAt > now || ((string)sk.Element("TargetType") == "FRONT_ROOM" && p.MapObject == null))
+            if (u == null || sk == null || u.dead || t?.cooltimeAt > now || ((string)sk.Element("TargetType") == "FRONT_ROOM" && p.MapObject == null)
+                || ((string)sk.Element("TargetType") == "SELECT_PLAYER" && !MayPick(sk, p, req.targetID)))
                 return Functions(p, Status.Failed);
             if (t != null) t.cooltimeAt = now + (long)(((float?)sk.Element("CastTime") ?? 0f) * 1000);
+            if (req.targetID != 0) GameServer.Log($"{s.Server}: {p.Player.@public.name} uses skill {req.skillID} on #{req.targetID}");
             return Functions(p, Status.Success);
         }
 
-        /// <summary>The skills of a unit's functions panel: the FRONT_ROOM ones while it stands at a map object.</summary>
+        /// <summary>Whether a SELECT_PLAYER skill may pick a player, as Popup_SelectPlayer offers them: one of the room, me
+        /// only with IncludeMe, and a dead one with IncludeDeads or OnlyDeads (then only a dead one).</summary>
+        static bool MayPick(XElement sk, PlayerState p, long targetID)
+        {
+            TPlayer t = p.Room.Info.players.FirstOrDefault(x => x.id == targetID);
+            bool dead = t?.game?.dead == true;
+            return t != null && ((bool?)sk.Element("IncludeMe") == true || t.id != p.ID)
+                && ((bool?)sk.Element("OnlyDeads") == true ? dead : (bool?)sk.Element("IncludeDeads") == true || !dead);
+        }
+
+        /// <summary>The skills of a unit's functions panel: the FRONT_ROOM and SELECT_PLAYER ones while it stands at a map object.</summary>
         static UseSkillResult Functions(PlayerState p, int status)
         {
             var r = new UseSkillResult { status = status };
             if (p?.MapObject != null)
-                r.visibleSkills.AddRange(GameFiles.Load("Skills").Elements().Where(e => (string)e.Element("TargetType") == "FRONT_ROOM").Select(e => (long)e.Attribute("ID")));
+                r.visibleSkills.AddRange(GameFiles.Load("Skills").Elements().Where(e => (string)e.Element("TargetType") is "FRONT_ROOM" or "SELECT_PLAYER").Select(e => (long)e.Attribute("ID")));
             return r;
         }
 

@@ -14,7 +14,7 @@ namespace GameServerStandIn
 {
     internal sealed partial class Handlers
     {
-        /// <summary>The room's master starts a round in a waiting room.</summary>
+        /// <summary>The room's master starts a round in a waiting room; the room's dead units come back with full hp.</summary>
         object StartGame(Session s, StartGame req)
         {
             RoomState room = s.Player?.Room;
@@ -27,6 +27,11 @@ namespace GameServerStandIn
             room.RoundEndsAt = State.Now + seconds;
             room.RoundTimer = new Timer(_ => { lock (S.Lock) RoundTick(room, round); }, null, 1000, 1000);
             PushRoom(room, new RoomStateChanged { room = r });
+            foreach (TUnit u in room.OnField.Select(m => m.Unit).Where(u => u.dead).ToList())
+            {
+                (u.dead, u.hp) = (false, u.maxHP);
+                PushRoom(room, new UnitUpdated { unit = u });
+            }
             PushRoom(room, new SendCenterLabel { text = $"Round {round} has started!" });
             PushRoom(room, new ProgressStateUpdated { show = true, speed = 1f / seconds });
             return null;
@@ -41,7 +46,8 @@ namespace GameServerStandIn
         }
 
         /// <summary>The round's end: the players not dead win; each player counts a game played, its kills, and gets the
-        /// round's EXP (GameData Room/EXP, then the ranks) and bingo points (Room/BingoPoints); each winner a win and a survival.</summary>
+        /// round's EXP (GameData Room/EXP, then the ranks, told to every player whose rank it changed) and bingo points
+        /// (Room/BingoPoints); each winner a win and a survival.</summary>
         void EndRound(RoomState room)
         {
             room.RoundTimer?.Dispose();
@@ -57,8 +63,10 @@ namespace GameServerStandIn
                 State.GiveEXP(m, (int)State.DictLong("Room", "EXP"));
                 if (winners.Any(p => p.id == m.ID)) { m.CountEvent("Win"); m.Player.@public.survivals++; }
             }
+            Dictionary<PlayerState, int> ranks = S.Players.Values.ToDictionary(p => p, p => p.Player.details.weeklyRank);
             S.Rank();
-            foreach (PlayerState m in room.Members) S.PushTo(m, new PlayerUpdated { player = m.Player });
+            foreach (PlayerState m in S.Players.Values.Where(p => room.Members.Contains(p) || ranks[p] != p.Player.details.weeklyRank))
+                S.PushTo(m, new PlayerUpdated { player = m.Player });
             PushRoom(room, new RoomStateChanged { room = r });
             PushRoom(room, new ShowProgress { value = 1f });
             PushRoom(room, new RefreshBottomBar { showController = true });

@@ -9,7 +9,8 @@ namespace GameServerStandIn
 {
     internal sealed partial class Handlers
     {
-        /// <summary>Joins a room by id, or by quick join (id -5000 - mode: the fullest room of that mode with room left).</summary>
+        /// <summary>Joins a room by id, or by quick join (id -5000 - mode: the fullest room of that mode with room left); not
+        /// the room the player is in.</summary>
         object JoinRoom(Session s, JoinRoom req)
         {
             PlayerState p = s.Player;
@@ -19,7 +20,7 @@ namespace GameServerStandIn
                 : S.FindRoom(req.id);
             if (p == null || room == null) return Fail(new JoinRoomResult(), "The room does not exist.");
             if (Banned(room, p) is string ban) return Fail(new JoinRoomResult(), ban);
-            if (p.Room == room) return new JoinRoomResult { status = Status.Success, room = room.Info };
+            if (p.Room == room) return Fail(new JoinRoomResult(), "You are in this room already.");
             if (room.Info.players.Count >= room.Info.maxPlayers) return Fail(new JoinRoomResult(), "The room is full.");
             Leave(p);
             p.Room = room;

@@ -97,7 +97,7 @@ namespace GameServerStandIn
                 case "PET_ITEM" when t.count <= 0: return Fail(new UseItemResult(), "You have none left.");
                 case "PET_ITEM":
                     TItem pet = p.@public.pet;
-                    t.count--;
+                    if (--t.count == 0) p.@private.items.Remove(t);   // used up: no longer owned
                     pet.exp += (int)item.Element("EXP");
                     if (pet.exp >= pet.maxEXP) { pet.level++; pet.exp -= pet.maxEXP; }
                     break;
