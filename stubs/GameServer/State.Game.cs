@@ -25,11 +25,15 @@ namespace GameServerStandIn
             for (pr.exp += exp; pr.exp >= pr.maxEXP; pr.maxEXP = max[Math.Min(++p.Player.@public.level, max.Length) - 1]) pr.exp -= pr.maxEXP;
         }
 
-        /// <summary>Each player's weekly and monthly rank: its place in the ranking by EXP (Web's ranking.php, tab "player").</summary>
-        public void Rank()
+        /// <summary>Each player's weekly and monthly rank: its place in the ranking by EXP (Web's ranking.php, tab "player").
+        /// Returns the players whose rank it changed.</summary>
+        public List<PlayerState> Rank()
         {
             int i = 0;
-            foreach (PlayerState p in Players.Values.OrderByDescending(p => p.EXP).ThenBy(p => p.ID)) p.Player.details.weeklyRank = p.Player.details.monthlyRank = ++i;
+            var changed = new List<PlayerState>();
+            foreach (PlayerState p in Players.Values.OrderByDescending(p => p.EXP).ThenBy(p => p.ID))
+                if (p.Player.details.weeklyRank != ++i) { p.Player.details.weeklyRank = p.Player.details.monthlyRank = i; changed.Add(p); }
+            return changed;
         }
     }
 

@@ -27,7 +27,7 @@ namespace GameServerStandIn
             room.RoundEndsAt = State.Now + seconds;
             room.RoundTimer = new Timer(_ => { lock (S.Lock) RoundTick(room, round); }, null, 1000, 1000);
             PushRoom(room, new RoomStateChanged { room = r });
-            foreach (TUnit u in room.OnField.Select(m => m.Unit).Where(u => u.dead).ToList())
+            foreach (TUnit u in room.OnField.Select(m => m.Unit).Where(u => u.dead))
             {
                 (u.dead, u.hp) = (false, u.maxHP);
                 PushRoom(room, new UnitUpdated { unit = u });
@@ -63,10 +63,7 @@ namespace GameServerStandIn
                 State.GiveEXP(m, (int)State.DictLong("Room", "EXP"));
                 if (winners.Any(p => p.id == m.ID)) { m.CountEvent("Win"); m.Player.@public.survivals++; }
             }
-            Dictionary<PlayerState, int> ranks = S.Players.Values.ToDictionary(p => p, p => p.Player.details.weeklyRank);
-            S.Rank();
-            foreach (PlayerState m in S.Players.Values.Where(p => room.Members.Contains(p) || ranks[p] != p.Player.details.weeklyRank))
-                S.PushTo(m, new PlayerUpdated { player = m.Player });
+            foreach (PlayerState m in room.Members.Union(S.Rank())) S.PushTo(m, new PlayerUpdated { player = m.Player });
             PushRoom(room, new RoomStateChanged { room = r });
             PushRoom(room, new ShowProgress { value = 1f });
             PushRoom(room, new RefreshBottomBar { showController = true });

@@ -94,7 +94,6 @@ namespace GameServerStandIn
                 case "NAMETAG": p.@public.nameTag = t; p.@public.nameTagID = t.dataID; break;
                 case "AVATAR_TRAIL": p.@public.avatarTrail = t; break;
                 case "PET_ITEM" when p.@public.pet == null: return Fail(new UseItemResult(), "You have no pet to use it on.");
-                case "PET_ITEM" when t.count <= 0: return Fail(new UseItemResult(), "You have none left.");
                 case "PET_ITEM":
                     TItem pet = p.@public.pet;
                     if (--t.count == 0) p.@private.items.Remove(t);   // used up: no longer owned
