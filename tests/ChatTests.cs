@@ -159,8 +159,9 @@ public class ChatTests
     }
 
     // The functions panel: at a map object the server lists the FRONT_ROOM skill (Knock) and the SELECT_PLAYER one
-    // (Wave, at the other player chosen in its popup; not at myself), away from it none; a function used there (at a
-    // player too) is answered with that list, away from a map object Knock fails.
+    // (Wave, at the other player chosen in its popup; not at myself, nor at one who has left since: then Wave is there
+    // to use again), away from it none; a function used there (at a player too) is answered with that list, away from
+    // a map object Knock fails.
     [Fact]
     public void TheFunctionsPanelListsKnockAtAMapObject()
     {
@@ -169,6 +170,13 @@ public class ChatTests
         var log = new ConcurrentQueue<string>();
         GameServer.Logger += log.Enqueue;
         Game.Do("LeftArrow 20", Cell + "Wave");
+        var gone = new OtherPlayer(_server, 2);
+        Assert.True(Player.RunUntil(() => MyGameManager.Get().room.troom.players.Count == 3, 60));
+        Game.Do("Panel_Functions 1", "Scene_Game/popup_parent/Popup_SelectPlayer/txtDesc: ");
+        gone.Dispose();
+        Assert.True(Player.RunUntil(() => MyGameManager.Get().room.troom.players.Count == 2, 60));
+        Player.Do("Popup_SelectPlayer.table 1");
+        Player.Do("wait 10");
         Player.Do("Panel_Functions 0");
         Game.Do("wait 10", Cell + "Knock");
         Assert.False(Game.Shown(Cell + "Punch"), Game.Screen());

@@ -70,6 +70,7 @@ public class FarmTests
         Game.Do("Terrain2DCursor.OnPlaceOK", Tiles + "1/Days: (x2)");
         Touch(176, 256);
         Game.Do("wait 5", P + "Popup_PutWater/txtOK: Water (0 left)");
+        Assert.Equal("seed", UnityEngine.Object.FindObjectOfType<Popup_PutWater>().sprite.name);   // just planted
         Game.Do("OnOK", P + "Popup_Alert/txtText: You have no water.");
         Player.Do("Popup_Alert.OnOK");
         Game.Do("table 0 2", P + "Popup_BuyItem/txtOK: 100 coins");

@@ -129,7 +129,7 @@ public class ShopTests
         Game.Do("tableShop 0", Alert + "Buy Farmer Boy?");
         Game.Do("Popup_Alert.OnYes", Row + "Buy/Text: 7 days left");
         Game.Do("tableShop 0", Row + "Buy/Text: In use");
-        Game.Do("OnApplicationFocus", Row + "Buy/Text: In use");
+        Game.Do("OnApplicationFocus true", Row + "Buy/Text: In use");
         Assert.True(Game.Sees("Scene_Shop/txtMyCoin: 8,000"));
     }
 

@@ -293,7 +293,7 @@ public class MovableUnit : MonoBehaviour
 	public void BlinkRed()
 	{
 		spriteAnimator.color = Color.red;
-		Utility.Run(this, () => spriteAnimator.color = Color.white, 0.2f);
+		Utility.Run(this, UpdateVisible, 0.2f);
 	}
 
 	// ---------------- touches ----------------

@@ -62,9 +62,9 @@ public class MyPlayer
 		return false;
 	}
 
-	public bool HasItem(long dataID)
+	public bool HasItem(long itemID)
 	{
-		return GetItemByDataID(dataID) != null;
+		return tplayer.@private.items.Exists(x => x.id == itemID);
 	}
 
 	public bool IsEquipped(long itemID)

@@ -153,11 +153,8 @@ public class Painter : MonoBehaviour
                     dragStart = Vector3.zero;
             }
 
-            if (Input.GetKey("mouse 0"))
+            if (Input.GetKey("mouse 0") && dragStart != Vector2.zero)
             {
-                if (dragStart == Vector2.zero)
-                    return;
-
                 dragEnd = localPoint;
                 OnBrushMoved(dragEnd, true);
             }

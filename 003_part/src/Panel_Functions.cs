@@ -89,6 +89,8 @@ public class Panel_Functions : MonoBehaviour
 
     void OnClickSkill(Button button, ResourceSkill skill)
     {
+        if (!Scene_Game.Get().myPlayerUnit)
+            return;
         var myPos = Scene_Game.Get().myPlayerUnit.position;
         if (skill.targetType == "SELECT_PLAYER")
         {
@@ -109,7 +111,12 @@ public class Panel_Functions : MonoBehaviour
                     if (packet == null)
                         return;
 
-                    HandleUseSkillResult(packet.Get<UseSkillResult>());
+                    var l = packet.Get<UseSkillResult>();
+                    if (!StatusCode.IsSuccess(l.status))
+                    {
+                        button.interactable = true;
+                    }
+                    HandleUseSkillResult(l);
                 }, false);
             }, skill.includeMe, skill.includeDeads, skill.onlyDeads);
         }

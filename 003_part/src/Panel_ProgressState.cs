@@ -15,6 +15,7 @@ public class Panel_ProgressState : MonoBehaviour
 		Utility.SetActive(this, show);
 		this.progress = progress;
 		this.speed = speed;
+		CancelInvoke("OnCountDownEnd");
 		if (hideAfter >= 0f) Invoke("OnCountDownEnd", hideAfter);
 	}
 

@@ -28,10 +28,6 @@ public class Panel_PutTiles : MonoBehaviour, EventListener
 		ItemManager.Get().Refresh += Refresh;
 		MyGameManager.Get().AddListener(this);
 
-		MyPlayer myPlayer = MyGameManager.Get().myPlayer;
-		if (myPlayer == null)
-			return;
-
 		prefabTile.SetActive(false);
 		prefabCategory.SetActive(false);
 
@@ -50,6 +46,10 @@ public class Panel_PutTiles : MonoBehaviour, EventListener
 				Refresh();
 			});
 		}
+
+		MyPlayer myPlayer = MyGameManager.Get().myPlayer;
+		if (myPlayer == null)
+			return;
 
 		Refresh();
 	}
@@ -328,7 +328,7 @@ public class Panel_PutTiles : MonoBehaviour, EventListener
 		TItem landTItem = myPlayer.GetItemByDataID(landResItem.id);
 		
 		// if 심으려는 작물이 현재 랜드로 구입할수 없는 경우
-		if (resItem.CheckBuyLimit(landTItem.grade, landTItem.level) == false)
+		if (resItem.CheckBuyLimit(landTItem == null ? 0 : landTItem.grade, landTItem == null ? 0 : landTItem.level) == false)
 		{
 			if (showAlert == true) MyGameManager.Get().ShowAlert(Popup_Alert.Type.OK, LocalizerUtility.L("System_Farms_Cannot_Crops",
 			                            LocalizerUtility.L(Utility.SFormat("ItemGrade_{0}", resItem.buyLimitMin.grade)),
@@ -369,10 +369,15 @@ public class Panel_PutTiles : MonoBehaviour, EventListener
 
 		ResourceItem resItem = ResourceManager.Get().GetItemByID(_selectedTile.dataID);
 		if (this.CheckMaxInstalls(resItem.id) == false)
+		{
+			_selectedTile = null;
+			Refresh();
 			return;
+		}
 		
 		Vector2 worldPos = terrain.ConvToWorldPos(tilePos);
 		
+		TTile prevTile = terrain.GetDynamicTile(resItem.tileLayer, tilePos.x, tilePos.y) ?? new TTile();
 		TTile tile = terrain.SetDynamicTile(resItem.tileLayer, tilePos.x, tilePos.y, (int)resItem.id);
 		
 		EdgeClient.Get().SendPacket(Packet.Type.PutTile, new PutTile()
@@ -391,6 +396,10 @@ public class Panel_PutTiles : MonoBehaviour, EventListener
 			if (StatusCode.IsSuccess(result.status))
 			{
 				terrain.SetDynamicTile(resItem.tileLayer, tilePos.x, tilePos.y, result.tile);
+			}
+			else
+			{
+				terrain.SetDynamicTile(resItem.tileLayer, tilePos.x, tilePos.y, prevTile, true, true);
 			}
 			MyGameManager.Get().HandleCommonStatus(result.status, result.message);
 		}, false);

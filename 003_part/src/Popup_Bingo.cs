@@ -337,7 +337,7 @@ public partial class Popup_Bingo : UIPopup
 			sdict.Add(int.Parse(p.Key), int.Parse(p.Value));
 
 		var leftMin = leftTime / 60;
-		foreach (var p in sdict.OrderByDescending(d => d.Value))
+		foreach (var p in sdict.OrderByDescending(d => d.Key))
 			if (leftMin > p.Key)
 			{
 				ruby = p.Value;

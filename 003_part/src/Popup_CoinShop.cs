@@ -76,14 +76,14 @@ public class Popup_CoinShop : UIPopup
 
 	void HandleBuyItemResult(Packet p)
 	{
+		MyGameManager.Get().HideLoading();
+
 		if (p == null)
 			return;
 
 		var r = Utility.Get<BuyItemResult>(p);
 
 		MyGameManager.Get().HandleCommonStatus(r.status, r.message);
-
-		MyGameManager.Get().HideLoading();
 
 		if (StatusCode.IsSuccess(r.status))
 		{

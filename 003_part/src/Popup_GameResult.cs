@@ -87,7 +87,7 @@ public class Popup_GameResult : UIPopup
 
 	public void OnShareFacebook()
 	{
-		Utility.SetActive(Scene_Game.Get().imgGameLogo, false);
+		Utility.SetActive(Scene_Game.Get().imgGameLogo, true);
 		Scene_Game.Get().snapShot.CaptureAndSaveToAlbum((string path) =>
 		{
 			Utility.SetActive(Scene_Game.Get().imgGameLogo, false);

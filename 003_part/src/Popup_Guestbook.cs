@@ -223,7 +223,7 @@ public class Popup_Guestbook : UIPopup, UIAdvancedTableViewDelegate
 	{
 		var data = _guestbooks[row];
 		TextGenerationSettings settings = txtPreview.GetGenerationSettings(new Vector2(242f, 0));
-		float height = _generator.GetPreferredHeight(LocalizerUtility.L(data.text), settings) / txtPreview.pixelsPerUnit;
+		float height = _generator.GetPreferredHeight(data.text, settings) / txtPreview.pixelsPerUnit;
 		return (int)Mathf.Max(90f, 29f + height + 7f + 12.8f);
 	}
 

@@ -18,6 +18,8 @@ public class Popup_NPCSay : UIPopup
 
 	bool _loading;
 
+	int _says;
+
 	readonly object _chatSaying = new object();
 
 	public Text txtChatText;
@@ -95,6 +97,8 @@ public class Popup_NPCSay : UIPopup
 
 		txtChatText.text = string.Empty;
 
+		int say = ++_says;
+
 		DG.Tweening.DOTween.Kill (_chatSaying);
 	
 		int prevIndex = 0;
@@ -116,12 +120,12 @@ public class Popup_NPCSay : UIPopup
 			}
 		}, 0f, text.Length, text.Length * 0.05f).SetEase (Ease.Linear).SetTarget (_chatSaying).SetAutoKill (true).OnKill (delegate() {
 
-			if (!this)
+			if (!this || say != _says)
 				return;
 
 			txtChatText.text = text;
 
-			Utility.SetActive (imgTouchIcon, selections != null && selections.Length == 0);
+			Utility.SetActive (imgTouchIcon, selections == null || selections.Length == 0);
 
 			if (onTypyingComplete != null)
 				onTypyingComplete ();
@@ -217,7 +221,7 @@ public class Popup_NPCSay : UIPopup
 
 			network.TItem titem = MyGameManager.Get().myPlayer.GetItemByDataID(data.id);
 
-			if(titem == null || MyGameManager.Get().myPlayer.HasItem(titem.id)) {
+			if(titem == null || !MyGameManager.Get().myPlayer.HasItem(titem.id)) {
 
 				if(data.prices.Count >= 1) {
 					Utility.Get<Text>(buyBt, "Text").text = Utility.SFormat("{0}\n{1}", data.prices[0].itemText, data.prices[0].priceText);

@@ -165,7 +165,7 @@ public class Popup_PlayerInfo : UIPopup
 	public IEnumerator RequestRankUpdate()
 	{
 		MyGameManager.Get().ShowLoading();
-		WWW www = new WWW(Utility.SFormat("http://rank.example/ranking.php?tab={0}&range={1}&playerID={2}", new object[] { "rank", "thisWeek", this._playerID }));
+		using WWW www = new WWW(Utility.SFormat("http://rank.example/ranking.php?tab={0}&range={1}&playerID={2}", new object[] { "rank", "thisWeek", this._playerID }));
 		yield return www;
 		MyGameManager.Get().HideLoading();
  
@@ -268,7 +268,7 @@ public class Popup_PlayerInfo : UIPopup
 		form.AddField("playerID", string.Empty + MyGameManager.Get().myPlayer.id);
 		if(tex)	form.AddBinaryData("file", tex.EncodeToJPG(100));
  
-		WWW www = new WWW("http://game.example/upload_profile_image.php", form);
+		using WWW www = new WWW("http://game.example/upload_profile_image.php", form);
 		
 		ShowLoading();
 		yield return www;

@@ -33,7 +33,7 @@ public class Popup_PutWater : UIPopup
 		this.txtDesc.text   = LocalizerUtility.L("Popup_PutWater_Desc_F", resItem.name);
 		this.sprite.resSprite   = resItem.resSprite;
 		uint gap    = ttile.completeAt - ttile.startAt;
-		this.sprite.Play(resItem.GetStateAction((float)ttile.completeAt / (float)gap));
+		this.sprite.Play(resItem.GetStateAction(gap > 0 ? (Utility.GetTime() - ttile.startAt) / (float)gap : 1f));
  
 		this.spriteEmoticon.resSprite   = ResourceManager.Get().resActionBalloon;
 		this.spriteEmoticon.Play("give_water");

@@ -195,7 +195,7 @@ public class Scene_Achievement : Scene_Base
                 }
                 else
                 {
-                    Social.ReportProgress(res.googleAchievementID, (tach.param1 / (double)res.completeParam1) * 100.0, (bool success) => { });
+                    Social.ReportProgress(res.googleAchievementID, (tach.param1 / (double)(res.completeParam1 <= 0 ? 1 : res.completeParam1)) * 100.0, (bool success) => { });
                 }
             }
         }

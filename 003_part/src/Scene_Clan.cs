@@ -333,7 +333,7 @@ public class Scene_Clan : Scene_Base {
             form.AddBinaryData("file", tex.EncodeToJPG(100));
         }
 
-        WWW www = new WWW("http://game.example/upload_clan_image.php", form);
+        using WWW www = new WWW("http://game.example/upload_clan_image.php", form);
         ShowLoading();
         yield return www;
         HideLoading();

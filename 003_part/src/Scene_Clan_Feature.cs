@@ -41,6 +41,7 @@ public class Scene_Clan_Feature : MonoBehaviour {
             text = text + "\n" + Utility.BeautyTime2((float)untilCool);
         }
         txtName.text = text;
+        Utility.Get<Button>(this).interactable = (_tfeature.enabled && _tfeature.nextAvailableAt < Utility.GetTime());
     }
 
     public void Initialize(TClanFeature tfeature) {

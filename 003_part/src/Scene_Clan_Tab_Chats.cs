@@ -138,7 +138,7 @@ public class Scene_Clan_Tab_Chats : MonoBehaviour, UIAdvancedTableViewDelegate, 
         TextGenerationSettings a = txtDetailsForLayout.GetGenerationSettings(new Vector2(454, 0));
         ChatMessageModel m = chat.messages[row];
         float result = 0;
-        string str = Utility.SFormat("{0}: {1}", m.senderID, m.text);
+        string str = string.IsNullOrEmpty(m.senderName) ? m.text : Utility.SFormat("{0}: {1}", m.senderName, m.text);
         result = _generator.GetPreferredHeight(str, a) / this.txtDetailsForLayout.pixelsPerUnit;
         return ((int)result) + 7;
     }

@@ -572,7 +572,7 @@ public class Scene_Game : Scene_Base {
 
     txtMapName.SetActive(!btStartGame.IsActive() && !btRoomSettings.IsActive());
     TPlayer masterTPlayer = room.GetTPlayerByID(room.troom.masterPlayerID);
-    txtRoomMasterName.text = string.Empty;
+    txtRoomMasterName.text = masterTPlayer != null ? Utility.GetColorPlayerName(masterTPlayer) : string.Empty;
     txtRoomMasterName.SetActive(!room.isPlaying && masterTPlayer != null);
 
     btFriends.SetActive(!room.isPlaying);
@@ -871,7 +871,7 @@ public class Scene_Game : Scene_Base {
             }
           }
 
-          if (ownerTeamTag != myPlayerUnit.tunit.teamTag) {
+          if (myPlayerUnit && ownerTeamTag != myPlayerUnit.tunit.teamTag) {
             var bounds = new Bounds(obj.transform.position, new Vector2(16f, 16f));
             if (bounds.Intersects(myPlayerUnit.spriteCollider.bounds)) {
               EdgeClient.Get().SendPacket(Packet.Type.FieldAttacked, new FieldAttacked { skillDataID = skillDataID });

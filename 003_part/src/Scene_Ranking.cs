@@ -66,7 +66,7 @@ public class Scene_Ranking : Scene_Base
 			TABS[Mathf.Clamp(selected, 0, TABS.Length - 1)], "thisWeek", myPlayer != null ? myPlayer.id : 0);
 
 		ShowLoading();
-		WWW www = new WWW(url);
+		using WWW www = new WWW(url);
 		yield return www;
 		HideLoading();
 		if (selected != tab.selected)

@@ -282,8 +282,11 @@ public class Scene_Shop : Scene_Base
     /// <summary>
     /// 앱으로 돌아 왔을 때
     /// </summary>
-    public void OnApplicationFocus()
+    public void OnApplicationFocus(bool focusStatus)
     {
+        if (focusStatus == false)
+            return;
+
         WorldClient.Get().SendPacket(Packet.Type.UpdatePlayer, new UpdatePlayer());
     }
 

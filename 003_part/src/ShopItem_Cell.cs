@@ -319,11 +319,11 @@ public class ShopItem_Cell : MonoBehaviour
 
                     if (player.tplayer.@private.willEnabled)
                     {
-                        Utility.SetActive(btUseShort, true);
+                        Utility.SetActive(btDismountShort, true);
                     }
                     else
                     {
-                        Utility.SetActive(btDismountShort, true);
+                        Utility.SetActive(btUseShort, true);
                     }
 
                     if(btChange != null)

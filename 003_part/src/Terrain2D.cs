@@ -566,6 +566,8 @@ public class Terrain2D : MonoBehaviour, TouchListener
 			sharedMesh.vertices = _verts.ToArray();
 			sharedMesh.uv = _uvs.ToArray();
 			sharedMesh.SetTriangles(ReserveBuffers(num5), 0);
+			if (_renderers[k].sharedMaterial != null && _renderers[k].sharedMaterial != tileMaterial)
+				UnityEngine.Object.Destroy(_renderers[k].sharedMaterial);
 			_renderers[k].sharedMaterial = tileMaterial;
 			UnityEngine.Material material = _renderers[k].material;
 			material.mainTexture = _mapData.mTileSource;
@@ -580,7 +582,7 @@ public class Terrain2D : MonoBehaviour, TouchListener
 		{
 			return true;
 		}
-		if (!_mapData.mMovables[x, y])
+		if (_mapData != null && !_mapData.mMovables[x, y])
 		{
 			return true;
 		}

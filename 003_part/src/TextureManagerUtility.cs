@@ -15,6 +15,8 @@ public static class TextureManagerUtility
 
 	private static Loader _loader;
 	private static readonly Dictionary<string, Sprite> _cache = new Dictionary<string, Sprite>();
+	/// <summary>각 Image 가 마지막으로 요청한 주소: 늦게 끝난 이전 요청은 그림을 바꾸지 않는다</summary>
+	private static readonly Dictionary<Image, string> _wanted = new Dictionary<Image, string>();
 
 	/// <param name="useCache">한 번 받은 그림을 다시 쓴다</param>
 	/// <param name="setNativeSize">받은 그림의 크기로 Image 크기를 맞춘다</param>
@@ -23,6 +25,7 @@ public static class TextureManagerUtility
 	{
 		if (image == null || string.IsNullOrEmpty(url))
 			return;
+		_wanted[image] = url;
 
 		Sprite cached;
 		if (useCache && _cache.TryGetValue(url, out cached) && cached != null) {
@@ -42,10 +45,10 @@ public static class TextureManagerUtility
 
 	static IEnumerator _Load(Image image, string url, bool useCache, bool setNativeSize, Sprite defaultSprite)
 	{
-		WWW www = new WWW(url);
+		using WWW www = new WWW(url);
 		yield return www;
 
-		if (image == null)
+		if (image == null || _wanted[image] != url)
 			yield break;
 
 		Texture2D tex = string.IsNullOrEmpty(www.error) ? www.texture : null;
