@@ -49,7 +49,6 @@ public class Scene_Clan_Feature : MonoBehaviour {
         Utility.Get<Image>(this, "Icon").sprite = Utility.LoadResource<Sprite>("Units/feature_" + tfeature.id + ".png");
         string str = tfeature.name;
 
-        Utility.Get<Button>(this).interactable = (tfeature.enabled && tfeature.nextAvailableAt < Utility.GetTime());
         Utility.Get<Button>(this).onClick.RemoveAllListeners();
         Utility.Get<Button>(this).onClick.AddListener(() => {
             RequestFeature(tfeature.id);
