@@ -14,16 +14,16 @@ namespace network
 		private IExtension extensionObject;
 
 
-		private long _estimatedWaitTime = (long)0;
+		private long _estimatedWaitTime = default(long);
 		/// <summary>予想待ち時間</summary>
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"estimatedWaitTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		[DefaultValue((long)0)]
+		[DefaultValue(default(long))]
 		public long estimatedWaitTime
 		{
 			get { return _estimatedWaitTime; }
 			set { _estimatedWaitTime = value; }
 		}
-		private long _currentWaitTime = (long)0;
+		private long _currentWaitTime = default(long);
 		/// <summary>現在の待ち時間</summary>
 		[global::ProtoBuf.ProtoMemberAttribute(2, IsRequired = false, Name=@"currentWaitTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[DefaultValue(default(long))]
@@ -32,7 +32,7 @@ namespace network
 			get { return _currentWaitTime; }
 			set { _currentWaitTime = value; }
 		}
-		private int _winningStreak = (int)0;
+		private int _winningStreak = default(int);
 		/// <summary>連勝中だったら、勝利数</summary>
 		[global::ProtoBuf.ProtoMemberAttribute(3, IsRequired = false, Name=@"winningStreak", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[DefaultValue(default(int))]
@@ -41,7 +41,7 @@ namespace network
 			get { return _winningStreak; }
 			set { _winningStreak = value; }
 		}
-		private int _wins = (int)0;
+		private int _wins = default(int);
 		/// <summary>勝利数</summary>
 		[global::ProtoBuf.ProtoMemberAttribute(4, IsRequired = false, Name=@"wins", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[DefaultValue(default(int))]
@@ -50,7 +50,7 @@ namespace network
 			get { return _wins; }
 			set { _wins = value; }
 		}
-		private int _loses = (int)0;
+		private int _loses = default(int);
 		/// <summary>敗北数</summary>
 		[global::ProtoBuf.ProtoMemberAttribute(5, IsRequired = false, Name=@"loses", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[DefaultValue(default(int))]
@@ -59,7 +59,7 @@ namespace network
 			get { return _loses; }
 			set { _loses = value; }
 		}
-		private int _escapes = (int)0;
+		private int _escapes = default(int);
 		/// <summary>エスケープ数</summary>
 		[global::ProtoBuf.ProtoMemberAttribute(6, IsRequired = false, Name=@"escapes", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[DefaultValue(default(int))]
@@ -91,7 +91,7 @@ namespace network
 
 			private IExtension extensionObject;
 
-			private long _time = (long)0;
+			private long _time = default(long);
 			[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"time", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 			[DefaultValue(default(long))]
 			public long time
@@ -111,7 +111,7 @@ namespace network
 
 			private IExtension extensionObject;
 
-			private int _tutorial = (int)0;
+			private int _tutorial = default(int);
 			/// <summary>home.html?must_tutorial=xxx のxxx部分</summary>
 			[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"tutorial", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 			[DefaultValue(default(int))]
@@ -131,7 +131,7 @@ namespace network
 
 					private IExtension extensionObject;
 
-					private int _tutorial = (int)0;
+					private int _tutorial = default(int);
 					[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"tutorial", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 					[DefaultValue(default(int))]
 					public int tutorial
@@ -140,7 +140,7 @@ namespace network
 						set { _tutorial = value; }
 					}
 
-					private int _status = (int)0;
+					private int _status = default(int);
 					[global::ProtoBuf.ProtoMemberAttribute(2, IsRequired = false, Name=@"status", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 					[DefaultValue(default(int))]
 					public int status
@@ -184,7 +184,7 @@ namespace network
 				set { _pocketMoneyID = value; }
 			}
 
-			private int _type = (int)0;
+			private int _type = default(int);
 			/// <summary>ポケットマネーの種類</summary>
 			[global::ProtoBuf.ProtoMemberAttribute(2, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 			[DefaultValue(default(int))]
@@ -194,7 +194,7 @@ namespace network
 				set { _type = value; }
 			}
 
-			private long _unitDataID = (long)0;
+			private long _unitDataID = default(long);
 			/// <summary>破壊の場合: 破壊された防衛ユニットのユニットデータID
 			/// 建設の場合: 建設された建物のユニットデータID</summary>
 			[global::ProtoBuf.ProtoMemberAttribute(3, IsRequired = false, Name=@"unitDataID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
@@ -246,7 +246,7 @@ namespace network
 
 			private IExtension extensionObject;
 
-			private long _playerID = (long)0;
+			private long _playerID = default(long);
 			[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"playerID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 			[DefaultValue(default(long))]
 			public long playerID
@@ -265,7 +265,7 @@ namespace network
 
 					private IExtension extensionObject;
 
-					private int _status = (int)0;
+					private int _status = default(int);
 					[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"status", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 					[DefaultValue(default(int))]
 					public int status
@@ -316,7 +316,7 @@ namespace network
 
 					private IExtension extensionObject;
 
-					private int _status = (int)0;
+					private int _status = default(int);
 					[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"status", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 					[DefaultValue(default(int))]
 					public int status
@@ -346,7 +346,7 @@ namespace network
 
 			private IExtension extensionObject;
 
-			private long _playerID = (long)0;
+			private long _playerID = default(long);
 			/// <summary>プレイヤーID</summary>
 			[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"playerID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 			[DefaultValue(default(long))]
@@ -355,7 +355,7 @@ namespace network
 				get { return _playerID; }
 				set { _playerID = value; }
 			}
-			private long _maxID = (long)0;
+			private long _maxID = default(long);
 			/// <summary>返される記事IDの最大値; 指定されるID以降の記事を返す。サーバーが記事リストから同じ記事を二重送信するのを予防する</summary>
 			[global::ProtoBuf.ProtoMemberAttribute(2, IsRequired = false, Name=@"maxID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 			[DefaultValue(default(long))]
@@ -375,7 +375,7 @@ namespace network
 
 					private IExtension extensionObject;
 
-					private int _status = (int)0;
+					private int _status = default(int);
 					[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"status", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 					[DefaultValue(default(int))]
 					public int status
@@ -441,7 +441,7 @@ namespace network
 
 			private IExtension extensionObject;
 
-			private long _playerID = (long)0;
+			private long _playerID = default(long);
 			/// <summary>プレイヤーID</summary>
 			[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"playerID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 			[DefaultValue(default(long))]
@@ -471,7 +471,7 @@ namespace network
 
 					private IExtension extensionObject;
 
-					private int _status = (int)0;
+					private int _status = default(int);
 					[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"status", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 					[DefaultValue(default(int))]
 					public int status
@@ -512,7 +512,7 @@ namespace network
 
 			private IExtension extensionObject;
 
-			private long _id = (long)0;
+			private long _id = default(long);
 			[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 			[DefaultValue(default(long))]
 			public long id
@@ -531,7 +531,7 @@ namespace network
 
 					private IExtension extensionObject;
 
-					private int _status = (int)0;
+					private int _status = default(int);
 					[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"status", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 					[DefaultValue(default(int))]
 					public int status
@@ -562,7 +562,7 @@ namespace network
 
 			private IExtension extensionObject;
 
-			private long _id = (long)0;
+			private long _id = default(long);
 			[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 			[DefaultValue(default(long))]
 			public long id
@@ -590,7 +590,7 @@ namespace network
 
 					private IExtension extensionObject;
 
-					private int _status = (int)0;
+					private int _status = default(int);
 					/// <summary>0 = おk; 1 = 更新できなかった</summary>
 					[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"status", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 					[DefaultValue(default(int))]
@@ -639,7 +639,7 @@ namespace network
 				{
 					private IExtension extensionObject;
 
-					private int _status = (int)0;
+					private int _status = default(int);
 					/// <summary>0 = おk; 1 = エラー</summary>
 					[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"status", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 					[DefaultValue(default(int))]
@@ -658,7 +658,7 @@ namespace network
 						set { _message = value; }
 					}
 
-					private int _giftLevel = (int)0;
+					private int _giftLevel = default(int);
 					/// <summary>お菓子を提供できる状態なら、お菓子の種類が確定しているレベルが出る
 					/// そうでなければ、0を入れる</summary>
 					[global::ProtoBuf.ProtoMemberAttribute(3, IsRequired = false, Name=@"giftLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
@@ -669,7 +669,7 @@ namespace network
 						set { _giftLevel = value; }
 					}
 
-					private long _giftMoney = (long)0;
+					private long _giftMoney = default(long);
 					/// <summary>お菓子を提供できる状態なら、これから提供するお菓子を売った時のコイン価値が出る
 					/// そうでなければ、0を入れる</summary>
 					[global::ProtoBuf.ProtoMemberAttribute(4, IsRequired = false, Name=@"giftMoney", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
@@ -680,7 +680,7 @@ namespace network
 						set { _giftMoney = value; }
 					}
 
-					private long _maxGiftMoney = (long)0;
+					private long _maxGiftMoney = default(long);
 					/// <summary>お菓子を提供できる状態でないなら、これから提供するお菓子を売った時に得られるはずの最大コイン
 					/// そうでなければ、0を入れる</summary>
 					[global::ProtoBuf.ProtoMemberAttribute(5, IsRequired = false, Name=@"maxGiftMoney", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
@@ -691,7 +691,7 @@ namespace network
 						set { _maxGiftMoney = value; }
 					}
 
-					private int _coinLevel = (int)0;
+					private int _coinLevel = default(int);
 					/// <summary>コインを提供できる状態なら、コインの種類が確定しているレベルが出る
 					/// そうでなければ、0を入れる</summary>
 					[global::ProtoBuf.ProtoMemberAttribute(6, IsRequired = false, Name=@"coinLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
@@ -702,7 +702,7 @@ namespace network
 						set { _coinLevel = value; }
 					}
 
-					private long _coinMoney = (long)0;
+					private long _coinMoney = default(long);
 					/// <summary>コインを提供できる状態なら、これから提供するコインの量
 					/// そうでなければ、0を入れる</summary>
 					[global::ProtoBuf.ProtoMemberAttribute(7, IsRequired = false, Name=@"coinMoney", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
@@ -713,7 +713,7 @@ namespace network
 						set { _coinMoney = value; }
 					}
 
-					private long _maxCoinMoney = (long)0;
+					private long _maxCoinMoney = default(long);
 					/// <summary>コインを提供できる状態ならｍｘ数の方を返す</summary>
 					[global::ProtoBuf.ProtoMemberAttribute(8, IsRequired = false, Name=@"maxCoinMoney", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 					[DefaultValue(default(long))]
@@ -735,7 +735,7 @@ namespace network
 		{
 			private IExtension extensionObject;
 
-			private int _type = (int)0;
+			private int _type = default(int);
 			/// <summary>0: コインを受け取る; 1: お菓子を受け取る</summary>
 			[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 			[DefaultValue(default(int))]
@@ -755,7 +755,7 @@ namespace network
 
 					private IExtension extensionObject;
 
-					private int _status = (int)0;
+					private int _status = default(int);
 					/// <summary>0 = おk; 1 = エラー</summary>
 					[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"status", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 					[DefaultValue(default(int))]
@@ -806,7 +806,7 @@ namespace network
 
 					private IExtension extensionObject;
 
-					private int _status = (int)0;
+					private int _status = default(int);
 					/// <summary>0 = おk; 1 = 更新できなかった</summary>
 					[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"status", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 					[DefaultValue(default(int))]
