@@ -1,5 +1,4 @@
-// The message classes that the serializer and the game use (protogen style, written from the
-// serializer's fields and the members that 003_part uses).
+// The message classes that the serializer and the game use.
 using System.Collections.Generic;
 using System.ComponentModel;
 using ProtoBuf;
