@@ -11,7 +11,7 @@ public sealed partial class NetworkSerializer : TypeModel
 
 	private static void Write(network.AddFriend obj, ProtoBuf.ProtoWriter writer)
 	{
-		if ((object)obj.GetType() != (object)typeof(network.AddFriend)) {
+		if (obj.GetType() != typeof(network.AddFriend)) {
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.AddFriend), obj.GetType());
 		}
 		string var_name = obj.@name;
@@ -20,7 +20,7 @@ public sealed partial class NetworkSerializer : TypeModel
 			ProtoBuf.ProtoWriter.WriteString(var_name, writer);
 		}
 		long var_playerID = obj.@playerID;
-		if (var_playerID != (long)0) {
+		if (var_playerID != 0L) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt64(var_playerID, writer);
 		}
@@ -37,10 +37,9 @@ public sealed partial class NetworkSerializer : TypeModel
 ProtoBuf.ProtoReader.NoteObject(obj_, reader);
 						obj = obj_;
 					}
-					network.AddFriend _ = obj;
 					string var_name = reader.ReadString();
 					if (var_name != null) {
-						_.@name = var_name;
+						obj.@name = var_name;
 					}
 					continue;
 				case 2:
@@ -70,11 +69,11 @@ ProtoBuf.ProtoReader.NoteObject(obj_, reader);
 	}
 	private static void Write(network.AddFriendResult obj, ProtoBuf.ProtoWriter writer)
 	{
-		if ((object)obj.GetType() != (object)typeof(network.AddFriendResult)) {
+		if (obj.GetType() != typeof(network.AddFriendResult)) {
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.AddFriendResult), obj.GetType());
 		}
 		int var_status = obj.@status;
-		if (var_status != (int)0) {
+		if (var_status != 0) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(var_status, writer);
 		}
@@ -104,10 +103,9 @@ ProtoBuf.ProtoReader.NoteObject(obj_, reader);
 ProtoBuf.ProtoReader.NoteObject(obj_, reader);
 						obj = obj_;
 					}
-					network.AddFriendResult _ = obj;
 					string var_message = reader.ReadString();
 					if (var_message != null) {
-						_.@message = var_message;
+						obj.@message = var_message;
 					}
 					continue;
 				default:
@@ -129,11 +127,11 @@ ProtoBuf.ProtoReader.NoteObject(obj_, reader);
 	}
 	private static void Write(network.Alert obj, ProtoBuf.ProtoWriter writer)
 	{
-		if ((object)obj.GetType() != (object)typeof(network.Alert)) {
+		if (obj.GetType() != typeof(network.Alert)) {
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.Alert), obj.GetType());
 		}
 		long var_id = obj.@id;
-		if (var_id != (long)0) {
+		if (var_id != 0L) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt64(var_id, writer);
 		}
@@ -143,7 +141,7 @@ ProtoBuf.ProtoReader.NoteObject(obj_, reader);
 			ProtoBuf.ProtoWriter.WriteString(var_text, writer);
 		}
 		int var_type = obj.@type;
-		if (var_type != (int)0) {
+		if (var_type != 0) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(var_type, writer);
 		}
@@ -176,10 +174,9 @@ ProtoBuf.ProtoReader.NoteObject(obj_, reader);
 ProtoBuf.ProtoReader.NoteObject(obj_, reader);
 						obj = obj_;
 					}
-					network.Alert _ = obj;
 					string var_text = reader.ReadString();
 					if (var_text != null) {
-						_.@text = var_text;
+						obj.@text = var_text;
 					}
 					continue;
 				case 3:
@@ -225,16 +222,16 @@ ProtoBuf.ProtoReader.NoteObject(obj_, reader);
 	}
 	private static void Write(network.AlertResult obj, ProtoBuf.ProtoWriter writer)
 	{
-		if ((object)obj.GetType() != (object)typeof(network.AlertResult)) {
+		if (obj.GetType() != typeof(network.AlertResult)) {
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.AlertResult), obj.GetType());
 		}
 		long var_id = obj.@id;
-		if (var_id != (long)0) {
+		if (var_id != 0L) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt64(var_id, writer);
 		}
 		int var_result = obj.@result;
-		if (var_result != (int)0) {
+		if (var_result != 0) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(var_result, writer);
 		}
@@ -304,11 +301,11 @@ ProtoBuf.ProtoReader.NoteObject(obj_, reader);
 	}
 	private static void Write(network.ApplyEvent obj, ProtoBuf.ProtoWriter writer)
 	{
-		if ((object)obj.GetType() != (object)typeof(network.ApplyEvent)) {
+		if (obj.GetType() != typeof(network.ApplyEvent)) {
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.ApplyEvent), obj.GetType());
 		}
 		long var_id = obj.@id;
-		if (var_id != (long)0) {
+		if (var_id != 0L) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt64(var_id, writer);
 		}
@@ -370,11 +367,11 @@ ProtoBuf.ProtoReader.NoteObject(obj_, reader);
 	}
 	private static void Write(network.ApplyEvent.Result obj, ProtoBuf.ProtoWriter writer)
 	{
-		if ((object)obj.GetType() != (object)typeof(network.ApplyEvent.Result)) {
+		if (obj.GetType() != typeof(network.ApplyEvent.Result)) {
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.ApplyEvent.Result), obj.GetType());
 		}
 		int var_status = obj.@status;
-		if (var_status != (int)0) {
+		if (var_status != 0) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(var_status, writer);
 		}
@@ -404,10 +401,9 @@ ProtoBuf.ProtoReader.NoteObject(obj_, reader);
 ProtoBuf.ProtoReader.NoteObject(obj_, reader);
 						obj = obj_;
 					}
-					network.ApplyEvent.Result _ = obj;
 					string var_message = reader.ReadString();
 					if (var_message != null) {
-						_.@message = var_message;
+						obj.@message = var_message;
 					}
 					continue;
 				default:
@@ -429,11 +425,11 @@ ProtoBuf.ProtoReader.NoteObject(obj_, reader);
 	}
 	private static void Write(network.BanClanMember obj, ProtoBuf.ProtoWriter writer)
 	{
-		if ((object)obj.GetType() != (object)typeof(network.BanClanMember)) {
+		if (obj.GetType() != typeof(network.BanClanMember)) {
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.BanClanMember), obj.GetType());
 		}
 		long var_playerID = obj.@playerID;
-		if (var_playerID != (long)0) {
+		if (var_playerID != 0L) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt64(var_playerID, writer);
 		}
@@ -471,11 +467,11 @@ ProtoBuf.ProtoReader.NoteObject(obj_, reader);
 	}
 	private static void Write(network.BanClanMember.Result obj, ProtoBuf.ProtoWriter writer)
 	{
-		if ((object)obj.GetType() != (object)typeof(network.BanClanMember.Result)) {
+		if (obj.GetType() != typeof(network.BanClanMember.Result)) {
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.BanClanMember.Result), obj.GetType());
 		}
 		int var_status = obj.@status;
-		if (var_status != (int)0) {
+		if (var_status != 0) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(var_status, writer);
 		}
@@ -505,10 +501,9 @@ ProtoBuf.ProtoReader.NoteObject(obj_, reader);
 ProtoBuf.ProtoReader.NoteObject(obj_, reader);
 						obj = obj_;
 					}
-					network.BanClanMember.Result _ = obj;
 					string var_message = reader.ReadString();
 					if (var_message != null) {
-						_.@message = var_message;
+						obj.@message = var_message;
 					}
 					continue;
 				default:
@@ -530,11 +525,11 @@ ProtoBuf.ProtoReader.NoteObject(obj_, reader);
 	}
 	private static void Write(network.BanPlayer obj, ProtoBuf.ProtoWriter writer)
 	{
-		if ((object)obj.GetType() != (object)typeof(network.BanPlayer)) {
+		if (obj.GetType() != typeof(network.BanPlayer)) {
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.BanPlayer), obj.GetType());
 		}
 		long var_targetID = obj.@targetID;
-		if (var_targetID != (long)0) {
+		if (var_targetID != 0L) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt64(var_targetID, writer);
 		}
@@ -572,11 +567,11 @@ ProtoBuf.ProtoReader.NoteObject(obj_, reader);
 	}
 	private static void Write(network.BanPlayer.Result obj, ProtoBuf.ProtoWriter writer)
 	{
-		if ((object)obj.GetType() != (object)typeof(network.BanPlayer.Result)) {
+		if (obj.GetType() != typeof(network.BanPlayer.Result)) {
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.BanPlayer.Result), obj.GetType());
 		}
 		int var_status = obj.@status;
-		if (var_status != (int)0) {
+		if (var_status != 0) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(var_status, writer);
 		}
@@ -606,10 +601,9 @@ ProtoBuf.ProtoReader.NoteObject(obj_, reader);
 ProtoBuf.ProtoReader.NoteObject(obj_, reader);
 						obj = obj_;
 					}
-					network.BanPlayer.Result _ = obj;
 					string var_message = reader.ReadString();
 					if (var_message != null) {
-						_.@message = var_message;
+						obj.@message = var_message;
 					}
 					continue;
 				default:
@@ -631,7 +625,7 @@ ProtoBuf.ProtoReader.NoteObject(obj_, reader);
 	}
 	private static void Write(network.BrushEnded obj, ProtoBuf.ProtoWriter writer)
 	{
-		if ((object)obj.GetType() != (object)typeof(network.BrushEnded)) {
+		if (obj.GetType() != typeof(network.BrushEnded)) {
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.BrushEnded), obj.GetType());
 		}
 		List<float> var_points = obj.@points;
@@ -692,7 +686,7 @@ ProtoBuf.ProtoReader.NoteObject(obj_, reader);
 	}
 	private static void Write(network.BrushMoved obj, ProtoBuf.ProtoWriter writer)
 	{
-		if ((object)obj.GetType() != (object)typeof(network.BrushMoved)) {
+		if (obj.GetType() != typeof(network.BrushMoved)) {
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.BrushMoved), obj.GetType());
 		}
 		List<float> var_points = obj.@points;
@@ -753,7 +747,7 @@ ProtoBuf.ProtoReader.NoteObject(obj_, reader);
 	}
 	private static void Write(network.BrushStarted obj, ProtoBuf.ProtoWriter writer)
 	{
-		if ((object)obj.GetType() != (object)typeof(network.BrushStarted)) {
+		if (obj.GetType() != typeof(network.BrushStarted)) {
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.BrushStarted), obj.GetType());
 		}
 		List<float> var_points = obj.@points;
@@ -765,17 +759,17 @@ ProtoBuf.ProtoReader.NoteObject(obj_, reader);
 			}
 		}
 		int var_color = obj.@color;
-		if (var_color != (int)0) {
+		if (var_color != 0) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(var_color, writer);
 		}
 		int var_tool = obj.@tool;
-		if (var_tool != (int)0) {
+		if (var_tool != 0) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(var_tool, writer);
 		}
 		float var_lineWidth = obj.@lineWidth;
-		if (var_lineWidth != (float)0) {
+		if (var_lineWidth != 0f) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Fixed32, writer);
 			ProtoBuf.ProtoWriter.WriteSingle(var_lineWidth, writer);
 		}
