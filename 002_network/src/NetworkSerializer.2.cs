@@ -47,11 +47,10 @@ public sealed partial class NetworkSerializer : TypeModel
                     value = new network.DestroyClan.Result();
                     ProtoReader.NoteObject(value, reader);
                 }
-                network.DestroyClan.Result result = value;
                 string text = reader.ReadString();
                 if (text != null)
                 {
-                    result.message = text;
+                    value.message = text;
                     continue;
                 }
                 continue;
@@ -199,11 +198,10 @@ public sealed partial class NetworkSerializer : TypeModel
                     value = new network.DoClanFeatureResult();
                     ProtoReader.NoteObject(value, reader);
                 }
-                network.DoClanFeatureResult doClanFeatureResult = value;
                 string text = reader.ReadString();
                 if (text != null)
                 {
-                    doClanFeatureResult.message = text;
+                    value.message = text;
                     continue;
                 }
                 continue;
@@ -269,11 +267,10 @@ public sealed partial class NetworkSerializer : TypeModel
                     value = new network.EditRoom();
                     ProtoReader.NoteObject(value, reader);
                 }
-                network.EditRoom editRoom = value;
                 string secret = reader.ReadString();
                 if (secret != null)
                 {
-                    editRoom.secret = secret;
+                    value.secret = secret;
                     continue;
                 }
                 continue;
@@ -285,11 +282,10 @@ public sealed partial class NetworkSerializer : TypeModel
                     value = new network.EditRoom();
                     ProtoReader.NoteObject(value, reader);
                 }
-                network.EditRoom namedRoom = value;
                 string name = reader.ReadString();
                 if (name != null)
                 {
-                    namedRoom.name = name;
+                    value.name = name;
                     continue;
                 }
                 continue;
@@ -401,11 +397,10 @@ public sealed partial class NetworkSerializer : TypeModel
                         int fieldNumber = reader.FieldNumber;
                         do
                         {
-                            List<network.TFieldAttackPosition> positions = list;
                             SubItemToken token = ProtoReader.StartSubItem(reader);
                             network.TFieldAttackPosition item = NetworkSerializer.Read((network.TFieldAttackPosition)null, reader);
                             ProtoReader.EndSubItem(token, reader);
-                            positions.Add(item);
+                            list.Add(item);
                         }
                         while (reader.TryReadFieldHeader(fieldNumber));
                     }
@@ -523,14 +518,12 @@ public sealed partial class NetworkSerializer : TypeModel
                     value = new network.FieldUpdated();
                     ProtoReader.NoteObject(value, reader);
                 }
-                network.FieldUpdated fieldUpdated = value;
-                network.TField existing = value.field;
                 SubItemToken token = ProtoReader.StartSubItem(reader);
-                network.TField tfield = NetworkSerializer.Read(existing, reader);
+                network.TField tfield = NetworkSerializer.Read(value.field, reader);
                 ProtoReader.EndSubItem(token, reader);
                 if (tfield != null)
                 {
-                    fieldUpdated.field = tfield;
+                    value.field = tfield;
                 }
             }
         }
@@ -714,11 +707,10 @@ public sealed partial class NetworkSerializer : TypeModel
                     value = new network.FollowFriendResult();
                     ProtoReader.NoteObject(value, reader);
                 }
-                network.FollowFriendResult followFriendResult = value;
                 string text = reader.ReadString();
                 if (text != null)
                 {
-                    followFriendResult.message = text;
+                    value.message = text;
                     continue;
                 }
                 continue;
