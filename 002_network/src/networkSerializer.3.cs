@@ -37,11 +37,10 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(obj = new network.GetCollectingEvent.Result(), reader);
 						instance = obj;
 					}
-					network.GetCollectingEvent.Result messageTarget = instance;
 					string message = reader.ReadString();
 					if (message != null)
 					{
-						messageTarget.message = message;
+						instance.message = message;
 					}
 					continue;
 				
@@ -92,7 +91,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(obj = new network.GetCollectingEvent.Result(), reader);
 						instance = obj;
 					}
-					reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+					reader.AppendExtensionData(instance);
 					continue;
 			}
 		}
@@ -102,15 +101,14 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 			ProtoReader.NoteObject(obj = new network.GetCollectingEvent.Result(), reader);
 			instance = obj;
 		}
-		network.GetCollectingEvent.Result result = instance;
-		return result;
+		return instance;
 	}
 
 	private static void Write(network.GetEventDetails instance, ProtoBuf.ProtoWriter writer)
 	{
-		if (((object)instance).GetType() != typeof(network.GetEventDetails))
+		if (instance.GetType() != typeof(network.GetEventDetails))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(network.GetEventDetails), ((object)instance).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(network.GetEventDetails), instance.GetType());
 		}
 		long id = instance.id;
 		if (id != 0L)
@@ -118,7 +116,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt64(id, writer);
 		}
-		ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		ProtoWriter.AppendExtensionData(instance, writer);
 	}
 
 	private static network.GetEventDetails Read(network.GetEventDetails instance, ProtoBuf.ProtoReader reader)
@@ -145,7 +143,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(obj = new network.GetEventDetails(), reader);
 						instance = obj;
 					}
-					reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+					reader.AppendExtensionData(instance);
 					continue;
 			}
 		}
@@ -155,15 +153,14 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 			ProtoReader.NoteObject(obj = new network.GetEventDetails(), reader);
 			instance = obj;
 		}
-		network.GetEventDetails result = instance;
-		return result;
+		return instance;
 	}
 
 	private static void Write(network.GetEventDetails.Result instance, ProtoBuf.ProtoWriter writer)
 	{
-		if (((object)instance).GetType() != typeof(network.GetEventDetails.Result))
+		if (instance.GetType() != typeof(network.GetEventDetails.Result))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(network.GetEventDetails.Result), ((object)instance).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(network.GetEventDetails.Result), instance.GetType());
 		}
 		int status = instance.status;
 		if (status != 0)
@@ -181,11 +178,11 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 		if (eventValue != null)
 		{
 			ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
-			SubItemToken eventToken = ProtoWriter.StartSubItem((object)eventValue, writer);
+			SubItemToken eventToken = ProtoWriter.StartSubItem(eventValue, writer);
 			Write(eventValue, writer);
 			ProtoWriter.EndSubItem(eventToken, writer);
 		}
-		ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		ProtoWriter.AppendExtensionData(instance, writer);
 	}
 
 	private static network.GetEventDetails.Result Read(network.GetEventDetails.Result instance, ProtoBuf.ProtoReader reader)
@@ -212,11 +209,10 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(obj = new network.GetEventDetails.Result(), reader);
 						instance = obj;
 					}
-					network.GetEventDetails.Result messageTarget = instance;
 					string message = reader.ReadString();
 					if (message != null)
 					{
-						messageTarget.message = message;
+						instance.message = message;
 					}
 					continue;
 				
@@ -227,14 +223,12 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(obj = new network.GetEventDetails.Result(), reader);
 						instance = obj;
 					}
-					network.GetEventDetails.Result eventTarget = instance;
-					network.TEvent existingEvent = instance.@event;
 					SubItemToken eventToken = ProtoReader.StartSubItem(reader);
-					network.TEvent eventValue = Read(existingEvent, reader);
+					network.TEvent eventValue = Read(instance.@event, reader);
 					ProtoReader.EndSubItem(eventToken, reader);
 					if (eventValue != null)
 					{
-						eventTarget.@event = eventValue;
+						instance.@event = eventValue;
 					}
 					continue;
 				
@@ -245,7 +239,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(obj = new network.GetEventDetails.Result(), reader);
 						instance = obj;
 					}
-					reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+					reader.AppendExtensionData(instance);
 					continue;
 			}
 		}
@@ -255,15 +249,14 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 			ProtoReader.NoteObject(obj = new network.GetEventDetails.Result(), reader);
 			instance = obj;
 		}
-		network.GetEventDetails.Result result = instance;
-		return result;
+		return instance;
 	}
 
 	private static void Write(network.GetFarmGuestbook instance, ProtoBuf.ProtoWriter writer)
 	{
-		if (((object)instance).GetType() != typeof(network.GetFarmGuestbook))
+		if (instance.GetType() != typeof(network.GetFarmGuestbook))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(network.GetFarmGuestbook), ((object)instance).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(network.GetFarmGuestbook), instance.GetType());
 		}
 		long playerID = instance.playerID;
 		if (playerID != 0L)
@@ -277,7 +270,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt64(maxID, writer);
 		}
-		ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		ProtoWriter.AppendExtensionData(instance, writer);
 	}
 
 	private static network.GetFarmGuestbook Read(network.GetFarmGuestbook instance, ProtoBuf.ProtoReader reader)
@@ -314,7 +307,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(obj = new network.GetFarmGuestbook(), reader);
 						instance = obj;
 					}
-					reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+					reader.AppendExtensionData(instance);
 					continue;
 			}
 		}
@@ -324,15 +317,14 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 			ProtoReader.NoteObject(obj = new network.GetFarmGuestbook(), reader);
 			instance = obj;
 		}
-		network.GetFarmGuestbook result = instance;
-		return result;
+		return instance;
 	}
 
 	private static void Write(network.GetFarmGuestbook.Result instance, ProtoBuf.ProtoWriter writer)
 	{
-		if (((object)instance).GetType() != typeof(network.GetFarmGuestbook.Result))
+		if (instance.GetType() != typeof(network.GetFarmGuestbook.Result))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(network.GetFarmGuestbook.Result), ((object)instance).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(network.GetFarmGuestbook.Result), instance.GetType());
 		}
 		int status = instance.status;
 		if (status != 0)
@@ -355,7 +347,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 				{
 					network.TGuestbook guestbook = guestbookEnumerator.Current;
 					ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
-					SubItemToken guestbookToken = ProtoWriter.StartSubItem((object)guestbook, writer);
+					SubItemToken guestbookToken = ProtoWriter.StartSubItem(guestbook, writer);
 					Write(guestbook, writer);
 					ProtoWriter.EndSubItem(guestbookToken, writer);
 				}
@@ -371,7 +363,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 		if (player != null)
 		{
 			ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
-			SubItemToken playerToken = ProtoWriter.StartSubItem((object)player, writer);
+			SubItemToken playerToken = ProtoWriter.StartSubItem(player, writer);
 			Write(player, writer);
 			ProtoWriter.EndSubItem(playerToken, writer);
 		}
@@ -381,7 +373,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 			ProtoWriter.WriteFieldHeader(6, WireType.String, writer);
 			ProtoWriter.WriteString(introduction, writer);
 		}
-		ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		ProtoWriter.AppendExtensionData(instance, writer);
 	}
 
 	private static network.GetFarmGuestbook.Result Read(network.GetFarmGuestbook.Result instance, ProtoBuf.ProtoReader reader)
@@ -408,11 +400,10 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(obj = new network.GetFarmGuestbook.Result(), reader);
 						instance = obj;
 					}
-					network.GetFarmGuestbook.Result messageTarget = instance;
 					string message = reader.ReadString();
 					if (message != null)
 					{
-						messageTarget.message = message;
+						instance.message = message;
 					}
 					continue;
 				
@@ -458,14 +449,12 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(obj = new network.GetFarmGuestbook.Result(), reader);
 						instance = obj;
 					}
-					network.GetFarmGuestbook.Result playerTarget = instance;
-					network.TPlayer existingPlayer = instance.player;
 					SubItemToken playerToken = ProtoReader.StartSubItem(reader);
-					network.TPlayer player = Read(existingPlayer, reader);
+					network.TPlayer player = Read(instance.player, reader);
 					ProtoReader.EndSubItem(playerToken, reader);
 					if (player != null)
 					{
-						playerTarget.player = player;
+						instance.player = player;
 					}
 					continue;
 				
@@ -476,11 +465,10 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(obj = new network.GetFarmGuestbook.Result(), reader);
 						instance = obj;
 					}
-					network.GetFarmGuestbook.Result introductionTarget = instance;
 					string introduction = reader.ReadString();
 					if (introduction != null)
 					{
-						introductionTarget.introduction = introduction;
+						instance.introduction = introduction;
 					}
 					continue;
 				
@@ -491,7 +479,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(obj = new network.GetFarmGuestbook.Result(), reader);
 						instance = obj;
 					}
-					reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+					reader.AppendExtensionData(instance);
 					continue;
 			}
 		}
@@ -501,17 +489,16 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 			ProtoReader.NoteObject(obj = new network.GetFarmGuestbook.Result(), reader);
 			instance = obj;
 		}
-		network.GetFarmGuestbook.Result result = instance;
-		return result;
+		return instance;
 	}
 
 	private static void Write(network.GetFarmRooms instance, ProtoBuf.ProtoWriter writer)
 	{
-		if (((object)instance).GetType() != typeof(network.GetFarmRooms))
+		if (instance.GetType() != typeof(network.GetFarmRooms))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(network.GetFarmRooms), ((object)instance).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(network.GetFarmRooms), instance.GetType());
 		}
-		ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		ProtoWriter.AppendExtensionData(instance, writer);
 	}
 
 	private static network.GetFarmRooms Read(network.GetFarmRooms instance, ProtoBuf.ProtoReader reader)
@@ -528,7 +515,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(obj = new network.GetFarmRooms(), reader);
 						instance = obj;
 					}
-					reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+					reader.AppendExtensionData(instance);
 					continue;
 			}
 		}
@@ -538,15 +525,14 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 			ProtoReader.NoteObject(obj = new network.GetFarmRooms(), reader);
 			instance = obj;
 		}
-		network.GetFarmRooms result = instance;
-		return result;
+		return instance;
 	}
 
 	private static void Write(network.GetFarmRooms.Result instance, ProtoBuf.ProtoWriter writer)
 	{
-		if (((object)instance).GetType() != typeof(network.GetFarmRooms.Result))
+		if (instance.GetType() != typeof(network.GetFarmRooms.Result))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(network.GetFarmRooms.Result), ((object)instance).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(network.GetFarmRooms.Result), instance.GetType());
 		}
 		int status = instance.status;
 		if (status != 0)
@@ -569,13 +555,13 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 				{
 					network.TRoomStub room = roomEnumerator.Current;
 					ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
-					SubItemToken roomToken = ProtoWriter.StartSubItem((object)room, writer);
+					SubItemToken roomToken = ProtoWriter.StartSubItem(room, writer);
 					Write(room, writer);
 					ProtoWriter.EndSubItem(roomToken, writer);
 				}
 			}
 		}
-		ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		ProtoWriter.AppendExtensionData(instance, writer);
 	}
 
 	private static network.GetFarmRooms.Result Read(network.GetFarmRooms.Result instance, ProtoBuf.ProtoReader reader)
@@ -602,11 +588,10 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(obj = new network.GetFarmRooms.Result(), reader);
 						instance = obj;
 					}
-					network.GetFarmRooms.Result messageTarget = instance;
 					string message = reader.ReadString();
 					if (message != null)
 					{
-						messageTarget.message = message;
+						instance.message = message;
 					}
 					continue;
 				
@@ -642,7 +627,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(obj = new network.GetFarmRooms.Result(), reader);
 						instance = obj;
 					}
-					reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+					reader.AppendExtensionData(instance);
 					continue;
 			}
 		}
@@ -652,17 +637,16 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 			ProtoReader.NoteObject(obj = new network.GetFarmRooms.Result(), reader);
 			instance = obj;
 		}
-		network.GetFarmRooms.Result result = instance;
-		return result;
+		return instance;
 	}
 
 	private static void Write(network.GetFriendRecommendation instance, ProtoBuf.ProtoWriter writer)
 	{
-		if (((object)instance).GetType() != typeof(network.GetFriendRecommendation))
+		if (instance.GetType() != typeof(network.GetFriendRecommendation))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(network.GetFriendRecommendation), ((object)instance).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(network.GetFriendRecommendation), instance.GetType());
 		}
-		ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		ProtoWriter.AppendExtensionData(instance, writer);
 	}
 
 	private static network.GetFriendRecommendation Read(network.GetFriendRecommendation instance, ProtoBuf.ProtoReader reader)
@@ -679,7 +663,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(obj = new network.GetFriendRecommendation(), reader);
 						instance = obj;
 					}
-					reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+					reader.AppendExtensionData(instance);
 					continue;
 			}
 		}
@@ -689,15 +673,14 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 			ProtoReader.NoteObject(obj = new network.GetFriendRecommendation(), reader);
 			instance = obj;
 		}
-		network.GetFriendRecommendation result = instance;
-		return result;
+		return instance;
 	}
 
 	private static void Write(network.GetFriendRecommendation.Result instance, ProtoBuf.ProtoWriter writer)
 	{
-		if (((object)instance).GetType() != typeof(network.GetFriendRecommendation.Result))
+		if (instance.GetType() != typeof(network.GetFriendRecommendation.Result))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(network.GetFriendRecommendation.Result), ((object)instance).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(network.GetFriendRecommendation.Result), instance.GetType());
 		}
 		bool recommended = instance.recommended;
 		if (recommended)
@@ -717,7 +700,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(rewardAvailableCounter, writer);
 		}
-		ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		ProtoWriter.AppendExtensionData(instance, writer);
 	}
 
 	private static network.GetFriendRecommendation.Result Read(network.GetFriendRecommendation.Result instance, ProtoBuf.ProtoReader reader)
@@ -764,7 +747,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(obj = new network.GetFriendRecommendation.Result(), reader);
 						instance = obj;
 					}
-					reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+					reader.AppendExtensionData(instance);
 					continue;
 			}
 		}
@@ -774,17 +757,16 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 			ProtoReader.NoteObject(obj = new network.GetFriendRecommendation.Result(), reader);
 			instance = obj;
 		}
-		network.GetFriendRecommendation.Result result = instance;
-		return result;
+		return instance;
 	}
 
 	private static void Write(network.GetFriends instance, ProtoBuf.ProtoWriter writer)
 	{
-		if (((object)instance).GetType() != typeof(network.GetFriends))
+		if (instance.GetType() != typeof(network.GetFriends))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(network.GetFriends), ((object)instance).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(network.GetFriends), instance.GetType());
 		}
-		ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		ProtoWriter.AppendExtensionData(instance, writer);
 	}
 
 	private static network.GetFriends Read(network.GetFriends instance, ProtoBuf.ProtoReader reader)
@@ -801,7 +783,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(obj = new network.GetFriends(), reader);
 						instance = obj;
 					}
-					reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+					reader.AppendExtensionData(instance);
 					continue;
 			}
 		}
@@ -811,15 +793,14 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 			ProtoReader.NoteObject(obj = new network.GetFriends(), reader);
 			instance = obj;
 		}
-		network.GetFriends result = instance;
-		return result;
+		return instance;
 	}
 
 	private static void Write(network.GetFriendsResult instance, ProtoBuf.ProtoWriter writer)
 	{
-		if (((object)instance).GetType() != typeof(network.GetFriendsResult))
+		if (instance.GetType() != typeof(network.GetFriendsResult))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(network.GetFriendsResult), ((object)instance).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(network.GetFriendsResult), instance.GetType());
 		}
 		int status = instance.status;
 		if (status != 0)
@@ -842,7 +823,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 				{
 					network.TPlayer friend = friendEnumerator.Current;
 					ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
-					SubItemToken friendToken = ProtoWriter.StartSubItem((object)friend, writer);
+					SubItemToken friendToken = ProtoWriter.StartSubItem(friend, writer);
 					Write(friend, writer);
 					ProtoWriter.EndSubItem(friendToken, writer);
 				}
@@ -857,7 +838,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 				{
 					network.TPlayer follower = followerEnumerator.Current;
 					ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
-					SubItemToken followerToken = ProtoWriter.StartSubItem((object)follower, writer);
+					SubItemToken followerToken = ProtoWriter.StartSubItem(follower, writer);
 					Write(follower, writer);
 					ProtoWriter.EndSubItem(followerToken, writer);
 				}
@@ -869,7 +850,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(allowFollowing, writer);
 		}
-		ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		ProtoWriter.AppendExtensionData(instance, writer);
 	}
 
 	private static network.GetFriendsResult Read(network.GetFriendsResult instance, ProtoBuf.ProtoReader reader)
@@ -896,11 +877,10 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(obj = new network.GetFriendsResult(), reader);
 						instance = obj;
 					}
-					network.GetFriendsResult messageTarget = instance;
 					string message = reader.ReadString();
 					if (message != null)
 					{
-						messageTarget.message = message;
+						instance.message = message;
 					}
 					continue;
 				
@@ -971,7 +951,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(obj = new network.GetFriendsResult(), reader);
 						instance = obj;
 					}
-					reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+					reader.AppendExtensionData(instance);
 					continue;
 			}
 		}
@@ -981,7 +961,6 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
 			ProtoReader.NoteObject(obj = new network.GetFriendsResult(), reader);
 			instance = obj;
 		}
-		network.GetFriendsResult result = instance;
-		return result;
+		return instance;
 	}
 }
