@@ -21,9 +21,9 @@ public sealed partial class NetworkSerializer : TypeModel {
     case 3: {
   if (__pb__obj == null) { __pb__obj = new network.GetRoomsResult(); ProtoReader.NoteObject(__pb__obj, source); }
  {
-  List<network.TRoomStub> __pbn__subItem = __pb__obj.rooms;
-  if (__pbn__subItem == null) { __pbn__subItem = new List<network.TRoomStub>(); }
-  int tmpfield = source.FieldNumber; do { global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source); __pbn__subItem.Add(Read((network.TRoomStub)null, source)); ProtoReader.EndSubItem(token, source); } while (source.TryReadFieldHeader(tmpfield));
+  List<network.TRoomStub> list = __pb__obj.rooms;
+  if (list == null) { list = new List<network.TRoomStub>(); }
+  int tmpfield = source.FieldNumber; do { global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source); list.Add(Read((network.TRoomStub)null, source)); ProtoReader.EndSubItem(token, source); } while (source.TryReadFieldHeader(tmpfield));
  }
     break;
    }
@@ -35,9 +35,9 @@ public sealed partial class NetworkSerializer : TypeModel {
     case 5: {
   if (__pb__obj == null) { __pb__obj = new network.GetRoomsResult(); ProtoReader.NoteObject(__pb__obj, source); }
  {
-  List<network.TEdge> __pbn__subItem = __pb__obj.edges;
-  if (__pbn__subItem == null) { __pbn__subItem = new List<network.TEdge>(); }
-  int tmpfield = source.FieldNumber; do { global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source); __pbn__subItem.Add(Read((network.TEdge)null, source)); ProtoReader.EndSubItem(token, source); } while (source.TryReadFieldHeader(tmpfield));
+  List<network.TEdge> list = __pb__obj.edges;
+  if (list == null) { list = new List<network.TEdge>(); }
+  int tmpfield = source.FieldNumber; do { global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source); list.Add(Read((network.TEdge)null, source)); ProtoReader.EndSubItem(token, source); } while (source.TryReadFieldHeader(tmpfield));
  }
     break;
    }
@@ -54,18 +54,18 @@ public sealed partial class NetworkSerializer : TypeModel {
  private static void Write(network.GetStats __pb__obj, ProtoWriter dest) {
   if(__pb__obj.GetType() != typeof(network.GetStats)) TypeModel.ThrowUnexpectedSubtype(typeof(network.GetStats), __pb__obj.GetType());
  {
-  long __pb__val = __pb__obj.playerID;
-  if(__pb__val != 0L) {
+  long value = __pb__obj.playerID;
+  if(value != 0L) {
   ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-  ProtoWriter.WriteInt64(__pb__val, dest);
+  ProtoWriter.WriteInt64(value, dest);
  
   } // default
  }
  {
-  int __pb__val = __pb__obj.mode;
-  if(__pb__val != 0) {
+  int value = __pb__obj.mode;
+  if(value != 0) {
   ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-  ProtoWriter.WriteInt32(__pb__val, dest);
+  ProtoWriter.WriteInt32(value, dest);
  
   } // default
  }
@@ -98,26 +98,26 @@ public sealed partial class NetworkSerializer : TypeModel {
  private static void Write(network.GetStatsResult __pb__obj, ProtoWriter dest) {
   if(__pb__obj.GetType() != typeof(network.GetStatsResult)) TypeModel.ThrowUnexpectedSubtype(typeof(network.GetStatsResult), __pb__obj.GetType());
  {
-  int __pb__val = __pb__obj.status;
-  if(__pb__val != 0) {
+  int value = __pb__obj.status;
+  if(value != 0) {
   ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-  ProtoWriter.WriteInt32(__pb__val, dest);
+  ProtoWriter.WriteInt32(value, dest);
  
   } // default
  }
  {
-  string __pb__val = __pb__obj.message;
-  if((object)__pb__val != (object)null && (__pb__val.Length != 0)) {
+  string value = __pb__obj.message;
+  if(value != null && (value.Length != 0)) {
   ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-  ProtoWriter.WriteString(__pb__val, dest);
+  ProtoWriter.WriteString(value, dest);
  
   } // default
  }
  {
-  network.TPlayer __pb__val = __pb__obj.player;
-  if((object)__pb__val != (object)null) {
+  network.TPlayer value = __pb__obj.player;
+  if(value != null) {
   ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-  SubItemToken token = ProtoWriter.StartSubItem(__pb__val, dest); Write(__pb__val, dest); ProtoWriter.EndSubItem(token, dest);
+  SubItemToken token = ProtoWriter.StartSubItem(value, dest); Write(value, dest); ProtoWriter.EndSubItem(token, dest);
  
   } // default
  }
@@ -140,9 +140,8 @@ public sealed partial class NetworkSerializer : TypeModel {
     case 3: {
   if (__pb__obj == null) { __pb__obj = new network.GetStatsResult(); ProtoReader.NoteObject(__pb__obj, source); }
  {
-  network.TPlayer __pbn__subItem = __pb__obj.player;
-  global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source); network.TPlayer __pbn__tmp = Read(__pbn__subItem, source); ProtoReader.EndSubItem(token, source);
-  if((object)__pbn__tmp != null) __pb__obj.player = __pbn__tmp;
+  global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source); network.TPlayer player = Read(__pb__obj.player, source); ProtoReader.EndSubItem(token, source);
+  if(player != null) __pb__obj.player = player;
  }
     break;
    }
@@ -177,18 +176,18 @@ public sealed partial class NetworkSerializer : TypeModel {
  private static void Write(network.GiveClan.Result __pb__obj, ProtoWriter dest) {
   if(__pb__obj.GetType() != typeof(network.GiveClan.Result)) TypeModel.ThrowUnexpectedSubtype(typeof(network.GiveClan.Result), __pb__obj.GetType());
  {
-  int __pb__val = __pb__obj.status;
-  if(__pb__val != 0) {
+  int value = __pb__obj.status;
+  if(value != 0) {
   ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-  ProtoWriter.WriteInt32(__pb__val, dest);
+  ProtoWriter.WriteInt32(value, dest);
  
   } // default
  }
  {
-  string __pb__val = __pb__obj.message;
-  if((object)__pb__val != (object)null && (__pb__val.Length != 0)) {
+  string value = __pb__obj.message;
+  if(value != null && (value.Length != 0)) {
   ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-  ProtoWriter.WriteString(__pb__val, dest);
+  ProtoWriter.WriteString(value, dest);
  
   } // default
  }
@@ -221,45 +220,43 @@ public sealed partial class NetworkSerializer : TypeModel {
  private static void Write(network.GotGachaItems __pb__obj, ProtoWriter dest) {
   if(__pb__obj.GetType() != typeof(network.GotGachaItems)) TypeModel.ThrowUnexpectedSubtype(typeof(network.GotGachaItems), __pb__obj.GetType());
  {
-  List<network.TItem> __pbn__list = __pb__obj.items;
-  if(__pbn__list != null) {
-  List<network.TItem>.Enumerator iter = __pbn__list.GetEnumerator();
+  List<network.TItem> list = __pb__obj.items;
+  if(list != null) {
+  List<network.TItem>.Enumerator iter = list.GetEnumerator();
   while(iter.MoveNext()) { 
   ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-  network.TItem __pb__val = iter.Current;
-  SubItemToken token = ProtoWriter.StartSubItem(__pb__val, dest); Write(__pb__val, dest); ProtoWriter.EndSubItem(token, dest);
+  network.TItem value = iter.Current;
+  SubItemToken token = ProtoWriter.StartSubItem(value, dest); Write(value, dest); ProtoWriter.EndSubItem(token, dest);
  
   }
   } // default
  }
  {
-  List<int> __pbn__list = __pb__obj.itemDays;
-  if(__pbn__list != null) {
-  List<int>.Enumerator iter = __pbn__list.GetEnumerator();
+  List<int> list = __pb__obj.itemDays;
+  if(list != null) {
+  List<int>.Enumerator iter = list.GetEnumerator();
   while(iter.MoveNext()) { 
   ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-  int __pb__val = iter.Current;
-  ProtoWriter.WriteInt32(__pb__val, dest);
+  ProtoWriter.WriteInt32(iter.Current, dest);
  
   }
   } // default
  }
  {
-  long __pb__val = __pb__obj.continuousItemID;
-  if(__pb__val != 0L) {
+  long value = __pb__obj.continuousItemID;
+  if(value != 0L) {
   ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-  ProtoWriter.WriteInt64(__pb__val, dest);
+  ProtoWriter.WriteInt64(value, dest);
  
   } // default
  }
  {
-  List<int> __pbn__list = __pb__obj.itemLife;
-  if(__pbn__list != null) {
-  List<int>.Enumerator iter = __pbn__list.GetEnumerator();
+  List<int> list = __pb__obj.itemLife;
+  if(list != null) {
+  List<int>.Enumerator iter = list.GetEnumerator();
   while(iter.MoveNext()) { 
   ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-  int __pb__val = iter.Current;
-  ProtoWriter.WriteInt32(__pb__val, dest);
+  ProtoWriter.WriteInt32(iter.Current, dest);
  
   }
   } // default
@@ -273,19 +270,19 @@ public sealed partial class NetworkSerializer : TypeModel {
     case 1: {
   if (__pb__obj == null) { __pb__obj = new network.GotGachaItems(); ProtoReader.NoteObject(__pb__obj, source); }
  {
-  List<network.TItem> __pbn__subItem = __pb__obj.items;
-  if (__pbn__subItem == null) { __pbn__subItem = new List<network.TItem>(); }
-  int tmpfield = source.FieldNumber; do { global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source); __pbn__subItem.Add(Read((network.TItem)null, source)); ProtoReader.EndSubItem(token, source); } while (source.TryReadFieldHeader(tmpfield));
+  List<network.TItem> list = __pb__obj.items;
+  if (list == null) { list = new List<network.TItem>(); }
+  int tmpfield = source.FieldNumber; do { global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source); list.Add(Read((network.TItem)null, source)); ProtoReader.EndSubItem(token, source); } while (source.TryReadFieldHeader(tmpfield));
  }
     break;
    }
     case 2: {
   if (__pb__obj == null) { __pb__obj = new network.GotGachaItems(); ProtoReader.NoteObject(__pb__obj, source); }
  {
-  List<int> __pbn__subItem = __pb__obj.itemDays;
-  if (__pbn__subItem == null) { __pbn__subItem = new List<int>(); }
-  if(source.WireType != WireType.String) { int tmpfield = source.FieldNumber; do { __pbn__subItem.Add(source.ReadInt32()); } while (source.TryReadFieldHeader(tmpfield)); }
-  else { global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);  while(ProtoReader.HasSubValue(WireType.Variant, source)) __pbn__subItem.Add(source.ReadInt32()); ProtoReader.EndSubItem(token, source); }
+  List<int> list = __pb__obj.itemDays;
+  if (list == null) { list = new List<int>(); }
+  if(source.WireType != WireType.String) { int tmpfield = source.FieldNumber; do { list.Add(source.ReadInt32()); } while (source.TryReadFieldHeader(tmpfield)); }
+  else { global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);  while(ProtoReader.HasSubValue(WireType.Variant, source)) list.Add(source.ReadInt32()); ProtoReader.EndSubItem(token, source); }
  }
     break;
    }
@@ -297,10 +294,10 @@ public sealed partial class NetworkSerializer : TypeModel {
     case 4: {
   if (__pb__obj == null) { __pb__obj = new network.GotGachaItems(); ProtoReader.NoteObject(__pb__obj, source); }
  {
-  List<int> __pbn__subItem = __pb__obj.itemLife;
-  if (__pbn__subItem == null) { __pbn__subItem = new List<int>(); }
-  if(source.WireType != WireType.String) { int tmpfield = source.FieldNumber; do { __pbn__subItem.Add(source.ReadInt32()); } while (source.TryReadFieldHeader(tmpfield)); }
-  else { global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);  while(ProtoReader.HasSubValue(WireType.Variant, source)) __pbn__subItem.Add(source.ReadInt32()); ProtoReader.EndSubItem(token, source); }
+  List<int> list = __pb__obj.itemLife;
+  if (list == null) { list = new List<int>(); }
+  if(source.WireType != WireType.String) { int tmpfield = source.FieldNumber; do { list.Add(source.ReadInt32()); } while (source.TryReadFieldHeader(tmpfield)); }
+  else { global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);  while(ProtoReader.HasSubValue(WireType.Variant, source)) list.Add(source.ReadInt32()); ProtoReader.EndSubItem(token, source); }
  }
     break;
    }
@@ -317,18 +314,18 @@ public sealed partial class NetworkSerializer : TypeModel {
  private static void Write(network.GotMegaphone __pb__obj, ProtoWriter dest) {
   if(__pb__obj.GetType() != typeof(network.GotMegaphone)) TypeModel.ThrowUnexpectedSubtype(typeof(network.GotMegaphone), __pb__obj.GetType());
  {
-  string __pb__val = __pb__obj.text;
-  if((object)__pb__val != (object)null && (__pb__val.Length != 0)) {
+  string value = __pb__obj.text;
+  if(value != null && (value.Length != 0)) {
   ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-  ProtoWriter.WriteString(__pb__val, dest);
+  ProtoWriter.WriteString(value, dest);
  
   } // default
  }
  {
-  uint __pb__val = __pb__obj.color;
-  if(__pb__val != 0u) {
+  uint value = __pb__obj.color;
+  if(value != 0u) {
   ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-  ProtoWriter.WriteUInt32(__pb__val, dest);
+  ProtoWriter.WriteUInt32(value, dest);
  
   } // default
  }
@@ -361,10 +358,10 @@ public sealed partial class NetworkSerializer : TypeModel {
  private static void Write(network.InviteClan __pb__obj, ProtoWriter dest) {
   if(__pb__obj.GetType() != typeof(network.InviteClan)) TypeModel.ThrowUnexpectedSubtype(typeof(network.InviteClan), __pb__obj.GetType());
  {
-  string __pb__val = __pb__obj.name;
-  if((object)__pb__val != (object)null && (__pb__val.Length != 0)) {
+  string value = __pb__obj.name;
+  if(value != null && (value.Length != 0)) {
   ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-  ProtoWriter.WriteString(__pb__val, dest);
+  ProtoWriter.WriteString(value, dest);
  
   } // default
  }
@@ -392,18 +389,18 @@ public sealed partial class NetworkSerializer : TypeModel {
  private static void Write(network.InviteClanResult __pb__obj, ProtoWriter dest) {
   if(__pb__obj.GetType() != typeof(network.InviteClanResult)) TypeModel.ThrowUnexpectedSubtype(typeof(network.InviteClanResult), __pb__obj.GetType());
  {
-  int __pb__val = __pb__obj.status;
-  if(__pb__val != 0) {
+  int value = __pb__obj.status;
+  if(value != 0) {
   ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-  ProtoWriter.WriteInt32(__pb__val, dest);
+  ProtoWriter.WriteInt32(value, dest);
  
   } // default
  }
  {
-  string __pb__val = __pb__obj.message;
-  if((object)__pb__val != (object)null && (__pb__val.Length != 0)) {
+  string value = __pb__obj.message;
+  if(value != null && (value.Length != 0)) {
   ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-  ProtoWriter.WriteString(__pb__val, dest);
+  ProtoWriter.WriteString(value, dest);
  
   } // default
  }
@@ -436,10 +433,10 @@ public sealed partial class NetworkSerializer : TypeModel {
  private static void Write(network.InviteFriend __pb__obj, ProtoWriter dest) {
   if(__pb__obj.GetType() != typeof(network.InviteFriend)) TypeModel.ThrowUnexpectedSubtype(typeof(network.InviteFriend), __pb__obj.GetType());
  {
-  long __pb__val = __pb__obj.playerID;
-  if(__pb__val != 0L) {
+  long value = __pb__obj.playerID;
+  if(value != 0L) {
   ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-  ProtoWriter.WriteInt64(__pb__val, dest);
+  ProtoWriter.WriteInt64(value, dest);
  
   } // default
  }
@@ -467,18 +464,18 @@ public sealed partial class NetworkSerializer : TypeModel {
  private static void Write(network.InviteFriendResult __pb__obj, ProtoWriter dest) {
   if(__pb__obj.GetType() != typeof(network.InviteFriendResult)) TypeModel.ThrowUnexpectedSubtype(typeof(network.InviteFriendResult), __pb__obj.GetType());
  {
-  int __pb__val = __pb__obj.status;
-  if(__pb__val != 0) {
+  int value = __pb__obj.status;
+  if(value != 0) {
   ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-  ProtoWriter.WriteInt32(__pb__val, dest);
+  ProtoWriter.WriteInt32(value, dest);
  
   } // default
  }
  {
-  string __pb__val = __pb__obj.message;
-  if((object)__pb__val != (object)null && (__pb__val.Length != 0)) {
+  string value = __pb__obj.message;
+  if(value != null && (value.Length != 0)) {
   ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-  ProtoWriter.WriteString(__pb__val, dest);
+  ProtoWriter.WriteString(value, dest);
  
   } // default
  }
@@ -511,10 +508,10 @@ public sealed partial class NetworkSerializer : TypeModel {
  private static void Write(network.JoinChat __pb__obj, ProtoWriter dest) {
   if(__pb__obj.GetType() != typeof(network.JoinChat)) TypeModel.ThrowUnexpectedSubtype(typeof(network.JoinChat), __pb__obj.GetType());
  {
-  long __pb__val = __pb__obj.chatID;
-  if(__pb__val != 0L) {
+  long value = __pb__obj.chatID;
+  if(value != 0L) {
   ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-  ProtoWriter.WriteInt64(__pb__val, dest);
+  ProtoWriter.WriteInt64(value, dest);
  
   } // default
  }
@@ -542,34 +539,34 @@ public sealed partial class NetworkSerializer : TypeModel {
  private static void Write(network.JoinChat.Result __pb__obj, ProtoWriter dest) {
   if(__pb__obj.GetType() != typeof(network.JoinChat.Result)) TypeModel.ThrowUnexpectedSubtype(typeof(network.JoinChat.Result), __pb__obj.GetType());
  {
-  int __pb__val = __pb__obj.status;
-  if(__pb__val != 0) {
+  int value = __pb__obj.status;
+  if(value != 0) {
   ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-  ProtoWriter.WriteInt32(__pb__val, dest);
+  ProtoWriter.WriteInt32(value, dest);
  
   } // default
  }
  {
-  string __pb__val = __pb__obj.message;
-  if((object)__pb__val != (object)null && (__pb__val.Length != 0)) {
+  string value = __pb__obj.message;
+  if(value != null && (value.Length != 0)) {
   ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-  ProtoWriter.WriteString(__pb__val, dest);
+  ProtoWriter.WriteString(value, dest);
  
   } // default
  }
  {
-  network.TChat __pb__val = __pb__obj.chat;
-  if((object)__pb__val != (object)null) {
+  network.TChat value = __pb__obj.chat;
+  if(value != null) {
   ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-  SubItemToken token = ProtoWriter.StartSubItem(__pb__val, dest); Write(__pb__val, dest); ProtoWriter.EndSubItem(token, dest);
+  SubItemToken token = ProtoWriter.StartSubItem(value, dest); Write(value, dest); ProtoWriter.EndSubItem(token, dest);
  
   } // default
  }
  {
-  bool __pb__val = __pb__obj.liked;
-  if(__pb__val != false) {
+  bool value = __pb__obj.liked;
+  if(value != false) {
   ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-  ProtoWriter.WriteBoolean(__pb__val, dest);
+  ProtoWriter.WriteBoolean(value, dest);
  
   } // default
  }
