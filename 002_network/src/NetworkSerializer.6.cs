@@ -3,7 +3,7 @@ using ProtoBuf.Meta;
 
 public sealed partial class NetworkSerializer : TypeModel
 {
-	private static network.Packet.Type Read(network.Packet.Type x, ProtoBuf.ProtoReader source)
+	private static network.Packet.Type Read(network.Packet.Type value, ProtoBuf.ProtoReader source)
 	{
 		int num = source.ReadInt32();
 		switch (num)
@@ -270,17 +270,17 @@ public sealed partial class NetworkSerializer : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(network.Ping), value.GetType());
 		}
-		float num = value.timeOld;
-		if (num != 0f)
+		float timeOld = value.timeOld;
+		if (timeOld != 0f)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Fixed32, dest);
-			ProtoBuf.ProtoWriter.WriteSingle(num, dest);
+			ProtoBuf.ProtoWriter.WriteSingle(timeOld, dest);
 		}
-		double num2 = value.time;
-		if (num2 != 0.0)
+		double time = value.time;
+		if (time != 0.0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Fixed64, dest);
-			ProtoBuf.ProtoWriter.WriteDouble(num2, dest);
+			ProtoBuf.ProtoWriter.WriteDouble(time, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
