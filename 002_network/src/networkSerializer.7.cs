@@ -5,12 +5,12 @@ using global::ProtoBuf.Meta;
 
 public sealed partial class NetworkSerializer : TypeModel
 {
-    #region Sub-message serializers
+    #region Message serializers
     private static void Write(global::network.PlayerUpdated obj, ProtoWriter dest)
     {
         if (obj.GetType() != typeof(global::network.PlayerUpdated)) TypeModel.ThrowUnexpectedSubtype(typeof(global::network.PlayerUpdated), obj.GetType());
         if(obj.player != null) { ProtoWriter.WriteFieldHeader(1, WireType.String, dest); {global::ProtoBuf.SubItemToken writeToken = ProtoWriter.StartSubItem(obj.player, dest); Write(obj.player, dest); ProtoWriter.EndSubItem(writeToken, dest);} }
-        ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+        ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static global::network.PlayerUpdated Read(global::network.PlayerUpdated obj, ProtoReader source)
     {
@@ -21,11 +21,11 @@ public sealed partial class NetworkSerializer : TypeModel
             {
                 case 1:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::network.PlayerUpdated(), source);
-                    {global::network.PlayerUpdated o = obj; global::network.TPlayer value = obj.player; var tok = ProtoReader.StartSubItem(source); value = Read(value, source); ProtoReader.EndSubItem(tok, source); if (value != null) o.player = value;}
+                    {global::network.TPlayer value = obj.player; var tok = ProtoReader.StartSubItem(source); value = Read(value, source); ProtoReader.EndSubItem(tok, source); if (value != null) obj.player = value;}
                     continue;
                 default:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::network.PlayerUpdated(), source);
-                    source.AppendExtensionData((IExtensible)obj);
+                    source.AppendExtensionData(obj);
                     continue;
             }
         }
@@ -36,7 +36,7 @@ public sealed partial class NetworkSerializer : TypeModel
     private static void Write(global::network.PlayMoralEducation obj, ProtoWriter dest)
     {
         if (obj.GetType() != typeof(global::network.PlayMoralEducation)) TypeModel.ThrowUnexpectedSubtype(typeof(global::network.PlayMoralEducation), obj.GetType());
-        ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+        ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static global::network.PlayMoralEducation Read(global::network.PlayMoralEducation obj, ProtoReader source)
     {
@@ -47,7 +47,7 @@ public sealed partial class NetworkSerializer : TypeModel
             {
                 default:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::network.PlayMoralEducation(), source);
-                    source.AppendExtensionData((IExtensible)obj);
+                    source.AppendExtensionData(obj);
                     continue;
             }
         }
@@ -60,7 +60,7 @@ public sealed partial class NetworkSerializer : TypeModel
         if (obj.GetType() != typeof(global::network.PostFarmGuestbook)) TypeModel.ThrowUnexpectedSubtype(typeof(global::network.PostFarmGuestbook), obj.GetType());
         if(obj.playerID != default(long)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt64(obj.playerID, dest); }
         if(obj.text != null && obj.text != "") { ProtoWriter.WriteFieldHeader(2, WireType.String, dest); ProtoWriter.WriteString(obj.text, dest); }
-        ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+        ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static global::network.PostFarmGuestbook Read(global::network.PostFarmGuestbook obj, ProtoReader source)
     {
@@ -75,11 +75,11 @@ public sealed partial class NetworkSerializer : TypeModel
                     continue;
                 case 2:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::network.PostFarmGuestbook(), source);
-                    {global::network.PostFarmGuestbook o = obj; string value = source.ReadString(); if (value != null) o.text = value;}
+                    {string value = source.ReadString(); if (value != null) obj.text = value;}
                     continue;
                 default:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::network.PostFarmGuestbook(), source);
-                    source.AppendExtensionData((IExtensible)obj);
+                    source.AppendExtensionData(obj);
                     continue;
             }
         }
@@ -93,7 +93,7 @@ public sealed partial class NetworkSerializer : TypeModel
         if(obj.status != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(obj.status, dest); }
         if(obj.message != null && obj.message != "") { ProtoWriter.WriteFieldHeader(2, WireType.String, dest); ProtoWriter.WriteString(obj.message, dest); }
         if(obj.guestbook != null) { ProtoWriter.WriteFieldHeader(3, WireType.String, dest); {global::ProtoBuf.SubItemToken writeToken = ProtoWriter.StartSubItem(obj.guestbook, dest); Write(obj.guestbook, dest); ProtoWriter.EndSubItem(writeToken, dest);} }
-        ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+        ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static global::network.PostFarmGuestbook.Result Read(global::network.PostFarmGuestbook.Result obj, ProtoReader source)
     {
@@ -108,15 +108,15 @@ public sealed partial class NetworkSerializer : TypeModel
                     continue;
                 case 2:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::network.PostFarmGuestbook.Result(), source);
-                    {global::network.PostFarmGuestbook.Result o = obj; string value = source.ReadString(); if (value != null) o.message = value;}
+                    {string value = source.ReadString(); if (value != null) obj.message = value;}
                     continue;
                 case 3:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::network.PostFarmGuestbook.Result(), source);
-                    {global::network.PostFarmGuestbook.Result o = obj; global::network.TGuestbook value = obj.guestbook; var tok = ProtoReader.StartSubItem(source); value = Read(value, source); ProtoReader.EndSubItem(tok, source); if (value != null) o.guestbook = value;}
+                    {global::network.TGuestbook value = obj.guestbook; var tok = ProtoReader.StartSubItem(source); value = Read(value, source); ProtoReader.EndSubItem(tok, source); if (value != null) obj.guestbook = value;}
                     continue;
                 default:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::network.PostFarmGuestbook.Result(), source);
-                    source.AppendExtensionData((IExtensible)obj);
+                    source.AppendExtensionData(obj);
                     continue;
             }
         }
@@ -129,7 +129,7 @@ public sealed partial class NetworkSerializer : TypeModel
         if (obj.GetType() != typeof(global::network.ProgressStateUpdated)) TypeModel.ThrowUnexpectedSubtype(typeof(global::network.ProgressStateUpdated), obj.GetType());
         if(obj.show != default(bool)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteBoolean(obj.show, dest); }
         if(obj.speed != default(float)) { ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, dest); ProtoWriter.WriteSingle(obj.speed, dest); }
-        ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+        ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static global::network.ProgressStateUpdated Read(global::network.ProgressStateUpdated obj, ProtoReader source)
     {
@@ -148,7 +148,7 @@ public sealed partial class NetworkSerializer : TypeModel
                     continue;
                 default:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::network.ProgressStateUpdated(), source);
-                    source.AppendExtensionData((IExtensible)obj);
+                    source.AppendExtensionData(obj);
                     continue;
             }
         }
@@ -164,7 +164,7 @@ public sealed partial class NetworkSerializer : TypeModel
         if(obj.posY != default(int)) { ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest); ProtoWriter.WriteInt32(obj.posY, dest); }
         if(obj.tile != null) { ProtoWriter.WriteFieldHeader(4, WireType.String, dest); {global::ProtoBuf.SubItemToken writeToken = ProtoWriter.StartSubItem(obj.tile, dest); Write(obj.tile, dest); ProtoWriter.EndSubItem(writeToken, dest);} }
         if(obj.itemID != default(long)) { ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest); ProtoWriter.WriteInt64(obj.itemID, dest); }
-        ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+        ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static global::network.PutTile Read(global::network.PutTile obj, ProtoReader source)
     {
@@ -187,7 +187,7 @@ public sealed partial class NetworkSerializer : TypeModel
                     continue;
                 case 4:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::network.PutTile(), source);
-                    {global::network.PutTile o = obj; global::network.TTile value = obj.tile; var tok = ProtoReader.StartSubItem(source); value = Read(value, source); ProtoReader.EndSubItem(tok, source); if (value != null) o.tile = value;}
+                    {global::network.TTile value = obj.tile; var tok = ProtoReader.StartSubItem(source); value = Read(value, source); ProtoReader.EndSubItem(tok, source); if (value != null) obj.tile = value;}
                     continue;
                 case 5:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::network.PutTile(), source);
@@ -195,7 +195,7 @@ public sealed partial class NetworkSerializer : TypeModel
                     continue;
                 default:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::network.PutTile(), source);
-                    source.AppendExtensionData((IExtensible)obj);
+                    source.AppendExtensionData(obj);
                     continue;
             }
         }
@@ -212,7 +212,7 @@ public sealed partial class NetworkSerializer : TypeModel
         if(obj.posX != default(int)) { ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest); ProtoWriter.WriteInt32(obj.posX, dest); }
         if(obj.posY != default(int)) { ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest); ProtoWriter.WriteInt32(obj.posY, dest); }
         if(obj.tile != null) { ProtoWriter.WriteFieldHeader(6, WireType.String, dest); {global::ProtoBuf.SubItemToken writeToken = ProtoWriter.StartSubItem(obj.tile, dest); Write(obj.tile, dest); ProtoWriter.EndSubItem(writeToken, dest);} }
-        ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+        ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static global::network.PutTile.Result Read(global::network.PutTile.Result obj, ProtoReader source)
     {
@@ -227,7 +227,7 @@ public sealed partial class NetworkSerializer : TypeModel
                     continue;
                 case 2:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::network.PutTile.Result(), source);
-                    {global::network.PutTile.Result o = obj; string value = source.ReadString(); if (value != null) o.message = value;}
+                    {string value = source.ReadString(); if (value != null) obj.message = value;}
                     continue;
                 case 3:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::network.PutTile.Result(), source);
@@ -243,11 +243,11 @@ public sealed partial class NetworkSerializer : TypeModel
                     continue;
                 case 6:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::network.PutTile.Result(), source);
-                    {global::network.PutTile.Result o = obj; global::network.TTile value = obj.tile; var tok = ProtoReader.StartSubItem(source); value = Read(value, source); ProtoReader.EndSubItem(tok, source); if (value != null) o.tile = value;}
+                    {global::network.TTile value = obj.tile; var tok = ProtoReader.StartSubItem(source); value = Read(value, source); ProtoReader.EndSubItem(tok, source); if (value != null) obj.tile = value;}
                     continue;
                 default:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::network.PutTile.Result(), source);
-                    source.AppendExtensionData((IExtensible)obj);
+                    source.AppendExtensionData(obj);
                     continue;
             }
         }
@@ -262,7 +262,7 @@ public sealed partial class NetworkSerializer : TypeModel
         if(obj.posX != default(int)) { ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); ProtoWriter.WriteInt32(obj.posX, dest); }
         if(obj.posY != default(int)) { ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest); ProtoWriter.WriteInt32(obj.posY, dest); }
         if(obj.tile != null) { ProtoWriter.WriteFieldHeader(4, WireType.String, dest); {global::ProtoBuf.SubItemToken writeToken = ProtoWriter.StartSubItem(obj.tile, dest); Write(obj.tile, dest); ProtoWriter.EndSubItem(writeToken, dest);} }
-        ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+        ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static global::network.PutWaterTile Read(global::network.PutWaterTile obj, ProtoReader source)
     {
@@ -285,11 +285,11 @@ public sealed partial class NetworkSerializer : TypeModel
                     continue;
                 case 4:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::network.PutWaterTile(), source);
-                    {global::network.PutWaterTile o = obj; global::network.TTile value = obj.tile; var tok = ProtoReader.StartSubItem(source); value = Read(value, source); ProtoReader.EndSubItem(tok, source); if (value != null) o.tile = value;}
+                    {global::network.TTile value = obj.tile; var tok = ProtoReader.StartSubItem(source); value = Read(value, source); ProtoReader.EndSubItem(tok, source); if (value != null) obj.tile = value;}
                     continue;
                 default:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::network.PutWaterTile(), source);
-                    source.AppendExtensionData((IExtensible)obj);
+                    source.AppendExtensionData(obj);
                     continue;
             }
         }
@@ -303,7 +303,7 @@ public sealed partial class NetworkSerializer : TypeModel
         if(obj.status != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(obj.status, dest); }
         if(obj.message != null && obj.message != "") { ProtoWriter.WriteFieldHeader(2, WireType.String, dest); ProtoWriter.WriteString(obj.message, dest); }
         if(obj.tile != null) { ProtoWriter.WriteFieldHeader(3, WireType.String, dest); {global::ProtoBuf.SubItemToken writeToken = ProtoWriter.StartSubItem(obj.tile, dest); Write(obj.tile, dest); ProtoWriter.EndSubItem(writeToken, dest);} }
-        ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+        ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static global::network.PutWaterTile.Result Read(global::network.PutWaterTile.Result obj, ProtoReader source)
     {
@@ -318,15 +318,15 @@ public sealed partial class NetworkSerializer : TypeModel
                     continue;
                 case 2:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::network.PutWaterTile.Result(), source);
-                    {global::network.PutWaterTile.Result o = obj; string value = source.ReadString(); if (value != null) o.message = value;}
+                    {string value = source.ReadString(); if (value != null) obj.message = value;}
                     continue;
                 case 3:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::network.PutWaterTile.Result(), source);
-                    {global::network.PutWaterTile.Result o = obj; global::network.TTile value = obj.tile; var tok = ProtoReader.StartSubItem(source); value = Read(value, source); ProtoReader.EndSubItem(tok, source); if (value != null) o.tile = value;}
+                    {global::network.TTile value = obj.tile; var tok = ProtoReader.StartSubItem(source); value = Read(value, source); ProtoReader.EndSubItem(tok, source); if (value != null) obj.tile = value;}
                     continue;
                 default:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::network.PutWaterTile.Result(), source);
-                    source.AppendExtensionData((IExtensible)obj);
+                    source.AppendExtensionData(obj);
                     continue;
             }
         }
@@ -338,8 +338,8 @@ public sealed partial class NetworkSerializer : TypeModel
     {
         if (obj.GetType() != typeof(global::network.ReadMail)) TypeModel.ThrowUnexpectedSubtype(typeof(global::network.ReadMail), obj.GetType());
         if(obj.mailID != default(long)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt64(obj.mailID, dest); }
-        if(obj.args != null) { foreach(string subItem in (global::System.Collections.Generic.List<string>)obj.args) { ProtoWriter.WriteFieldHeader(2, WireType.String, dest); ProtoWriter.WriteString(subItem, dest); } }
-        ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+        if(obj.args != null) { foreach(string subItem in obj.args) { ProtoWriter.WriteFieldHeader(2, WireType.String, dest); ProtoWriter.WriteString(subItem, dest); } }
+        ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static global::network.ReadMail Read(global::network.ReadMail obj, ProtoReader source)
     {
@@ -358,7 +358,7 @@ public sealed partial class NetworkSerializer : TypeModel
                     continue;
                 default:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::network.ReadMail(), source);
-                    source.AppendExtensionData((IExtensible)obj);
+                    source.AppendExtensionData(obj);
                     continue;
             }
         }
@@ -372,7 +372,7 @@ public sealed partial class NetworkSerializer : TypeModel
         if(obj.status != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(obj.status, dest); }
         if(obj.message != null && obj.message != "") { ProtoWriter.WriteFieldHeader(2, WireType.String, dest); ProtoWriter.WriteString(obj.message, dest); }
         if(obj.player != null) { ProtoWriter.WriteFieldHeader(3, WireType.String, dest); {global::ProtoBuf.SubItemToken writeToken = ProtoWriter.StartSubItem(obj.player, dest); Write(obj.player, dest); ProtoWriter.EndSubItem(writeToken, dest);} }
-        ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+        ProtoWriter.AppendExtensionData(obj, dest);
     }
     #endregion
 }
