@@ -44,11 +44,10 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 															}
 															int repeatedField = reader.FieldNumber;
 															do {
-																System.Collections.Generic.List<network.TEdge> target = edges;
 																SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
 																network.TEdge item = Read((network.TEdge)null, reader);
 																ProtoBuf.ProtoReader.EndSubItem(token, reader);
-																target.Add(item);
+																edges.Add(item);
 															} while (reader.TryReadFieldHeader(repeatedField));
 														}
 													} else {
@@ -65,10 +64,9 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 														ProtoBuf.ProtoReader.NoteObject((object)created, reader);
 														obj = created;
 													}
-													network.LoginResult target = obj;
 													string text = reader.ReadString();
 													if (text != null) {
-														target.noticeImageURL = text;
+														obj.noticeImageURL = text;
 													}
 												}
 											} else {
@@ -83,11 +81,10 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 												}
 												int repeatedField = reader.FieldNumber;
 												do {
-													System.Collections.Generic.List<network.TEvent> target = events;
 													SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
 													network.TEvent item = Read((network.TEvent)null, reader);
 													ProtoBuf.ProtoReader.EndSubItem(token, reader);
-													target.Add(item);
+													events.Add(item);
 												} while (reader.TryReadFieldHeader(repeatedField));
 											}
 										} else {
@@ -96,10 +93,9 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 												ProtoBuf.ProtoReader.NoteObject((object)created, reader);
 												obj = created;
 											}
-											network.LoginResult target = obj;
 											string text = reader.ReadString();
 											if (text != null) {
-												target.noticeButtonText = text;
+												obj.noticeButtonText = text;
 											}
 										}
 									} else {
@@ -108,10 +104,9 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 											ProtoBuf.ProtoReader.NoteObject((object)created, reader);
 											obj = created;
 										}
-										network.LoginResult target = obj;
 										string text = reader.ReadString();
 										if (text != null) {
-											target.noticeButtonURL = text;
+											obj.noticeButtonURL = text;
 										}
 									}
 								} else {
@@ -120,10 +115,9 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 										ProtoBuf.ProtoReader.NoteObject((object)created, reader);
 										obj = created;
 									}
-									network.LoginResult target = obj;
 									string text = reader.ReadString();
 									if (text != null) {
-										target.noticeText = text;
+										obj.noticeText = text;
 									}
 								}
 							} else {
@@ -132,10 +126,9 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 									ProtoBuf.ProtoReader.NoteObject((object)created, reader);
 									obj = created;
 								}
-								network.LoginResult target = obj;
 								string text = reader.ReadString();
 								if (text != null) {
-									target.snsID = text;
+									obj.snsID = text;
 								}
 							}
 						} else {
@@ -152,13 +145,11 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 							ProtoBuf.ProtoReader.NoteObject((object)created, reader);
 							obj = created;
 						}
-						network.LoginResult target = obj;
-						network.TPlayer existing = obj.player;
 						SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-						network.TPlayer player = Read((network.TPlayer)existing, reader);
+						network.TPlayer player = Read(obj.player, reader);
 						ProtoBuf.ProtoReader.EndSubItem(token, reader);
 						if (player != null) {
-							target.player = player;
+							obj.player = player;
 						}
 					}
 				} else {
@@ -167,10 +158,9 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
 						obj = created;
 					}
-					network.LoginResult target = obj;
 					string text = reader.ReadString();
 					if (text != null) {
-						target.message = text;
+						obj.message = text;
 					}
 				}
 			} else {
@@ -190,10 +180,10 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 		return obj;
 	}
 	private static void Write(network.MakePublic obj, ProtoBuf.ProtoWriter writer) {
-		if (((object)obj).GetType() != typeof(network.MakePublic)) {
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.MakePublic), ((object)obj).GetType());
+		if (obj.GetType() != typeof(network.MakePublic)) {
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.MakePublic), obj.GetType());
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 	private static network.MakePublic Read(network.MakePublic obj, ProtoBuf.ProtoReader reader) {
 		int field;
@@ -213,8 +203,8 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 		return obj;
 	}
 	private static void Write(network.MapObjectDetouched obj, ProtoBuf.ProtoWriter writer) {
-		if (((object)obj).GetType() != typeof(network.MapObjectDetouched)) {
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.MapObjectDetouched), ((object)obj).GetType());
+		if (obj.GetType() != typeof(network.MapObjectDetouched)) {
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.MapObjectDetouched), obj.GetType());
 		}
 		string name = obj.name;
 		if (name != null) {
@@ -223,7 +213,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 				ProtoBuf.ProtoWriter.WriteString(name, writer);
 			}
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 	private static network.MapObjectDetouched Read(network.MapObjectDetouched obj, ProtoBuf.ProtoReader reader) {
 		int field;
@@ -241,10 +231,9 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 					ProtoBuf.ProtoReader.NoteObject((object)created, reader);
 					obj = created;
 				}
-				network.MapObjectDetouched target = obj;
 				string text = reader.ReadString();
 				if (text != null) {
-					target.name = text;
+					obj.name = text;
 				}
 			}
 		}
@@ -256,8 +245,8 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 		return obj;
 	}
 	private static void Write(network.MapObjectTouched obj, ProtoBuf.ProtoWriter writer) {
-		if (((object)obj).GetType() != typeof(network.MapObjectTouched)) {
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.MapObjectTouched), ((object)obj).GetType());
+		if (obj.GetType() != typeof(network.MapObjectTouched)) {
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.MapObjectTouched), obj.GetType());
 		}
 		string name = obj.name;
 		if (name != null) {
@@ -271,7 +260,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt64(ownerID, writer);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 	private static network.MapObjectTouched Read(network.MapObjectTouched obj, ProtoBuf.ProtoReader reader) {
 		int field;
@@ -298,10 +287,9 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 					ProtoBuf.ProtoReader.NoteObject((object)created, reader);
 					obj = created;
 				}
-				network.MapObjectTouched target = obj;
 				string text = reader.ReadString();
 				if (text != null) {
-					target.name = text;
+					obj.name = text;
 				}
 			}
 		}
@@ -313,8 +301,8 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 		return obj;
 	}
 	private static void Write(network.MessageFriend obj, ProtoBuf.ProtoWriter writer) {
-		if (((object)obj).GetType() != typeof(network.MessageFriend)) {
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.MessageFriend), ((object)obj).GetType());
+		if (obj.GetType() != typeof(network.MessageFriend)) {
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.MessageFriend), obj.GetType());
 		}
 		long playerID = obj.playerID;
 		if (playerID != 0L) {
@@ -328,7 +316,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 				ProtoBuf.ProtoWriter.WriteString(text, writer);
 			}
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 	private static network.MessageFriend Read(network.MessageFriend obj, ProtoBuf.ProtoReader reader) {
 		int field;
@@ -347,10 +335,9 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
 						obj = created;
 					}
-					network.MessageFriend target = obj;
 					string text = reader.ReadString();
 					if (text != null) {
-						target.text = text;
+						obj.text = text;
 					}
 				}
 			} else {
@@ -370,8 +357,8 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 		return obj;
 	}
 	private static void Write(network.MessageFriendResult obj, ProtoBuf.ProtoWriter writer) {
-		if (((object)obj).GetType() != typeof(network.MessageFriendResult)) {
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.MessageFriendResult), ((object)obj).GetType());
+		if (obj.GetType() != typeof(network.MessageFriendResult)) {
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.MessageFriendResult), obj.GetType());
 		}
 		int status = obj.status;
 		if (status != 0) {
@@ -385,7 +372,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 				ProtoBuf.ProtoWriter.WriteString(message, writer);
 			}
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 	private static network.MessageFriendResult Read(network.MessageFriendResult obj, ProtoBuf.ProtoReader reader) {
 		int field;
@@ -404,10 +391,9 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
 						obj = created;
 					}
-					network.MessageFriendResult target = obj;
 					string text = reader.ReadString();
 					if (text != null) {
-						target.message = text;
+						obj.message = text;
 					}
 				}
 			} else {
@@ -427,8 +413,8 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 		return obj;
 	}
 	private static void Write(network.MoveTile obj, ProtoBuf.ProtoWriter writer) {
-		if (((object)obj).GetType() != typeof(network.MoveTile)) {
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.MoveTile), ((object)obj).GetType());
+		if (obj.GetType() != typeof(network.MoveTile)) {
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.MoveTile), obj.GetType());
 		}
 		int layerID = obj.layerID;
 		if (layerID != 0) {
@@ -448,7 +434,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 		network.TTile tile = obj.tile;
 		if (tile != null) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
-			SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)tile, writer);
+			SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(tile, writer);
 			Write(tile, writer);
 			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 		}
@@ -462,7 +448,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(destPosY, writer);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 	private static network.MoveTile Read(network.MoveTile obj, ProtoBuf.ProtoReader reader) {
 		int field;
@@ -501,13 +487,11 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 								ProtoBuf.ProtoReader.NoteObject((object)created, reader);
 								obj = created;
 							}
-							network.MoveTile target = obj;
-							network.TTile existing = obj.tile;
 							SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-							network.TTile tile = Read((network.TTile)existing, reader);
+							network.TTile tile = Read(obj.tile, reader);
 							ProtoBuf.ProtoReader.EndSubItem(token, reader);
 							if (tile != null) {
-								target.tile = tile;
+								obj.tile = tile;
 							}
 						}
 					} else {
@@ -543,8 +527,8 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 		return obj;
 	}
 	private static void Write(network.MoveTile.Result obj, ProtoBuf.ProtoWriter writer) {
-		if (((object)obj).GetType() != typeof(network.MoveTile.Result)) {
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.MoveTile.Result), ((object)obj).GetType());
+		if (obj.GetType() != typeof(network.MoveTile.Result)) {
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.MoveTile.Result), obj.GetType());
 		}
 		int status = obj.status;
 		if (status != 0) {
@@ -576,11 +560,11 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 		network.TTile tile = obj.tile;
 		if (tile != null) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, writer);
-			SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)tile, writer);
+			SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(tile, writer);
 			Write(tile, writer);
 			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 	private static network.MoveTile.Result Read(network.MoveTile.Result obj, ProtoBuf.ProtoReader reader) {
 		int field;
@@ -596,20 +580,18 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 										ProtoBuf.ProtoReader.NoteObject((object)created, reader);
 										obj = created;
 									}
-									reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
+									reader.AppendExtensionData(obj);
 								} else {
 									if (obj == null) {
 										network.MoveTile.Result created = new network.MoveTile.Result();
 										ProtoBuf.ProtoReader.NoteObject((object)created, reader);
 										obj = created;
 									}
-									network.MoveTile.Result target = obj;
-									network.TTile existing = obj.tile;
 									SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-									network.TTile tile = Read((network.TTile)existing, reader);
+									network.TTile tile = Read(obj.tile, reader);
 									ProtoBuf.ProtoReader.EndSubItem(token, reader);
 									if (tile != null) {
-										target.tile = tile;
+										obj.tile = tile;
 									}
 								}
 							} else {
@@ -642,10 +624,9 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
 						obj = created;
 					}
-					network.MoveTile.Result target = obj;
 					string text = reader.ReadString();
 					if (text != null) {
-						target.message = text;
+						obj.message = text;
 					}
 				}
 			} else {
