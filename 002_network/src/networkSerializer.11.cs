@@ -8,7 +8,7 @@ public sealed partial class NetworkSerializer : TypeModel {
         while ((field = source.ReadFieldHeader()) > 0) {
             switch (field) {
             case 1:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp, source); value = tmp; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     network.TPlayerPublic __typed_value = (network.TPlayerPublic)value;
                     string tmp1 = source.ReadString();
@@ -16,49 +16,49 @@ public sealed partial class NetworkSerializer : TypeModel {
                 }
                 break;
             case 2:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp2 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp2, source); value = tmp2; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     value.nameColor = source.ReadUInt32();
                 }
                 break;
             case 3:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp3 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp3, source); value = tmp3; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     value.level = source.ReadInt32();
                 }
                 break;
             case 4:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp4 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp4, source); value = tmp4; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     value.kills = source.ReadInt32();
                 }
                 break;
             case 5:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp5 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp5, source); value = tmp5; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     value.survivals = source.ReadInt32();
                 }
                 break;
             case 6:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp6 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp6, source); value = tmp6; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     value.rescues = source.ReadInt32();
                 }
                 break;
             case 8:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp7 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp7, source); value = tmp7; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     value.lastConnectedAt = source.ReadInt64();
                 }
                 break;
             case 11:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp8 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp8, source); value = tmp8; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     value.escapes = source.ReadInt32();
                 }
                 break;
             case 12:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp9 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp9, source); value = tmp9; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     network.TPlayerPublic __typed_value1 = (network.TPlayerPublic)value;
                     string tmp10 = source.ReadString();
@@ -66,13 +66,13 @@ public sealed partial class NetworkSerializer : TypeModel {
                 }
                 break;
             case 13:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp11 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp11, source); value = tmp11; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     value.clanNameColor = source.ReadUInt32();
                 }
                 break;
             case 14:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp12 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp12, source); value = tmp12; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     network.TItem value1 = value.avatar;
                     SubItemToken token = ProtoReader.StartSubItem(source);
@@ -82,7 +82,7 @@ public sealed partial class NetworkSerializer : TypeModel {
                 }
                 break;
             case 15:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp13 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp13, source); value = tmp13; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     network.TItem value2 = value.pet;
                     SubItemToken token1 = ProtoReader.StartSubItem(source);
@@ -92,7 +92,7 @@ public sealed partial class NetworkSerializer : TypeModel {
                 }
                 break;
             case 16:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp14 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp14, source); value = tmp14; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     network.TPlayerPublic __typed_value2 = (network.TPlayerPublic)value;
                     string tmp15 = source.ReadString();
@@ -100,19 +100,19 @@ public sealed partial class NetworkSerializer : TypeModel {
                 }
                 break;
             case 17:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp16 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp16, source); value = tmp16; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     value.avatarUnitID = source.ReadInt64();
                 }
                 break;
             case 18:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp17 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp17, source); value = tmp17; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     value.petUnitID = source.ReadInt64();
                 }
                 break;
             case 19:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp18 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp18, source); value = tmp18; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     network.TItem value3 = value.nameTag;
                     SubItemToken token2 = ProtoReader.StartSubItem(source);
@@ -122,7 +122,7 @@ public sealed partial class NetworkSerializer : TypeModel {
                 }
                 break;
             case 20:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp19 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp19, source); value = tmp19; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     network.TItem value4 = value.avatarTrail;
                     SubItemToken token3 = ProtoReader.StartSubItem(source);
@@ -132,13 +132,13 @@ public sealed partial class NetworkSerializer : TypeModel {
                 }
                 break;
             case 21:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp20 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp20, source); value = tmp20; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     value.nameTagID = source.ReadInt64();
                 }
                 break;
             case 22:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp21 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp21, source); value = tmp21; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     network.TItem value5 = value.madAvatar;
                     SubItemToken token4 = ProtoReader.StartSubItem(source);
@@ -148,43 +148,43 @@ public sealed partial class NetworkSerializer : TypeModel {
                 }
                 break;
             case 23:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp22 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp22, source); value = tmp22; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     value.nameItalic = source.ReadBoolean();
                 }
                 break;
             case 24:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp23 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp23, source); value = tmp23; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     value.ladderRating = source.ReadInt32();
                 }
                 break;
             case 25:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp24 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp24, source); value = tmp24; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     value.ladderRankEmblem = source.ReadInt32();
                 }
                 break;
             case 26:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp25 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp25, source); value = tmp25; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     value.ladderWins = source.ReadInt32();
                 }
                 break;
             case 27:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp26 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp26, source); value = tmp26; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     value.ladderLoses = source.ReadInt32();
                 }
                 break;
             case 28:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp27 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp27, source); value = tmp27; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     value.ladderEscapes = source.ReadInt32();
                 }
                 break;
             case 29:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp28 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp28, source); value = tmp28; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     network.TItem value6 = value.avatarEffect;
                     SubItemToken token5 = ProtoReader.StartSubItem(source);
@@ -194,7 +194,7 @@ public sealed partial class NetworkSerializer : TypeModel {
                 }
                 break;
             case 30:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp29 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp29, source); value = tmp29; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     network.TItem value7 = value.avatarChatBalloon;
                     SubItemToken token6 = ProtoReader.StartSubItem(source);
@@ -204,19 +204,19 @@ public sealed partial class NetworkSerializer : TypeModel {
                 }
                 break;
             case 31:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp30 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp30, source); value = tmp30; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     value.mafiaPlayCount = source.ReadInt32();
                 }
                 break;
             case 32:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp31 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp31, source); value = tmp31; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     value.isNewbie = source.ReadBoolean();
                 }
                 break;
             case 33:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp32 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp32, source); value = tmp32; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
                     network.TItem value8 = value.emblem;
                     SubItemToken token7 = ProtoReader.StartSubItem(source);
@@ -226,13 +226,13 @@ public sealed partial class NetworkSerializer : TypeModel {
                 }
                 break;
             default:
-                if ((object)( value) == null) {    network.TPlayerPublic tmp33 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp33, source); value = tmp33; }
+                if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 source.AppendExtensionData((IExtensible)( value));
                 break;
             }
         }
     
-        if ((object)( value) == null) {    network.TPlayerPublic tmp34 = new network.TPlayerPublic(); ProtoReader.NoteObject(tmp34, source); value = tmp34; }
+        if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
         return (network.TPlayerPublic)value;
     }
     #endregion
@@ -262,7 +262,7 @@ public sealed partial class NetworkSerializer : TypeModel {
         while ((field = source.ReadFieldHeader()) > 0) {
             switch (field) {
             case 1:
-                if ((object)( value) == null) {    network.TPlayerStats tmp = new network.TPlayerStats(); ProtoReader.NoteObject(tmp, source); value = tmp; }
+                if (value == null) { value = new network.TPlayerStats(); ProtoReader.NoteObject(value, source); }
                 {
                     System.Collections.Generic.List<network.TStat> field1 = (value).stats;
                     if (field1 == null) field1 = new System.Collections.Generic.List<network.TStat>();
@@ -277,13 +277,13 @@ public sealed partial class NetworkSerializer : TypeModel {
                 }
                 break;
             default:
-                if ((object)( value) == null) {    network.TPlayerStats tmp3 = new network.TPlayerStats(); ProtoReader.NoteObject(tmp3, source); value = tmp3; }
+                if (value == null) { value = new network.TPlayerStats(); ProtoReader.NoteObject(value, source); }
                 source.AppendExtensionData((IExtensible)( value));
                 break;
             }
         }
     
-        if ((object)( value) == null) {    network.TPlayerStats tmp4 = new network.TPlayerStats(); ProtoReader.NoteObject(tmp4, source); value = tmp4; }
+        if (value == null) { value = new network.TPlayerStats(); ProtoReader.NoteObject(value, source); }
         return (network.TPlayerStats)value;
     }
     #endregion
@@ -310,7 +310,7 @@ public sealed partial class NetworkSerializer : TypeModel {
         while ((field = source.ReadFieldHeader()) > 0) {
             switch (field) {
             case 1:
-                if ((object)( value) == null) {    network.TrackScene tmp = new network.TrackScene(); ProtoReader.NoteObject(tmp, source); value = tmp; }
+                if (value == null) { value = new network.TrackScene(); ProtoReader.NoteObject(value, source); }
                 {
                     network.TrackScene __typed_value = (network.TrackScene)value;
                     string tmp1 = source.ReadString();
@@ -318,13 +318,13 @@ public sealed partial class NetworkSerializer : TypeModel {
                 }
                 break;
             default:
-                if ((object)( value) == null) {    network.TrackScene tmp2 = new network.TrackScene(); ProtoReader.NoteObject(tmp2, source); value = tmp2; }
+                if (value == null) { value = new network.TrackScene(); ProtoReader.NoteObject(value, source); }
                 source.AppendExtensionData((IExtensible)( value));
                 break;
             }
         }
     
-        if ((object)( value) == null) {    network.TrackScene tmp3 = new network.TrackScene(); ProtoReader.NoteObject(tmp3, source); value = tmp3; }
+        if (value == null) { value = new network.TrackScene(); ProtoReader.NoteObject(value, source); }
         return (network.TrackScene)value;
     }
     #endregion
@@ -369,31 +369,31 @@ public sealed partial class NetworkSerializer : TypeModel {
         while ((field = source.ReadFieldHeader()) > 0) {
             switch (field) {
             case 1:
-                if ((object)( value) == null) {    network.TReplayMetaInfo tmp = new network.TReplayMetaInfo(); ProtoReader.NoteObject(tmp, source); value = tmp; }
+                if (value == null) { value = new network.TReplayMetaInfo(); ProtoReader.NoteObject(value, source); }
                 {
                     value.id = source.ReadInt64();
                 }
                 break;
             case 2:
-                if ((object)( value) == null) {    network.TReplayMetaInfo tmp1 = new network.TReplayMetaInfo(); ProtoReader.NoteObject(tmp1, source); value = tmp1; }
+                if (value == null) { value = new network.TReplayMetaInfo(); ProtoReader.NoteObject(value, source); }
                 {
                     value.mode = source.ReadInt32();
                 }
                 break;
             case 3:
-                if ((object)( value) == null) {    network.TReplayMetaInfo tmp2 = new network.TReplayMetaInfo(); ProtoReader.NoteObject(tmp2, source); value = tmp2; }
+                if (value == null) { value = new network.TReplayMetaInfo(); ProtoReader.NoteObject(value, source); }
                 {
                     value.createdAt = source.ReadInt64();
                 }
                 break;
             default:
-                if ((object)( value) == null) {    network.TReplayMetaInfo tmp3 = new network.TReplayMetaInfo(); ProtoReader.NoteObject(tmp3, source); value = tmp3; }
+                if (value == null) { value = new network.TReplayMetaInfo(); ProtoReader.NoteObject(value, source); }
                 source.AppendExtensionData((IExtensible)( value));
                 break;
             }
         }
     
-        if ((object)( value) == null) {    network.TReplayMetaInfo tmp4 = new network.TReplayMetaInfo(); ProtoReader.NoteObject(tmp4, source); value = tmp4; }
+        if (value == null) { value = new network.TReplayMetaInfo(); ProtoReader.NoteObject(value, source); }
         return (network.TReplayMetaInfo)value;
     }
     #endregion
