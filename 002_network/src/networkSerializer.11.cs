@@ -12,7 +12,7 @@ public sealed partial class NetworkSerializer : TypeModel {
                 {
                     network.TPlayerPublic __typed_value = (network.TPlayerPublic)value;
                     string tmp1 = source.ReadString();
-                    if (tmp1 != null) {__typed_value.name = (string)tmp1;}
+                    if (tmp1 != null) {__typed_value.name = tmp1;}
                 }
                 break;
             case 2:
@@ -62,7 +62,7 @@ public sealed partial class NetworkSerializer : TypeModel {
                 {
                     network.TPlayerPublic __typed_value1 = (network.TPlayerPublic)value;
                     string tmp10 = source.ReadString();
-                    if (tmp10 != null) {__typed_value1.clanName = (string)tmp10;}
+                    if (tmp10 != null) {__typed_value1.clanName = tmp10;}
                 }
                 break;
             case 13:
@@ -78,7 +78,7 @@ public sealed partial class NetworkSerializer : TypeModel {
                     SubItemToken token = ProtoReader.StartSubItem(source);
                     value1 = Read(value1, source);
                     ProtoReader.EndSubItem(token, source);
-                    if ((object)( value1) != null) {value.avatar = (network.TItem)value1;}
+                    if (value1 != null) {value.avatar = value1;}
                 }
                 break;
             case 15:
@@ -88,7 +88,7 @@ public sealed partial class NetworkSerializer : TypeModel {
                     SubItemToken token1 = ProtoReader.StartSubItem(source);
                     value2 = Read(value2, source);
                     ProtoReader.EndSubItem(token1, source);
-                    if ((object)( value2) != null) {value.pet = (network.TItem)value2;}
+                    if (value2 != null) {value.pet = value2;}
                 }
                 break;
             case 16:
@@ -96,7 +96,7 @@ public sealed partial class NetworkSerializer : TypeModel {
                 {
                     network.TPlayerPublic __typed_value2 = (network.TPlayerPublic)value;
                     string tmp15 = source.ReadString();
-                    if (tmp15 != null) {__typed_value2.introduction = (string)tmp15;}
+                    if (tmp15 != null) {__typed_value2.introduction = tmp15;}
                 }
                 break;
             case 17:
@@ -118,7 +118,7 @@ public sealed partial class NetworkSerializer : TypeModel {
                     SubItemToken token2 = ProtoReader.StartSubItem(source);
                     value3 = Read(value3, source);
                     ProtoReader.EndSubItem(token2, source);
-                    if ((object)( value3) != null) {value.nameTag = (network.TItem)value3;}
+                    if (value3 != null) {value.nameTag = value3;}
                 }
                 break;
             case 20:
@@ -128,7 +128,7 @@ public sealed partial class NetworkSerializer : TypeModel {
                     SubItemToken token3 = ProtoReader.StartSubItem(source);
                     value4 = Read(value4, source);
                     ProtoReader.EndSubItem(token3, source);
-                    if ((object)( value4) != null) {value.avatarTrail = (network.TItem)value4;}
+                    if (value4 != null) {value.avatarTrail = value4;}
                 }
                 break;
             case 21:
@@ -144,7 +144,7 @@ public sealed partial class NetworkSerializer : TypeModel {
                     SubItemToken token4 = ProtoReader.StartSubItem(source);
                     value5 = Read(value5, source);
                     ProtoReader.EndSubItem(token4, source);
-                    if ((object)( value5) != null) {value.madAvatar = (network.TItem)value5;}
+                    if (value5 != null) {value.madAvatar = value5;}
                 }
                 break;
             case 23:
@@ -190,7 +190,7 @@ public sealed partial class NetworkSerializer : TypeModel {
                     SubItemToken token5 = ProtoReader.StartSubItem(source);
                     value6 = Read(value6, source);
                     ProtoReader.EndSubItem(token5, source);
-                    if ((object)( value6) != null) {value.avatarEffect = (network.TItem)value6;}
+                    if (value6 != null) {value.avatarEffect = value6;}
                 }
                 break;
             case 30:
@@ -200,7 +200,7 @@ public sealed partial class NetworkSerializer : TypeModel {
                     SubItemToken token6 = ProtoReader.StartSubItem(source);
                     value7 = Read(value7, source);
                     ProtoReader.EndSubItem(token6, source);
-                    if ((object)( value7) != null) {value.avatarChatBalloon = (network.TItem)value7;}
+                    if (value7 != null) {value.avatarChatBalloon = value7;}
                 }
                 break;
             case 31:
@@ -222,24 +222,24 @@ public sealed partial class NetworkSerializer : TypeModel {
                     SubItemToken token7 = ProtoReader.StartSubItem(source);
                     value8 = Read(value8, source);
                     ProtoReader.EndSubItem(token7, source);
-                    if ((object)( value8) != null) {value.emblem = (network.TItem)value8;}
+                    if (value8 != null) {value.emblem = value8;}
                 }
                 break;
             default:
                 if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
-                source.AppendExtensionData((IExtensible)( value));
+                source.AppendExtensionData(value);
                 break;
             }
         }
     
         if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
-        return (network.TPlayerPublic)value;
+        return value;
     }
     #endregion
 
     #region Type: network.TPlayerStats
     private static void Write(network.TPlayerStats value, ProtoWriter source) {
-        if ((object)(value).GetType() != typeof(network.TPlayerStats)) {
+        if ((value).GetType() != typeof(network.TPlayerStats)) {
             TypeModel.ThrowUnexpectedSubtype(typeof(network.TPlayerStats), (value).GetType());
         }
         { /* Writing field: stats */
@@ -255,7 +255,7 @@ public sealed partial class NetworkSerializer : TypeModel {
             }
         }
         // extension
-        ProtoWriter.AppendExtensionData((IExtensible)(value), source);
+        ProtoWriter.AppendExtensionData(value, source);
     }
     private static network.TPlayerStats Read(network.TPlayerStats value, ProtoReader source) {
         int field;
@@ -272,25 +272,25 @@ public sealed partial class NetworkSerializer : TypeModel {
                         SubItemToken token = ProtoReader.StartSubItem(source);
                         network.TStat tmp2 = Read(((network.TStat)null), source);
                         ProtoReader.EndSubItem(token, source);
-                        tmp1.Add((network.TStat)tmp2);
+                        tmp1.Add(tmp2);
                     } while (source.TryReadFieldHeader(num));
                 }
                 break;
             default:
                 if (value == null) { value = new network.TPlayerStats(); ProtoReader.NoteObject(value, source); }
-                source.AppendExtensionData((IExtensible)( value));
+                source.AppendExtensionData(value);
                 break;
             }
         }
     
         if (value == null) { value = new network.TPlayerStats(); ProtoReader.NoteObject(value, source); }
-        return (network.TPlayerStats)value;
+        return value;
     }
     #endregion
 
     #region Type: network.TrackScene
     private static void Write(network.TrackScene value, ProtoWriter source) {
-        if ((object)(value).GetType() != typeof(network.TrackScene)) {
+        if ((value).GetType() != typeof(network.TrackScene)) {
             TypeModel.ThrowUnexpectedSubtype(typeof(network.TrackScene), (value).GetType());
         }
 
@@ -303,7 +303,7 @@ public sealed partial class NetworkSerializer : TypeModel {
             }
         }
         // extension
-        ProtoWriter.AppendExtensionData((IExtensible)(value), source);
+        ProtoWriter.AppendExtensionData(value, source);
     }
     private static network.TrackScene Read(network.TrackScene value, ProtoReader source) {
         int field;
@@ -314,31 +314,31 @@ public sealed partial class NetworkSerializer : TypeModel {
                 {
                     network.TrackScene __typed_value = (network.TrackScene)value;
                     string tmp1 = source.ReadString();
-                    if (tmp1 != null) {__typed_value.name = (string)tmp1;}
+                    if (tmp1 != null) {__typed_value.name = tmp1;}
                 }
                 break;
             default:
                 if (value == null) { value = new network.TrackScene(); ProtoReader.NoteObject(value, source); }
-                source.AppendExtensionData((IExtensible)( value));
+                source.AppendExtensionData(value);
                 break;
             }
         }
     
         if (value == null) { value = new network.TrackScene(); ProtoReader.NoteObject(value, source); }
-        return (network.TrackScene)value;
+        return value;
     }
     #endregion
 
     #region Type: network.TReplayMetaInfo
     private static void Write(network.TReplayMetaInfo value, ProtoWriter source) {
-        if ((object)(value).GetType() != typeof(network.TReplayMetaInfo)) {
+        if ((value).GetType() != typeof(network.TReplayMetaInfo)) {
             TypeModel.ThrowUnexpectedSubtype(typeof(network.TReplayMetaInfo), (value).GetType());
         }
 
         // Field id {Field=id, State(Version=1, Value=System.Int64, Presence=Default)}
         { /* Writing field: id */
             long tmp = (value).id;
-            if (tmp != (long)0) {
+            if (tmp != 0) {
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, source);
                 ProtoWriter.WriteInt64(tmp, source);
             }
@@ -347,7 +347,7 @@ public sealed partial class NetworkSerializer : TypeModel {
         // Field mode {Field=mode, State(Version=1, Value=System.Int32, Presence=Default)}
         { /* Writing field: mode */
             int tmp = (value).mode;
-            if (tmp != (int)0) {
+            if (tmp != 0) {
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, source);
                 ProtoWriter.WriteInt32(tmp, source);
             }
@@ -356,13 +356,13 @@ public sealed partial class NetworkSerializer : TypeModel {
         // Field createdAt {Field=createdAt, State(Version=1, Value=System.Int64, Presence=Default)}
         { /* Writing field: createdAt */
             long tmp = (value).createdAt;
-            if (tmp != (long)0) {
+            if (tmp != 0) {
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, source);
                 ProtoWriter.WriteInt64(tmp, source);
             }
         }
         // extension
-        ProtoWriter.AppendExtensionData((IExtensible)(value), source);
+        ProtoWriter.AppendExtensionData(value, source);
     }
     private static network.TReplayMetaInfo Read(network.TReplayMetaInfo value, ProtoReader source) {
         int field;
@@ -388,26 +388,26 @@ public sealed partial class NetworkSerializer : TypeModel {
                 break;
             default:
                 if (value == null) { value = new network.TReplayMetaInfo(); ProtoReader.NoteObject(value, source); }
-                source.AppendExtensionData((IExtensible)( value));
+                source.AppendExtensionData(value);
                 break;
             }
         }
     
         if (value == null) { value = new network.TReplayMetaInfo(); ProtoReader.NoteObject(value, source); }
-        return (network.TReplayMetaInfo)value;
+        return value;
     }
     #endregion
 
     #region Type: network.TRoom
     private static void Write(network.TRoom value, ProtoWriter source) {
-        if ((object)(value).GetType() != typeof(network.TRoom)) {
+        if ((value).GetType() != typeof(network.TRoom)) {
             TypeModel.ThrowUnexpectedSubtype(typeof(network.TRoom), (value).GetType());
         }
 
         // Field id {Field=id, State(Version=1, Value=System.Int64, Presence=Default)}
         { /* Writing field: id */
             long tmp = (value).id;
-            if (tmp != (long)0) {
+            if (tmp != 0) {
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, source);
                 ProtoWriter.WriteInt64(tmp, source);
             }
@@ -434,7 +434,7 @@ public sealed partial class NetworkSerializer : TypeModel {
         // Field state {Field=state, State(Version=1, Value=System.Int32, Presence=Default)}
         { /* Writing field: state */
             int tmp = (value).state;
-            if (tmp != (int)0) {
+            if (tmp != 0) {
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, source);
                 ProtoWriter.WriteInt32(tmp, source);
             }
@@ -443,7 +443,7 @@ public sealed partial class NetworkSerializer : TypeModel {
         // Field stateTimer {Field=stateTimer, State(Version=1, Value=System.Single, Presence=Default)}
         { /* Writing field: stateTimer */
             float tmp = (value).stateTimer;
-            if (tmp != (float)0) {
+            if (tmp != 0) {
                 ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, source);
                 ProtoWriter.WriteSingle(tmp, source);
             }
@@ -452,7 +452,7 @@ public sealed partial class NetworkSerializer : TypeModel {
         // Field maxPlayers {Field=maxPlayers, State(Version=1, Value=System.Int32, Presence=Default)}
         { /* Writing field: maxPlayers */
             int tmp = (value).maxPlayers;
-            if (tmp != (int)0) {
+            if (tmp != 0) {
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, source);
                 ProtoWriter.WriteInt32(tmp, source);
             }
@@ -461,7 +461,7 @@ public sealed partial class NetworkSerializer : TypeModel {
         // Field mode {Field=mode, State(Version=1, Value=System.Int32, Presence=Default)}
         { /* Writing field: mode */
             int tmp = (value).mode;
-            if (tmp != (int)0) {
+            if (tmp != 0) {
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, source);
                 ProtoWriter.WriteInt32(tmp, source);
             }
@@ -484,7 +484,7 @@ public sealed partial class NetworkSerializer : TypeModel {
         // Field masterPlayerID {Field=masterPlayerID, State(Version=1, Value=System.Int64, Presence=Default)}
         { /* Writing field: masterPlayerID */
             long tmp = (value).masterPlayerID;
-            if (tmp != (long)0) {
+            if (tmp != 0) {
                 ProtoWriter.WriteFieldHeader(9, WireType.Variant, source);
                 ProtoWriter.WriteInt64(tmp, source);
             }
@@ -493,7 +493,7 @@ public sealed partial class NetworkSerializer : TypeModel {
         // Field round {Field=round, State(Version=1, Value=System.Int32, Presence=Default)}
         { /* Writing field: round */
             int tmp = (value).round;
-            if (tmp != (int)0) {
+            if (tmp != 0) {
                 ProtoWriter.WriteFieldHeader(10, WireType.Variant, source);
                 ProtoWriter.WriteInt32(tmp, source);
             }
@@ -522,10 +522,10 @@ public sealed partial class NetworkSerializer : TypeModel {
 
         // Field winTeam {Field=winTeam, State(Version=1, Value=System.Int32, Presence=Default)}
         { /* Writing field: winTeam */
-            int tmp = (int)(value).winTeam;
-            if (tmp != (int)0) {
+            int tmp = (value).winTeam;
+            if (tmp != 0) {
                 ProtoWriter.WriteFieldHeader(13, WireType.Variant, source);
-                ProtoWriter.WriteInt32((int)tmp, source);
+                ProtoWriter.WriteInt32(tmp, source);
             }
         }
 
@@ -589,7 +589,7 @@ public sealed partial class NetworkSerializer : TypeModel {
             }
         }
         // extension
-        ProtoWriter.AppendExtensionData((IExtensible)(value), source);
+        ProtoWriter.AppendExtensionData(value, source);
     }
     #endregion
 }
