@@ -10,9 +10,8 @@ public sealed partial class NetworkSerializer : TypeModel {
             case 1:
                 if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
-                    network.TPlayerPublic __typed_value = (network.TPlayerPublic)value;
                     string tmp1 = source.ReadString();
-                    if (tmp1 != null) {__typed_value.name = tmp1;}
+                    if (tmp1 != null) {value.name = tmp1;}
                 }
                 break;
             case 2:
@@ -60,9 +59,8 @@ public sealed partial class NetworkSerializer : TypeModel {
             case 12:
                 if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
-                    network.TPlayerPublic __typed_value1 = (network.TPlayerPublic)value;
                     string tmp10 = source.ReadString();
-                    if (tmp10 != null) {__typed_value1.clanName = tmp10;}
+                    if (tmp10 != null) {value.clanName = tmp10;}
                 }
                 break;
             case 13:
@@ -94,9 +92,8 @@ public sealed partial class NetworkSerializer : TypeModel {
             case 16:
                 if (value == null) { value = new network.TPlayerPublic(); ProtoReader.NoteObject(value, source); }
                 {
-                    network.TPlayerPublic __typed_value2 = (network.TPlayerPublic)value;
                     string tmp15 = source.ReadString();
-                    if (tmp15 != null) {__typed_value2.introduction = tmp15;}
+                    if (tmp15 != null) {value.introduction = tmp15;}
                 }
                 break;
             case 17:
@@ -245,8 +242,7 @@ public sealed partial class NetworkSerializer : TypeModel {
         { /* Writing field: stats */
             System.Collections.Generic.List<network.TStat> tmp = (value).stats;
             if (tmp != null) {
-                System.Collections.Generic.List<network.TStat> tmp1 = tmp;
-                foreach (network.TStat tmp2 in tmp1) {
+                foreach (network.TStat tmp2 in tmp) {
                     ProtoWriter.WriteFieldHeader(1, WireType.String, source);
                     SubItemToken token = ProtoWriter.StartSubItem(tmp2, source);
                     Write(tmp2, source);
@@ -268,11 +264,10 @@ public sealed partial class NetworkSerializer : TypeModel {
                     if (field1 == null) field1 = new System.Collections.Generic.List<network.TStat>();
                     int num = source.FieldNumber;
                     do {
-                        System.Collections.Generic.List<network.TStat> tmp1 = field1;
                         SubItemToken token = ProtoReader.StartSubItem(source);
                         network.TStat tmp2 = Read(((network.TStat)null), source);
                         ProtoReader.EndSubItem(token, source);
-                        tmp1.Add(tmp2);
+                        field1.Add(tmp2);
                     } while (source.TryReadFieldHeader(num));
                 }
                 break;
@@ -312,9 +307,8 @@ public sealed partial class NetworkSerializer : TypeModel {
             case 1:
                 if (value == null) { value = new network.TrackScene(); ProtoReader.NoteObject(value, source); }
                 {
-                    network.TrackScene __typed_value = (network.TrackScene)value;
                     string tmp1 = source.ReadString();
-                    if (tmp1 != null) {__typed_value.name = tmp1;}
+                    if (tmp1 != null) {value.name = tmp1;}
                 }
                 break;
             default:
@@ -471,8 +465,7 @@ public sealed partial class NetworkSerializer : TypeModel {
         { /* Writing field: players */
             System.Collections.Generic.List<network.TPlayer> tmp = (value).players;
             if (tmp != null) {
-                System.Collections.Generic.List<network.TPlayer> tmp1 = tmp;
-                foreach (network.TPlayer tmp2 in tmp1) {
+                foreach (network.TPlayer tmp2 in tmp) {
                     ProtoWriter.WriteFieldHeader(8, WireType.String, source);
                     SubItemToken token = ProtoWriter.StartSubItem(tmp2, source);
                     Write(tmp2, source);
@@ -503,8 +496,7 @@ public sealed partial class NetworkSerializer : TypeModel {
         { /* Writing field: outsideTone */
             System.Collections.Generic.List<float> tmp = (value).outsideTone;
             if (tmp != null) {
-                System.Collections.Generic.List<float> tmp1 = tmp;
-                foreach (float tmp2 in tmp1) {
+                foreach (float tmp2 in tmp) {
                     ProtoWriter.WriteFieldHeader(11, WireType.Fixed32, source);
                     ProtoWriter.WriteSingle(tmp2, source);
                 }
@@ -533,8 +525,7 @@ public sealed partial class NetworkSerializer : TypeModel {
         { /* Writing field: jobs */
             System.Collections.Generic.List<int> tmp = (value).jobs;
             if (tmp != null) {
-                System.Collections.Generic.List<int> tmp1 = tmp;
-                foreach (int tmp2 in tmp1) {
+                foreach (int tmp2 in tmp) {
                     ProtoWriter.WriteFieldHeader(14, WireType.Variant, source);
                     ProtoWriter.WriteInt32(tmp2, source);
                 }
@@ -581,8 +572,7 @@ public sealed partial class NetworkSerializer : TypeModel {
         { /* Writing field: hideObjectByTypes */
             System.Collections.Generic.List<int> tmp = (value).hideObjectByTypes;
             if (tmp != null) {
-                System.Collections.Generic.List<int> tmp1 = tmp;
-                foreach (int tmp2 in tmp1) {
+                foreach (int tmp2 in tmp) {
                     ProtoWriter.WriteFieldHeader(20, WireType.Variant, source);
                     ProtoWriter.WriteInt32(tmp2, source);
                 }
