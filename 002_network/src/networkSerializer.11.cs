@@ -235,7 +235,7 @@ public sealed partial class NetworkSerializer : TypeModel {
     #endregion
 
     #region Type: network.TPlayerStats
-    private static void Write(network.TPlayerStats value, ProtoWriter source) {
+    private static void Write(network.TPlayerStats value, ProtoWriter writer) {
         if ((value).GetType() != typeof(network.TPlayerStats)) {
             TypeModel.ThrowUnexpectedSubtype(typeof(network.TPlayerStats), (value).GetType());
         }
@@ -243,15 +243,15 @@ public sealed partial class NetworkSerializer : TypeModel {
             System.Collections.Generic.List<network.TStat> tmp = (value).stats;
             if (tmp != null) {
                 foreach (network.TStat tmp2 in tmp) {
-                    ProtoWriter.WriteFieldHeader(1, WireType.String, source);
-                    SubItemToken token = ProtoWriter.StartSubItem(tmp2, source);
-                    Write(tmp2, source);
-                    ProtoWriter.EndSubItem(token, source);
+                    ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+                    SubItemToken token = ProtoWriter.StartSubItem(tmp2, writer);
+                    Write(tmp2, writer);
+                    ProtoWriter.EndSubItem(token, writer);
                 }
             }
         }
         // extension
-        ProtoWriter.AppendExtensionData(value, source);
+        ProtoWriter.AppendExtensionData(value, writer);
     }
     private static network.TPlayerStats Read(network.TPlayerStats value, ProtoReader source) {
         int field;
@@ -284,7 +284,7 @@ public sealed partial class NetworkSerializer : TypeModel {
     #endregion
 
     #region Type: network.TrackScene
-    private static void Write(network.TrackScene value, ProtoWriter source) {
+    private static void Write(network.TrackScene value, ProtoWriter writer) {
         if ((value).GetType() != typeof(network.TrackScene)) {
             TypeModel.ThrowUnexpectedSubtype(typeof(network.TrackScene), (value).GetType());
         }
@@ -293,12 +293,12 @@ public sealed partial class NetworkSerializer : TypeModel {
         { /* Writing field: name */
             string tmp = (value).name;
             if (tmp != null && tmp != "") {
-                ProtoWriter.WriteFieldHeader(1, WireType.String, source);
-                ProtoWriter.WriteString(tmp, source);
+                ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+                ProtoWriter.WriteString(tmp, writer);
             }
         }
         // extension
-        ProtoWriter.AppendExtensionData(value, source);
+        ProtoWriter.AppendExtensionData(value, writer);
     }
     private static network.TrackScene Read(network.TrackScene value, ProtoReader source) {
         int field;
@@ -324,7 +324,7 @@ public sealed partial class NetworkSerializer : TypeModel {
     #endregion
 
     #region Type: network.TReplayMetaInfo
-    private static void Write(network.TReplayMetaInfo value, ProtoWriter source) {
+    private static void Write(network.TReplayMetaInfo value, ProtoWriter writer) {
         if ((value).GetType() != typeof(network.TReplayMetaInfo)) {
             TypeModel.ThrowUnexpectedSubtype(typeof(network.TReplayMetaInfo), (value).GetType());
         }
@@ -333,8 +333,8 @@ public sealed partial class NetworkSerializer : TypeModel {
         { /* Writing field: id */
             long tmp = (value).id;
             if (tmp != 0) {
-                ProtoWriter.WriteFieldHeader(1, WireType.Variant, source);
-                ProtoWriter.WriteInt64(tmp, source);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt64(tmp, writer);
             }
         }
 
@@ -342,8 +342,8 @@ public sealed partial class NetworkSerializer : TypeModel {
         { /* Writing field: mode */
             int tmp = (value).mode;
             if (tmp != 0) {
-                ProtoWriter.WriteFieldHeader(2, WireType.Variant, source);
-                ProtoWriter.WriteInt32(tmp, source);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(tmp, writer);
             }
         }
 
@@ -351,12 +351,12 @@ public sealed partial class NetworkSerializer : TypeModel {
         { /* Writing field: createdAt */
             long tmp = (value).createdAt;
             if (tmp != 0) {
-                ProtoWriter.WriteFieldHeader(3, WireType.Variant, source);
-                ProtoWriter.WriteInt64(tmp, source);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+                ProtoWriter.WriteInt64(tmp, writer);
             }
         }
         // extension
-        ProtoWriter.AppendExtensionData(value, source);
+        ProtoWriter.AppendExtensionData(value, writer);
     }
     private static network.TReplayMetaInfo Read(network.TReplayMetaInfo value, ProtoReader source) {
         int field;
@@ -393,7 +393,7 @@ public sealed partial class NetworkSerializer : TypeModel {
     #endregion
 
     #region Type: network.TRoom
-    private static void Write(network.TRoom value, ProtoWriter source) {
+    private static void Write(network.TRoom value, ProtoWriter writer) {
         if ((value).GetType() != typeof(network.TRoom)) {
             TypeModel.ThrowUnexpectedSubtype(typeof(network.TRoom), (value).GetType());
         }
@@ -402,8 +402,8 @@ public sealed partial class NetworkSerializer : TypeModel {
         { /* Writing field: id */
             long tmp = (value).id;
             if (tmp != 0) {
-                ProtoWriter.WriteFieldHeader(1, WireType.Variant, source);
-                ProtoWriter.WriteInt64(tmp, source);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt64(tmp, writer);
             }
         }
 
@@ -411,8 +411,8 @@ public sealed partial class NetworkSerializer : TypeModel {
         { /* Writing field: secret */
             string tmp = (value).secret;
             if (tmp != null && tmp != "") {
-                ProtoWriter.WriteFieldHeader(2, WireType.String, source);
-                ProtoWriter.WriteString(tmp, source);
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                ProtoWriter.WriteString(tmp, writer);
             }
         }
 
@@ -420,8 +420,8 @@ public sealed partial class NetworkSerializer : TypeModel {
         { /* Writing field: name */
             string tmp = (value).name;
             if (tmp != null && tmp != "") {
-                ProtoWriter.WriteFieldHeader(3, WireType.String, source);
-                ProtoWriter.WriteString(tmp, source);
+                ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                ProtoWriter.WriteString(tmp, writer);
             }
         }
 
@@ -429,8 +429,8 @@ public sealed partial class NetworkSerializer : TypeModel {
         { /* Writing field: state */
             int tmp = (value).state;
             if (tmp != 0) {
-                ProtoWriter.WriteFieldHeader(4, WireType.Variant, source);
-                ProtoWriter.WriteInt32(tmp, source);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(tmp, writer);
             }
         }
 
@@ -438,8 +438,8 @@ public sealed partial class NetworkSerializer : TypeModel {
         { /* Writing field: stateTimer */
             float tmp = (value).stateTimer;
             if (tmp != 0) {
-                ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, source);
-                ProtoWriter.WriteSingle(tmp, source);
+                ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, writer);
+                ProtoWriter.WriteSingle(tmp, writer);
             }
         }
 
@@ -447,8 +447,8 @@ public sealed partial class NetworkSerializer : TypeModel {
         { /* Writing field: maxPlayers */
             int tmp = (value).maxPlayers;
             if (tmp != 0) {
-                ProtoWriter.WriteFieldHeader(6, WireType.Variant, source);
-                ProtoWriter.WriteInt32(tmp, source);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(tmp, writer);
             }
         }
 
@@ -456,8 +456,8 @@ public sealed partial class NetworkSerializer : TypeModel {
         { /* Writing field: mode */
             int tmp = (value).mode;
             if (tmp != 0) {
-                ProtoWriter.WriteFieldHeader(7, WireType.Variant, source);
-                ProtoWriter.WriteInt32(tmp, source);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(tmp, writer);
             }
         }
 
@@ -466,10 +466,10 @@ public sealed partial class NetworkSerializer : TypeModel {
             System.Collections.Generic.List<network.TPlayer> tmp = (value).players;
             if (tmp != null) {
                 foreach (network.TPlayer tmp2 in tmp) {
-                    ProtoWriter.WriteFieldHeader(8, WireType.String, source);
-                    SubItemToken token = ProtoWriter.StartSubItem(tmp2, source);
-                    Write(tmp2, source);
-                    ProtoWriter.EndSubItem(token, source);
+                    ProtoWriter.WriteFieldHeader(8, WireType.String, writer);
+                    SubItemToken token = ProtoWriter.StartSubItem(tmp2, writer);
+                    Write(tmp2, writer);
+                    ProtoWriter.EndSubItem(token, writer);
                 }
             }
         }
@@ -478,8 +478,8 @@ public sealed partial class NetworkSerializer : TypeModel {
         { /* Writing field: masterPlayerID */
             long tmp = (value).masterPlayerID;
             if (tmp != 0) {
-                ProtoWriter.WriteFieldHeader(9, WireType.Variant, source);
-                ProtoWriter.WriteInt64(tmp, source);
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
+                ProtoWriter.WriteInt64(tmp, writer);
             }
         }
 
@@ -487,8 +487,8 @@ public sealed partial class NetworkSerializer : TypeModel {
         { /* Writing field: round */
             int tmp = (value).round;
             if (tmp != 0) {
-                ProtoWriter.WriteFieldHeader(10, WireType.Variant, source);
-                ProtoWriter.WriteInt32(tmp, source);
+                ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(tmp, writer);
             }
         }
 
@@ -497,8 +497,8 @@ public sealed partial class NetworkSerializer : TypeModel {
             System.Collections.Generic.List<float> tmp = (value).outsideTone;
             if (tmp != null) {
                 foreach (float tmp2 in tmp) {
-                    ProtoWriter.WriteFieldHeader(11, WireType.Fixed32, source);
-                    ProtoWriter.WriteSingle(tmp2, source);
+                    ProtoWriter.WriteFieldHeader(11, WireType.Fixed32, writer);
+                    ProtoWriter.WriteSingle(tmp2, writer);
                 }
             }
         }
@@ -507,8 +507,8 @@ public sealed partial class NetworkSerializer : TypeModel {
         { /* Writing field: chatEnabled */
             bool tmp = (value).chatEnabled;
             if (tmp != false) {
-                ProtoWriter.WriteFieldHeader(12, WireType.Variant, source);
-                ProtoWriter.WriteBoolean(tmp, source);
+                ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
+                ProtoWriter.WriteBoolean(tmp, writer);
             }
         }
 
@@ -516,8 +516,8 @@ public sealed partial class NetworkSerializer : TypeModel {
         { /* Writing field: winTeam */
             int tmp = (value).winTeam;
             if (tmp != 0) {
-                ProtoWriter.WriteFieldHeader(13, WireType.Variant, source);
-                ProtoWriter.WriteInt32(tmp, source);
+                ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(tmp, writer);
             }
         }
 
@@ -526,8 +526,8 @@ public sealed partial class NetworkSerializer : TypeModel {
             System.Collections.Generic.List<int> tmp = (value).jobs;
             if (tmp != null) {
                 foreach (int tmp2 in tmp) {
-                    ProtoWriter.WriteFieldHeader(14, WireType.Variant, source);
-                    ProtoWriter.WriteInt32(tmp2, source);
+                    ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
+                    ProtoWriter.WriteInt32(tmp2, writer);
                 }
             }
         }
@@ -536,8 +536,8 @@ public sealed partial class NetworkSerializer : TypeModel {
         { /* Writing field: showOtherJobs */
             bool tmp = (value).showOtherJobs;
             if (tmp != false) {
-                ProtoWriter.WriteFieldHeader(15, WireType.Variant, source);
-                ProtoWriter.WriteBoolean(tmp, source);
+                ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
+                ProtoWriter.WriteBoolean(tmp, writer);
             }
         }
 
@@ -545,8 +545,8 @@ public sealed partial class NetworkSerializer : TypeModel {
         { /* Writing field: scoreText */
             string tmp = (value).scoreText;
             if (tmp != null && tmp != "") {
-                ProtoWriter.WriteFieldHeader(16, WireType.String, source);
-                ProtoWriter.WriteString(tmp, source);
+                ProtoWriter.WriteFieldHeader(16, WireType.String, writer);
+                ProtoWriter.WriteString(tmp, writer);
             }
         }
 
@@ -554,8 +554,8 @@ public sealed partial class NetworkSerializer : TypeModel {
         { /* Writing field: win */
             bool tmp = (value).win;
             if (tmp != false) {
-                ProtoWriter.WriteFieldHeader(18, WireType.Variant, source);
-                ProtoWriter.WriteBoolean(tmp, source);
+                ProtoWriter.WriteFieldHeader(18, WireType.Variant, writer);
+                ProtoWriter.WriteBoolean(tmp, writer);
             }
         }
 
@@ -563,8 +563,8 @@ public sealed partial class NetworkSerializer : TypeModel {
         { /* Writing field: winText */
             string tmp = (value).winText;
             if (tmp != null && tmp != "") {
-                ProtoWriter.WriteFieldHeader(19, WireType.String, source);
-                ProtoWriter.WriteString(tmp, source);
+                ProtoWriter.WriteFieldHeader(19, WireType.String, writer);
+                ProtoWriter.WriteString(tmp, writer);
             }
         }
 
@@ -573,13 +573,13 @@ public sealed partial class NetworkSerializer : TypeModel {
             System.Collections.Generic.List<int> tmp = (value).hideObjectByTypes;
             if (tmp != null) {
                 foreach (int tmp2 in tmp) {
-                    ProtoWriter.WriteFieldHeader(20, WireType.Variant, source);
-                    ProtoWriter.WriteInt32(tmp2, source);
+                    ProtoWriter.WriteFieldHeader(20, WireType.Variant, writer);
+                    ProtoWriter.WriteInt32(tmp2, writer);
                 }
             }
         }
         // extension
-        ProtoWriter.AppendExtensionData(value, source);
+        ProtoWriter.AppendExtensionData(value, writer);
     }
     #endregion
 }
