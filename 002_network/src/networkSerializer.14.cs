@@ -17,8 +17,8 @@ ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } network.VoiceEven
 network.TVoiceDebugEchoRemoveMyVoices result=Read(existing,reader);ProtoBuf.ProtoReader.EndSubItem(token,reader); if (result!=null) { target.debugEchoRemoveMyVoices = result; } else {}continue; } if (obj==null) { network.VoiceEvent created=new network.VoiceEvent();
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } reader.AppendExtensionData(obj); } if (obj==null) { network.VoiceEvent created=new network.VoiceEvent();
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } return obj; }
-private static void Write(network.VoiceJoinRoom obj,ProtoBuf.ProtoWriter writer) { if (((object)obj).GetType()!=typeof(network.VoiceJoinRoom)) {
-ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.VoiceJoinRoom),((object)obj).GetType()); } { var value=obj.roomID;
+private static void Write(network.VoiceJoinRoom obj,ProtoBuf.ProtoWriter writer) { if (obj.GetType()!=typeof(network.VoiceJoinRoom)) {
+ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.VoiceJoinRoom),obj.GetType()); } { var value=obj.roomID;
 if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); } else {} }
 { var value=obj.playerID; if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); }
 else {} } ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer); }
@@ -28,8 +28,8 @@ ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } obj.roomID = read
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } obj.playerID = reader.ReadInt64();continue; } if (obj==null) { network.VoiceJoinRoom created=new network.VoiceJoinRoom();
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } reader.AppendExtensionData(obj); } if (obj==null) { network.VoiceJoinRoom created=new network.VoiceJoinRoom();
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } return obj; }
-private static void Write(network.VoiceJoinRoom.Result obj,ProtoBuf.ProtoWriter writer) { if (((object)obj).GetType()!=typeof(network.VoiceJoinRoom.Result)) {
-ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.VoiceJoinRoom.Result),((object)obj).GetType()); } { var value=obj.status;
+private static void Write(network.VoiceJoinRoom.Result obj,ProtoBuf.ProtoWriter writer) { if (obj.GetType()!=typeof(network.VoiceJoinRoom.Result)) {
+ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.VoiceJoinRoom.Result),obj.GetType()); } { var value=obj.status;
 if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); } else {} }
 { var value=obj.message; if (value!=null) { if (value!="") { ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.String,writer); ProtoBuf.ProtoWriter.WriteString(value,writer); }
 else {} } else {} } { var value=obj.roomID; if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); }
@@ -42,13 +42,13 @@ if (text!=null) { target.message = text; } else {}continue; } if (field!=3) {} e
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } obj.roomID = reader.ReadInt64();continue; } if (obj==null) { network.VoiceJoinRoom.Result created=new network.VoiceJoinRoom.Result();
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } reader.AppendExtensionData(obj); } if (obj==null) { network.VoiceJoinRoom.Result created=new network.VoiceJoinRoom.Result();
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } return obj; }
-private static void Write(network.VoiceLeaveRoom obj,ProtoBuf.ProtoWriter writer) { if (((object)obj).GetType()!=typeof(network.VoiceLeaveRoom)) {
-ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.VoiceLeaveRoom),((object)obj).GetType()); } ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer); }
+private static void Write(network.VoiceLeaveRoom obj,ProtoBuf.ProtoWriter writer) { if (obj.GetType()!=typeof(network.VoiceLeaveRoom)) {
+ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.VoiceLeaveRoom),obj.GetType()); } ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer); }
 private static network.VoiceLeaveRoom Read(network.VoiceLeaveRoom obj,ProtoBuf.ProtoReader reader) { int field; while ((field=reader.ReadFieldHeader())>0) {
 if (obj==null) { network.VoiceLeaveRoom created=new network.VoiceLeaveRoom(); ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } reader.AppendExtensionData(obj); }
 if (obj==null) { network.VoiceLeaveRoom created=new network.VoiceLeaveRoom(); ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } return obj; }
-private static void Write(network.VoicePlayerJoined obj,ProtoBuf.ProtoWriter writer) { if (((object)obj).GetType()!=typeof(network.VoicePlayerJoined)) {
-ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.VoicePlayerJoined),((object)obj).GetType()); } { var value=obj.player; if (value!=null) {
+private static void Write(network.VoicePlayerJoined obj,ProtoBuf.ProtoWriter writer) { if (obj.GetType()!=typeof(network.VoicePlayerJoined)) {
+ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.VoicePlayerJoined),obj.GetType()); } { var value=obj.player; if (value!=null) {
 ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.String,writer); ProtoBuf.SubItemToken token=ProtoBuf.ProtoWriter.StartSubItem(value,writer);
 Write(value,writer); ProtoBuf.ProtoWriter.EndSubItem(token,writer); } else {} } ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer); }
 private static network.VoicePlayerJoined Read(network.VoicePlayerJoined obj,ProtoBuf.ProtoReader reader) { int field;
@@ -57,8 +57,8 @@ ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } network.VoicePlay
 network.TPlayer result=Read(existing,reader);ProtoBuf.ProtoReader.EndSubItem(token,reader); if (result!=null) { target.player = result; } else {}continue; } if (obj==null) { network.VoicePlayerJoined created=new network.VoicePlayerJoined();
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } reader.AppendExtensionData(obj); } if (obj==null) { network.VoicePlayerJoined created=new network.VoicePlayerJoined();
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } return obj; }
-private static void Write(network.VoicePlayerLeft obj,ProtoBuf.ProtoWriter writer) { if (((object)obj).GetType()!=typeof(network.VoicePlayerLeft)) {
-ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.VoicePlayerLeft),((object)obj).GetType()); } { var value=obj.playerID;
+private static void Write(network.VoicePlayerLeft obj,ProtoBuf.ProtoWriter writer) { if (obj.GetType()!=typeof(network.VoicePlayerLeft)) {
+ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.VoicePlayerLeft),obj.GetType()); } { var value=obj.playerID;
 if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); } else {} }
 ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer); }
 private static network.VoicePlayerLeft Read(network.VoicePlayerLeft obj,ProtoBuf.ProtoReader reader) { int field;
@@ -66,8 +66,8 @@ while ((field=reader.ReadFieldHeader())>0) { if (field!=1) {} else { if (obj==nu
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } obj.playerID = reader.ReadInt64();continue; } if (obj==null) { network.VoicePlayerLeft created=new network.VoicePlayerLeft();
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } reader.AppendExtensionData(obj); } if (obj==null) { network.VoicePlayerLeft created=new network.VoicePlayerLeft();
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } return obj; }
-private static void Write(network.WaitHideAndSeek obj,ProtoBuf.ProtoWriter writer) { if (((object)obj).GetType()!=typeof(network.WaitHideAndSeek)) {
-ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.WaitHideAndSeek),((object)obj).GetType()); } { var value=obj.estimatedWaitTime;
+private static void Write(network.WaitHideAndSeek obj,ProtoBuf.ProtoWriter writer) { if (obj.GetType()!=typeof(network.WaitHideAndSeek)) {
+ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.WaitHideAndSeek),obj.GetType()); } { var value=obj.estimatedWaitTime;
 if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); } else {} }
 { var value=obj.currentWaitTime; if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); }
 else {} } { var value=obj.wins; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
@@ -84,8 +84,8 @@ ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } obj.loses = reade
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } obj.escapes = reader.ReadInt32();continue; } if (obj==null) { network.WaitHideAndSeek created=new network.WaitHideAndSeek();
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } reader.AppendExtensionData(obj); } if (obj==null) { network.WaitHideAndSeek created=new network.WaitHideAndSeek();
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } return obj; }
-private static void Write(network.WaitMafiaGame obj,ProtoBuf.ProtoWriter writer) { if (((object)obj).GetType()!=typeof(network.WaitMafiaGame)) {
-ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.WaitMafiaGame),((object)obj).GetType()); } { var value=obj.estimatedWaitTime;
+private static void Write(network.WaitMafiaGame obj,ProtoBuf.ProtoWriter writer) { if (obj.GetType()!=typeof(network.WaitMafiaGame)) {
+ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.WaitMafiaGame),obj.GetType()); } { var value=obj.estimatedWaitTime;
 if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); } else {} }
 { var value=obj.currentWaitTime; if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); }
 else {} } { var value=obj.winningStreak; if (value!=default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt32(value,writer); }
@@ -105,8 +105,8 @@ network.WaitMafiaGame created=new network.WaitMafiaGame(); ProtoBuf.ProtoReader.
 continue; } if (obj==null) { network.WaitMafiaGame created=new network.WaitMafiaGame(); ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; }
 reader.AppendExtensionData(obj); } if (obj==null) { network.WaitMafiaGame created=new network.WaitMafiaGame(); ProtoBuf.ProtoReader.NoteObject(created,reader);
 obj=created; } return obj; }
-private static void Write(network.WaitRankGame obj,ProtoBuf.ProtoWriter writer) { if (((object)obj).GetType()!=typeof(network.WaitRankGame)) {
-ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.WaitRankGame),((object)obj).GetType()); } { var value=obj.estimatedWaitTime;
+private static void Write(network.WaitRankGame obj,ProtoBuf.ProtoWriter writer) { if (obj.GetType()!=typeof(network.WaitRankGame)) {
+ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.WaitRankGame),obj.GetType()); } { var value=obj.estimatedWaitTime;
 if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); } else {} }
 { var value=obj.currentWaitTime; if (value!=default(long)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteInt64(value,writer); }
 else {} } { var value=obj.isDormant; if (value) { ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Variant,writer); ProtoBuf.ProtoWriter.WriteBoolean(value,writer); }
@@ -137,8 +137,8 @@ continue; } if (field!=11) {} else { if (obj==null) { network.WaitRankGame creat
 obj=created; } obj.tierPromotionSeriesWins = reader.ReadInt32();continue; } if (obj==null) { network.WaitRankGame created=new network.WaitRankGame();
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } reader.AppendExtensionData(obj); } if (obj==null) { network.WaitRankGame created=new network.WaitRankGame();
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } return obj; }
-private static void Write(network.WelcomeField obj,ProtoBuf.ProtoWriter writer) { if (((object)obj).GetType()!=typeof(network.WelcomeField)) {
-ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.WelcomeField),((object)obj).GetType()); } { var value=obj.@field;
+private static void Write(network.WelcomeField obj,ProtoBuf.ProtoWriter writer) { if (obj.GetType()!=typeof(network.WelcomeField)) {
+ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.WelcomeField),obj.GetType()); } { var value=obj.@field;
 if (value!=null) { ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.String,writer); ProtoBuf.SubItemToken token=ProtoBuf.ProtoWriter.StartSubItem(value,writer);
 Write(value,writer); ProtoBuf.ProtoWriter.EndSubItem(token,writer); } else {} } { var value=obj.me; if (value!=null) { ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.String,writer);
 ProtoBuf.SubItemToken token=ProtoBuf.ProtoWriter.StartSubItem(value,writer);Write(value,writer); ProtoBuf.ProtoWriter.EndSubItem(token,writer); } else {} }
