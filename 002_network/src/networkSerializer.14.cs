@@ -7,14 +7,14 @@ while ((field=reader.ReadFieldHeader())>0) { if (field!=1) {} else { if (obj==nu
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } obj.playerID = reader.ReadInt64();continue; } if (field!=2) {} else { if (obj==null) { network.VoiceEvent created=new network.VoiceEvent();
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } obj.targetPlayerID = reader.ReadInt64();continue; } if (field!=3) {} else { if (obj==null) { network.VoiceEvent created=new network.VoiceEvent();
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } obj.echo = reader.ReadBoolean();continue; } if (field!=10) {} else { if (obj==null) { network.VoiceEvent created=new network.VoiceEvent();
-ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } network.VoiceEvent target=obj; network.TVoiceInfo existing=obj.info;ProtoBuf.SubItemToken token=ProtoBuf.ProtoReader.StartSubItem(reader); network.TVoiceInfo result=Read(existing,reader);
-ProtoBuf.ProtoReader.EndSubItem(token,reader); if (result!=null) { target.info = result; } else {}continue; } if (field!=11) {} else { if (obj==null) { network.VoiceEvent created=new network.VoiceEvent();
-ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } network.VoiceEvent target=obj; network.TVoiceRemove existing=obj.@remove;ProtoBuf.SubItemToken token=ProtoBuf.ProtoReader.StartSubItem(reader); network.TVoiceRemove result=Read(existing,reader);
-ProtoBuf.ProtoReader.EndSubItem(token,reader); if (result!=null) { target.@remove = result; } else {}continue; } if (field!=12) {} else { if (obj==null) { network.VoiceEvent created=new network.VoiceEvent();
-ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } network.VoiceEvent target=obj; network.TVoiceFrame existing=obj.frame;ProtoBuf.SubItemToken token=ProtoBuf.ProtoReader.StartSubItem(reader); network.TVoiceFrame result=Read(existing,reader);
-ProtoBuf.ProtoReader.EndSubItem(token,reader); if (result!=null) { target.frame = result; } else {}continue; } if (field!=13) {} else { if (obj==null) { network.VoiceEvent created=new network.VoiceEvent();
-ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } network.VoiceEvent target=obj; network.TVoiceDebugEchoRemoveMyVoices existing=obj.debugEchoRemoveMyVoices;ProtoBuf.SubItemToken token=ProtoBuf.ProtoReader.StartSubItem(reader);
-network.TVoiceDebugEchoRemoveMyVoices result=Read(existing,reader);ProtoBuf.ProtoReader.EndSubItem(token,reader); if (result!=null) { target.debugEchoRemoveMyVoices = result; } else {}continue; } if (obj==null) { network.VoiceEvent created=new network.VoiceEvent();
+ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } ProtoBuf.SubItemToken token=ProtoBuf.ProtoReader.StartSubItem(reader); network.TVoiceInfo result=Read(obj.info,reader);
+ProtoBuf.ProtoReader.EndSubItem(token,reader); if (result!=null) { obj.info = result; } else {}continue; } if (field!=11) {} else { if (obj==null) { network.VoiceEvent created=new network.VoiceEvent();
+ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } ProtoBuf.SubItemToken token=ProtoBuf.ProtoReader.StartSubItem(reader); network.TVoiceRemove result=Read(obj.@remove,reader);
+ProtoBuf.ProtoReader.EndSubItem(token,reader); if (result!=null) { obj.@remove = result; } else {}continue; } if (field!=12) {} else { if (obj==null) { network.VoiceEvent created=new network.VoiceEvent();
+ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } ProtoBuf.SubItemToken token=ProtoBuf.ProtoReader.StartSubItem(reader); network.TVoiceFrame result=Read(obj.frame,reader);
+ProtoBuf.ProtoReader.EndSubItem(token,reader); if (result!=null) { obj.frame = result; } else {}continue; } if (field!=13) {} else { if (obj==null) { network.VoiceEvent created=new network.VoiceEvent();
+ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } ProtoBuf.SubItemToken token=ProtoBuf.ProtoReader.StartSubItem(reader);
+network.TVoiceDebugEchoRemoveMyVoices result=Read(obj.debugEchoRemoveMyVoices,reader);ProtoBuf.ProtoReader.EndSubItem(token,reader); if (result!=null) { obj.debugEchoRemoveMyVoices = result; } else {}continue; } if (obj==null) { network.VoiceEvent created=new network.VoiceEvent();
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } reader.AppendExtensionData(obj); } if (obj==null) { network.VoiceEvent created=new network.VoiceEvent();
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } return obj; }
 private static void Write(network.VoiceJoinRoom obj,ProtoBuf.ProtoWriter writer) { if (obj.GetType()!=typeof(network.VoiceJoinRoom)) {
@@ -37,8 +37,8 @@ else {} } ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer); }
 private static network.VoiceJoinRoom.Result Read(network.VoiceJoinRoom.Result obj,ProtoBuf.ProtoReader reader) { int field;
 while ((field=reader.ReadFieldHeader())>0) { if (field!=1) {} else { if (obj==null) { network.VoiceJoinRoom.Result created=new network.VoiceJoinRoom.Result();
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } obj.status = reader.ReadInt32();continue; } if (field!=2) {} else { if (obj==null) { network.VoiceJoinRoom.Result created=new network.VoiceJoinRoom.Result();
-ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } network.VoiceJoinRoom.Result target=obj; string text=reader.ReadString();
-if (text!=null) { target.message = text; } else {}continue; } if (field!=3) {} else { if (obj==null) { network.VoiceJoinRoom.Result created=new network.VoiceJoinRoom.Result();
+ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } string text=reader.ReadString();
+if (text!=null) { obj.message = text; } else {}continue; } if (field!=3) {} else { if (obj==null) { network.VoiceJoinRoom.Result created=new network.VoiceJoinRoom.Result();
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } obj.roomID = reader.ReadInt64();continue; } if (obj==null) { network.VoiceJoinRoom.Result created=new network.VoiceJoinRoom.Result();
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } reader.AppendExtensionData(obj); } if (obj==null) { network.VoiceJoinRoom.Result created=new network.VoiceJoinRoom.Result();
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } return obj; }
@@ -53,8 +53,8 @@ ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.String,writer); ProtoB
 Write(value,writer); ProtoBuf.ProtoWriter.EndSubItem(token,writer); } else {} } ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer); }
 private static network.VoicePlayerJoined Read(network.VoicePlayerJoined obj,ProtoBuf.ProtoReader reader) { int field;
 while ((field=reader.ReadFieldHeader())>0) { if (field!=1) {} else { if (obj==null) { network.VoicePlayerJoined created=new network.VoicePlayerJoined();
-ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } network.VoicePlayerJoined target=obj; network.TPlayer existing=obj.player;ProtoBuf.SubItemToken token=ProtoBuf.ProtoReader.StartSubItem(reader);
-network.TPlayer result=Read(existing,reader);ProtoBuf.ProtoReader.EndSubItem(token,reader); if (result!=null) { target.player = result; } else {}continue; } if (obj==null) { network.VoicePlayerJoined created=new network.VoicePlayerJoined();
+ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } ProtoBuf.SubItemToken token=ProtoBuf.ProtoReader.StartSubItem(reader);
+network.TPlayer result=Read(obj.player,reader);ProtoBuf.ProtoReader.EndSubItem(token,reader); if (result!=null) { obj.player = result; } else {}continue; } if (obj==null) { network.VoicePlayerJoined created=new network.VoicePlayerJoined();
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } reader.AppendExtensionData(obj); } if (obj==null) { network.VoicePlayerJoined created=new network.VoicePlayerJoined();
 ProtoBuf.ProtoReader.NoteObject(created,reader);obj=created; } return obj; }
 private static void Write(network.VoicePlayerLeft obj,ProtoBuf.ProtoWriter writer) { if (obj.GetType()!=typeof(network.VoicePlayerLeft)) {
@@ -142,7 +142,7 @@ ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(network.WelcomeField),obj.
 if (value!=null) { ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.String,writer); ProtoBuf.SubItemToken token=ProtoBuf.ProtoWriter.StartSubItem(value,writer);
 Write(value,writer); ProtoBuf.ProtoWriter.EndSubItem(token,writer); } else {} } { var value=obj.me; if (value!=null) { ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.String,writer);
 ProtoBuf.SubItemToken token=ProtoBuf.ProtoWriter.StartSubItem(value,writer);Write(value,writer); ProtoBuf.ProtoWriter.EndSubItem(token,writer); } else {} }
-{ var value=obj.units; if (value!=null) { List<network.TUnit> items=value;foreach (network.TUnit item in items) { ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.String,writer);
+{ var value=obj.units; if (value!=null) { foreach (network.TUnit item in value) { ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.String,writer);
 ProtoBuf.SubItemToken token=ProtoBuf.ProtoWriter.StartSubItem(item,writer);Write(item,writer); ProtoBuf.ProtoWriter.EndSubItem(token,writer); } } else {} }
 ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer); }
 }
