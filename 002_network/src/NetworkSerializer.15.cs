@@ -10,7 +10,7 @@ using System.Collections.Generic;
 /// </summary>
 public sealed partial class NetworkSerializer : TypeModel
 {
-    private static WelcomeField Read(WelcomeField instanceSup, ProtoReader reader)
+    private static WelcomeField Read(WelcomeField instance, ProtoReader reader)
     {
         int fieldNumber;
         while ((fieldNumber = reader.ReadFieldHeader()) > 0)
@@ -18,70 +18,62 @@ public sealed partial class NetworkSerializer : TypeModel
             switch (fieldNumber)
             {
                 case 1: {
-                    if (instanceSup == null)
+                    if (instance == null)
                     {
-                        var value = new network.WelcomeField();
-                        ProtoReader.NoteObject(value, reader);
-                        instanceSup = value;
+                        instance = new network.WelcomeField();
+                        ProtoReader.NoteObject(instance, reader);
                     }
-                    var obj = instanceSup.field;
                     var token = ProtoReader.StartSubItem(reader);
-                    var value1 = Read(obj, reader);
+                    var value1 = Read(instance.field, reader);
                     ProtoReader.EndSubItem(token, reader);
-                    if (value1 != null) instanceSup.field = value1;
+                    if (value1 != null) instance.field = value1;
                     break;
                 }
                 case 2: {
-                    if (instanceSup == null)
+                    if (instance == null)
                     {
-                        var value = new network.WelcomeField();
-                        ProtoReader.NoteObject(value, reader);
-                        instanceSup = value;
+                        instance = new network.WelcomeField();
+                        ProtoReader.NoteObject(instance, reader);
                     }
-                    var obj = instanceSup.me;
                     var token = ProtoReader.StartSubItem(reader);
-                    var value2 = Read(obj, reader);
+                    var value2 = Read(instance.me, reader);
                     ProtoReader.EndSubItem(token, reader);
-                    if (value2 != null) instanceSup.me = value2;
+                    if (value2 != null) instance.me = value2;
                     break;
                 }
                 case 3: {
-                    if (instanceSup == null)
+                    if (instance == null)
                     {
-                        var value = new network.WelcomeField();
-                        ProtoReader.NoteObject(value, reader);
-                        instanceSup = value;
+                        instance = new network.WelcomeField();
+                        ProtoReader.NoteObject(instance, reader);
                     }
-                    var list = instanceSup.units;
-                    var value3 = list ?? new List<network.TUnit>();
-                    var tail = reader.FieldNumber;
+                    var value3 = instance.units ?? new List<network.TUnit>();
+                    var listFieldNumber = reader.FieldNumber;
                     do {
-                        var list2 = value3;
                         var token = ProtoReader.StartSubItem(reader);
                         var value4 = Read((TUnit)null, reader);
                         ProtoReader.EndSubItem(token, reader);
-                        list2.Add(value4);
-                    } while (reader.TryReadFieldHeader(tail));
+                        value3.Add(value4);
+                    } while (reader.TryReadFieldHeader(listFieldNumber));
                     break;
                 }
                 default: {
-                    if (instanceSup == null)
+                    if (instance == null)
                     {
-                        var value = new network.WelcomeField();
-                        ProtoReader.NoteObject(value, reader);
-                        instanceSup = value;
+                        instance = new network.WelcomeField();
+                        ProtoReader.NoteObject(instance, reader);
                     }
-                    reader.AppendExtensionData(instanceSup);
+                    reader.AppendExtensionData(instance);
                     break;
                 }
             }
         }
-        if (instanceSup == null)
+        if (instance == null)
         {
-            instanceSup = new network.WelcomeField();
-            ProtoReader.NoteObject(instanceSup, reader);
+            instance = new network.WelcomeField();
+            ProtoReader.NoteObject(instance, reader);
         }
-        return instanceSup;
+        return instance;
     }
 
     protected override int GetKeyImpl(Type type)
