@@ -29,11 +29,10 @@ public sealed partial class NetworkSerializer : TypeModel
 					ProtoReader.NoteObject(tRoom2, source);
 					instance = tRoom2;
 				}
-				TRoom tRoom3 = instance;
 				string text = source.ReadString();
 				if (text != null)
 				{
-					tRoom3.secret = text;
+					instance.secret = text;
 				}
 				continue;
 			}
@@ -45,11 +44,10 @@ public sealed partial class NetworkSerializer : TypeModel
 					ProtoReader.NoteObject(tRoom4, source);
 					instance = tRoom4;
 				}
-				TRoom tRoom5 = instance;
 				string text2 = source.ReadString();
 				if (text2 != null)
 				{
-					tRoom5.name = text2;
+					instance.name = text2;
 				}
 				continue;
 			}
@@ -101,11 +99,10 @@ public sealed partial class NetworkSerializer : TypeModel
 				int fieldNumber = source.FieldNumber;
 				do
 				{
-					List<TPlayer> list2 = list;
 					SubItemToken token = ProtoReader.StartSubItem(source);
 					TPlayer item = Read((TPlayer)null, source);
 					ProtoReader.EndSubItem(token, source);
-					list2.Add(item);
+					list.Add(item);
 				}
 				while (source.TryReadFieldHeader(fieldNumber));
 				continue;
@@ -221,11 +218,10 @@ public sealed partial class NetworkSerializer : TypeModel
 					ProtoReader.NoteObject(tRoom18, source);
 					instance = tRoom18;
 				}
-				TRoom tRoom19 = instance;
 				string text3 = source.ReadString();
 				if (text3 != null)
 				{
-					tRoom19.scoreText = text3;
+					instance.scoreText = text3;
 				}
 				continue;
 			}
@@ -282,11 +278,10 @@ public sealed partial class NetworkSerializer : TypeModel
 							ProtoReader.NoteObject(tRoom22, source);
 							instance = tRoom22;
 						}
-						TRoom tRoom23 = instance;
 						string text4 = source.ReadString();
 						if (text4 != null)
 						{
-							tRoom23.winText = text4;
+							instance.winText = text4;
 						}
 					}
 				}
@@ -400,11 +395,10 @@ public sealed partial class NetworkSerializer : TypeModel
 					ProtoReader.NoteObject(tRoomStub2, source);
 					instance = tRoomStub2;
 				}
-				TRoomStub tRoomStub3 = instance;
 				string text = source.ReadString();
 				if (text != null)
 				{
-					tRoomStub3.name = text;
+					instance.name = text;
 				}
 				continue;
 			}
@@ -461,11 +455,10 @@ public sealed partial class NetworkSerializer : TypeModel
 					ProtoReader.NoteObject(tRoomStub9, source);
 					instance = tRoomStub9;
 				}
-				TRoomStub tRoomStub10 = instance;
 				string text2 = source.ReadString();
 				if (text2 != null)
 				{
-					tRoomStub10.details = text2;
+					instance.details = text2;
 				}
 				continue;
 			}
@@ -563,11 +556,10 @@ public sealed partial class NetworkSerializer : TypeModel
 					ProtoReader.NoteObject(tServer2, source);
 					instance = tServer2;
 				}
-				TServer tServer3 = instance;
 				string text = source.ReadString();
 				if (text != null)
 				{
-					tServer3.country = text;
+					instance.country = text;
 				}
 				continue;
 			}
@@ -579,11 +571,10 @@ public sealed partial class NetworkSerializer : TypeModel
 					ProtoReader.NoteObject(tServer4, source);
 					instance = tServer4;
 				}
-				TServer tServer5 = instance;
 				string text2 = source.ReadString();
 				if (text2 != null)
 				{
-					tServer5.name = text2;
+					instance.name = text2;
 				}
 				continue;
 			}
@@ -595,11 +586,10 @@ public sealed partial class NetworkSerializer : TypeModel
 					ProtoReader.NoteObject(tServer6, source);
 					instance = tServer6;
 				}
-				TServer tServer7 = instance;
 				string text3 = source.ReadString();
 				if (text3 != null)
 				{
-					tServer7.host = text3;
+					instance.host = text3;
 				}
 				continue;
 			}
@@ -848,11 +838,10 @@ public sealed partial class NetworkSerializer : TypeModel
 					ProtoReader.NoteObject(tTile, source);
 					instance = tTile;
 				}
-				TTile tTile2 = instance;
 				string text = source.ReadString();
 				if (text != null)
 				{
-					tTile2.id = text;
+					instance.id = text;
 				}
 				continue;
 			}
