@@ -326,11 +326,11 @@ public sealed partial class NetworkSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
 			ProtoWriter.WriteString(text, dest);
 		}
-		bool num2 = instance.hasSecret;
-		if (num2)
+		bool hasSecret = instance.hasSecret;
+		if (hasSecret)
 		{
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-			ProtoWriter.WriteBoolean(num2, dest);
+			ProtoWriter.WriteBoolean(hasSecret, dest);
 		}
 		int num3 = instance.players;
 		if (num3 != 0)
@@ -523,11 +523,11 @@ public sealed partial class NetworkSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
 			ProtoWriter.WriteString(text3, dest);
 		}
-		bool num2 = instance.visible;
-		if (num2)
+		bool visible = instance.visible;
+		if (visible)
 		{
 			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-			ProtoWriter.WriteBoolean(num2, dest);
+			ProtoWriter.WriteBoolean(visible, dest);
 		}
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}
