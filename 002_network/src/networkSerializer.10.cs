@@ -39,14 +39,13 @@ public sealed partial class NetworkSerializer : TypeModel
         List<TItem> items = player.items;
         if (items != null)
         {
-            List<TItem> list = items;
-            for (int i = 0; i < list.Count; i++)
+            for (int i = 0; i < items.Count; i++)
             {
-                TItem tItem = list[i];
+                TItem item = items[i];
                 ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
-                SubItemToken value = ProtoWriter.StartSubItem(tItem, writer);
-                NetworkSerializer.Write(tItem, writer);
-                ProtoWriter.EndSubItem(value, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(item, writer);
+                NetworkSerializer.Write(item, writer);
+                ProtoWriter.EndSubItem(token, writer);
             }
         }
         long unitDataID = player.unitDataID;
@@ -85,11 +84,11 @@ public sealed partial class NetworkSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
             ProtoWriter.WriteInt64(willMoney, writer);
         }
-        bool promotion = player.promotion1;
-        if (promotion)
+        bool promotion1 = player.promotion1;
+        if (promotion1)
         {
             ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
-            ProtoWriter.WriteBoolean(promotion, writer);
+            ProtoWriter.WriteBoolean(promotion1, writer);
         }
         bool promotion2 = player.promotion2;
         if (promotion2)
@@ -169,11 +168,11 @@ public sealed partial class NetworkSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(25, WireType.Variant, writer);
             ProtoWriter.WriteInt32(bingoPoints, writer);
         }
-        bool rubyShopEvent = player.rubyShopEvent1;
-        if (rubyShopEvent)
+        bool rubyShopEvent1 = player.rubyShopEvent1;
+        if (rubyShopEvent1)
         {
             ProtoWriter.WriteFieldHeader(26, WireType.Variant, writer);
-            ProtoWriter.WriteBoolean(rubyShopEvent, writer);
+            ProtoWriter.WriteBoolean(rubyShopEvent1, writer);
         }
         bool rubyShopEvent2 = player.rubyShopEvent2;
         if (rubyShopEvent2)
@@ -197,10 +196,10 @@ public sealed partial class NetworkSerializer : TypeModel
     }
     private static TPlayerPrivate Read(TPlayerPrivate player, ProtoReader reader)
     {
-        int num;
-        while ((num = reader.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = reader.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                     if (player == null)
@@ -254,11 +253,10 @@ public sealed partial class NetworkSerializer : TypeModel
                         int fieldNumber = reader.FieldNumber;
                         do
                         {
-                            List<TItem> target = items;
-                            SubItemToken value = ProtoReader.StartSubItem(reader);
+                            SubItemToken token = ProtoReader.StartSubItem(reader);
                             TItem item = NetworkSerializer.Read((TItem)null, reader);
-                            ProtoReader.EndSubItem(value, reader);
-                            target.Add(item);
+                            ProtoReader.EndSubItem(token, reader);
+                            items.Add(item);
                         }
                         while (reader.TryReadFieldHeader(fieldNumber));
                         continue;
@@ -289,11 +287,10 @@ public sealed partial class NetworkSerializer : TypeModel
                             player = (tPlayerPrivate8 = new TPlayerPrivate());
                             ProtoReader.NoteObject(tPlayerPrivate8, reader);
                         }
-                        TPlayerPrivate petTarget = player;
                         string text = reader.ReadString();
                         if (text != null)
                         {
-                            petTarget.petName = text;
+                            player.petName = text;
                         }
                         continue;
                     }
@@ -305,11 +302,10 @@ public sealed partial class NetworkSerializer : TypeModel
                             player = (tPlayerPrivate9 = new TPlayerPrivate());
                             ProtoReader.NoteObject(tPlayerPrivate9, reader);
                         }
-                        TPlayerPrivate willTarget = player;
                         string text2 = reader.ReadString();
                         if (text2 != null)
                         {
-                            willTarget.willText = text2;
+                            player.willText = text2;
                         }
                         continue;
                     }
@@ -576,21 +572,21 @@ public sealed partial class NetworkSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(clanNameColor, writer);
         }
-        TItem tItem = player.avatar;
-        if (tItem != null)
+        TItem avatar = player.avatar;
+        if (avatar != null)
         {
             ProtoWriter.WriteFieldHeader(14, WireType.String, writer);
-            SubItemToken value = ProtoWriter.StartSubItem(tItem, writer);
-            NetworkSerializer.Write(tItem, writer);
-            ProtoWriter.EndSubItem(value, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(avatar, writer);
+            NetworkSerializer.Write(avatar, writer);
+            ProtoWriter.EndSubItem(token, writer);
         }
-        TItem tItem2 = player.pet;
-        if (tItem2 != null)
+        TItem pet = player.pet;
+        if (pet != null)
         {
             ProtoWriter.WriteFieldHeader(15, WireType.String, writer);
-            SubItemToken value2 = ProtoWriter.StartSubItem(tItem2, writer);
-            NetworkSerializer.Write(tItem2, writer);
-            ProtoWriter.EndSubItem(value2, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(pet, writer);
+            NetworkSerializer.Write(pet, writer);
+            ProtoWriter.EndSubItem(token, writer);
         }
         string introduction = player.introduction;
         if (introduction != null && !(introduction == ""))
@@ -610,21 +606,21 @@ public sealed partial class NetworkSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(18, WireType.Variant, writer);
             ProtoWriter.WriteInt64(petUnitID, writer);
         }
-        TItem tItem3 = player.nameTag;
-        if (tItem3 != null)
+        TItem nameTag = player.nameTag;
+        if (nameTag != null)
         {
             ProtoWriter.WriteFieldHeader(19, WireType.String, writer);
-            SubItemToken value3 = ProtoWriter.StartSubItem(tItem3, writer);
-            NetworkSerializer.Write(tItem3, writer);
-            ProtoWriter.EndSubItem(value3, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(nameTag, writer);
+            NetworkSerializer.Write(nameTag, writer);
+            ProtoWriter.EndSubItem(token, writer);
         }
-        TItem tItem4 = player.avatarTrail;
-        if (tItem4 != null)
+        TItem avatarTrail = player.avatarTrail;
+        if (avatarTrail != null)
         {
             ProtoWriter.WriteFieldHeader(20, WireType.String, writer);
-            SubItemToken value4 = ProtoWriter.StartSubItem(tItem4, writer);
-            NetworkSerializer.Write(tItem4, writer);
-            ProtoWriter.EndSubItem(value4, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(avatarTrail, writer);
+            NetworkSerializer.Write(avatarTrail, writer);
+            ProtoWriter.EndSubItem(token, writer);
         }
         long nameTagID = player.nameTagID;
         if (nameTagID != 0L)
@@ -632,13 +628,13 @@ public sealed partial class NetworkSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(21, WireType.Variant, writer);
             ProtoWriter.WriteInt64(nameTagID, writer);
         }
-        TItem tItem5 = player.madAvatar;
-        if (tItem5 != null)
+        TItem madAvatar = player.madAvatar;
+        if (madAvatar != null)
         {
             ProtoWriter.WriteFieldHeader(22, WireType.String, writer);
-            SubItemToken value5 = ProtoWriter.StartSubItem(tItem5, writer);
-            NetworkSerializer.Write(tItem5, writer);
-            ProtoWriter.EndSubItem(value5, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(madAvatar, writer);
+            NetworkSerializer.Write(madAvatar, writer);
+            ProtoWriter.EndSubItem(token, writer);
         }
         bool nameItalic = player.nameItalic;
         if (nameItalic)
@@ -676,21 +672,21 @@ public sealed partial class NetworkSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(28, WireType.Variant, writer);
             ProtoWriter.WriteInt32(ladderEscapes, writer);
         }
-        TItem tItem6 = player.avatarEffect;
-        if (tItem6 != null)
+        TItem avatarEffect = player.avatarEffect;
+        if (avatarEffect != null)
         {
             ProtoWriter.WriteFieldHeader(29, WireType.String, writer);
-            SubItemToken value6 = ProtoWriter.StartSubItem(tItem6, writer);
-            NetworkSerializer.Write(tItem6, writer);
-            ProtoWriter.EndSubItem(value6, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(avatarEffect, writer);
+            NetworkSerializer.Write(avatarEffect, writer);
+            ProtoWriter.EndSubItem(token, writer);
         }
-        TItem tItem7 = player.avatarChatBalloon;
-        if (tItem7 != null)
+        TItem avatarChatBalloon = player.avatarChatBalloon;
+        if (avatarChatBalloon != null)
         {
             ProtoWriter.WriteFieldHeader(30, WireType.String, writer);
-            SubItemToken value7 = ProtoWriter.StartSubItem(tItem7, writer);
-            NetworkSerializer.Write(tItem7, writer);
-            ProtoWriter.EndSubItem(value7, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(avatarChatBalloon, writer);
+            NetworkSerializer.Write(avatarChatBalloon, writer);
+            ProtoWriter.EndSubItem(token, writer);
         }
         int mafiaPlayCount = player.mafiaPlayCount;
         if (mafiaPlayCount != 0)
@@ -704,13 +700,13 @@ public sealed partial class NetworkSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(32, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(isNewbie, writer);
         }
-        TItem tItem8 = player.emblem;
-        if (tItem8 != null)
+        TItem emblem = player.emblem;
+        if (emblem != null)
         {
             ProtoWriter.WriteFieldHeader(33, WireType.String, writer);
-            SubItemToken value8 = ProtoWriter.StartSubItem(tItem8, writer);
-            NetworkSerializer.Write(tItem8, writer);
-            ProtoWriter.EndSubItem(value8, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(emblem, writer);
+            NetworkSerializer.Write(emblem, writer);
+            ProtoWriter.EndSubItem(token, writer);
         }
         ProtoWriter.AppendExtensionData(player, writer);
     }
