@@ -18,10 +18,9 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
                             value = new network.TField();
                             ProtoBuf.ProtoReader.NoteObject(value, reader);
                         }
-                        network.TField target = value;
                         string name = reader.ReadString();
                         if (!object.ReferenceEquals(name, null)) {
-                            target.name = name;
+                            value.name = name;
                         }
                         continue;
                     }
@@ -40,10 +39,9 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
                             value = new network.TField();
                             ProtoBuf.ProtoReader.NoteObject(value, reader);
                         }
-                        network.TField target = value;
                         string fileName = reader.ReadString();
                         if (!object.ReferenceEquals(fileName, null)) {
-                            target.fileName = fileName;
+                            value.fileName = fileName;
                         }
                         continue;
                     }
@@ -62,10 +60,9 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
                             value = new network.TField();
                             ProtoBuf.ProtoReader.NoteObject(value, reader);
                         }
-                        network.TField target = value;
                         var data = ProtoBuf.ProtoReader.AppendBytes(value.data, reader);
                         if (!object.ReferenceEquals(data, null)) {
-                            target.data = data;
+                            value.data = data;
                         }
                         continue;
                     }
@@ -81,11 +78,10 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
                         }
                         var fieldNumber = reader.FieldNumber;
                         do {
-                            var items = list;
                             var token = ProtoBuf.ProtoReader.StartSubItem(reader);
                             var item = Read(default(network.TMapObject), reader);
                             ProtoBuf.ProtoReader.EndSubItem(token, reader);
-                            items.Add(item);
+                            list.Add(item);
                         } while (reader.TryReadFieldHeader(fieldNumber));
                         continue;
                     }
@@ -104,10 +100,9 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
                             value = new network.TField();
                             ProtoBuf.ProtoReader.NoteObject(value, reader);
                         }
-                        network.TField target = value;
                         string introduction = reader.ReadString();
                         if (!object.ReferenceEquals(introduction, null)) {
-                            target.introduction = introduction;
+                            value.introduction = introduction;
                         }
                         continue;
                     }
@@ -200,8 +195,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
         var layers = value.layers;
         if ((object.ReferenceEquals(null, layers))) {
         } else {
-            var list = layers;
-            foreach (var layer in list) {
+            foreach (var layer in layers) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
                 var token = ProtoBuf.ProtoWriter.StartSubItem(layer, writer);
                 Write(layer, writer);
@@ -264,11 +258,10 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
                         }
                         var fieldNumber = reader.FieldNumber;
                         do {
-                            var items = list;
                             var token = ProtoBuf.ProtoReader.StartSubItem(reader);
                             var item = Read(default(network.TFieldLayer), reader);
                             ProtoBuf.ProtoReader.EndSubItem(token, reader);
-                            items.Add(item);
+                            list.Add(item);
                         } while (reader.TryReadFieldHeader(fieldNumber));
                         continue;
                     }
@@ -337,8 +330,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
         var tiles = value.tiles;
         if ((object.ReferenceEquals(null, tiles))) {
         } else {
-            var list = tiles;
-            foreach (var tile in list) {
+            foreach (var tile in tiles) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
                 var token = ProtoBuf.ProtoWriter.StartSubItem(tile, writer);
                 Write(tile, writer);
@@ -372,11 +364,10 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
                         }
                         var fieldNumber = reader.FieldNumber;
                         do {
-                            var items = list;
                             var token = ProtoBuf.ProtoReader.StartSubItem(reader);
                             var item = Read(default(network.TTile), reader);
                             ProtoBuf.ProtoReader.EndSubItem(token, reader);
-                            items.Add(item);
+                            list.Add(item);
                         } while (reader.TryReadFieldHeader(fieldNumber));
                         value.tiles = list.ToArray();
                         continue;
@@ -448,13 +439,11 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
                             value = new network.TGuestbook();
                             ProtoBuf.ProtoReader.NoteObject(value, reader);
                         }
-                        var target = value;
-                        var current = value.player;
                         var token = ProtoBuf.ProtoReader.StartSubItem(reader);
-                        var player = Read(current, reader);
+                        var player = Read(value.player, reader);
                         ProtoBuf.ProtoReader.EndSubItem(token, reader);
                         if (!object.ReferenceEquals(player, null)) {
-                            target.player = player;
+                            value.player = player;
                         }
                         continue;
                     }
@@ -464,10 +453,9 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
                             value = new network.TGuestbook();
                             ProtoBuf.ProtoReader.NoteObject(value, reader);
                         }
-                        var target = value;
                         var text = reader.ReadString();
                         if (!object.ReferenceEquals(text, null)) {
-                            target.text = text;
+                            value.text = text;
                         }
                         continue;
                     }
@@ -534,10 +522,9 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
                             value = new network.TIceServer();
                             ProtoBuf.ProtoReader.NoteObject(value, reader);
                         }
-                        var target = value;
                         var url = reader.ReadString();
                         if (!object.ReferenceEquals(url, null)) {
-                            target.url = url;
+                            value.url = url;
                         }
                         continue;
                     }
@@ -547,10 +534,9 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
                             value = new network.TIceServer();
                             ProtoBuf.ProtoReader.NoteObject(value, reader);
                         }
-                        var target = value;
                         var username = reader.ReadString();
                         if (!object.ReferenceEquals(username, null)) {
-                            target.username = username;
+                            value.username = username;
                         }
                         continue;
                     }
@@ -560,10 +546,9 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
                             value = new network.TIceServer();
                             ProtoBuf.ProtoReader.NoteObject(value, reader);
                         }
-                        var target = value;
                         var password = reader.ReadString();
                         if (!object.ReferenceEquals(password, null)) {
-                            target.password = password;
+                            value.password = password;
                         }
                         continue;
                     }
@@ -655,8 +640,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
         var stats = value.stats;
         if ((object.ReferenceEquals(null, stats))) {
         } else {
-            var list = stats;
-            foreach (var stat in list) {
+            foreach (var stat in stats) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.String, writer);
                 var token = ProtoBuf.ProtoWriter.StartSubItem(stat, writer);
                 Write(stat, writer);
@@ -716,10 +700,9 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
                             value = new network.TItem();
                             ProtoBuf.ProtoReader.NoteObject(value, reader);
                         }
-                        var target = value;
                         var desc = reader.ReadString();
                         if (!object.ReferenceEquals(desc, null)) {
-                            target.desc = desc;
+                            value.desc = desc;
                         }
                         continue;
                     }
@@ -756,10 +739,9 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
                             value = new network.TItem();
                             ProtoBuf.ProtoReader.NoteObject(value, reader);
                         }
-                        var target = value;
                         var name = reader.ReadString();
                         if (!object.ReferenceEquals(name, null)) {
-                            target.name = name;
+                            value.name = name;
                         }
                         continue;
                     }
@@ -802,11 +784,10 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
                         }
                         var fieldNumber = reader.FieldNumber;
                         do {
-                            var items = list;
                             var token = ProtoBuf.ProtoReader.StartSubItem(reader);
                             var item = Read(default(network.TPetStat), reader);
                             ProtoBuf.ProtoReader.EndSubItem(token, reader);
-                            items.Add(item);
+                            list.Add(item);
                         } while (reader.TryReadFieldHeader(fieldNumber));
                         continue;
                     }
