@@ -314,15 +314,13 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
         {
         }
         List<TBuff> buffs = item.buffs;
-        List<TBuff> buffList;
         ProtoBuf.SubItemToken subItemToken;
         if (buffs == null)
         {
         }
         else
         {
-            buffList = buffs;
-            IEnumerator<TBuff> buffEnumerator = buffList.GetEnumerator();
+            IEnumerator<TBuff> buffEnumerator = buffs.GetEnumerator();
             try
             {
                 while (buffEnumerator.MoveNext())
@@ -357,8 +355,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
         }
         else
         {
-            List<TSkill> skillList = equipSkills;
-            IEnumerator<TSkill> skillEnumerator = skillList.GetEnumerator();
+            IEnumerator<TSkill> skillEnumerator = equipSkills.GetEnumerator();
             try
             {
                 while (skillEnumerator.MoveNext())
@@ -439,11 +436,10 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
-                            TUnit target = item;
                             String text = reader.ReadString();
                             if (text != null)
                             {
-                                target.name = text;
+                                item.name = text;
                             }
                             else
                             {
@@ -687,11 +683,10 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
                                                                                                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                                                                                                 item = created;
                                                                                                             }
-                                                                                                            TUnit target = item;
                                                                                                             String text = reader.ReadString();
                                                                                                             if (text != null)
                                                                                                             {
-                                                                                                                target.clanName = text;
+                                                                                                                item.clanName = text;
                                                                                                             }
                                                                                                             else
                                                                                                             {
@@ -814,11 +809,10 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
                                                                                                                                                 listFieldNumber = reader.FieldNumber;
                                                                                                                                                 do
                                                                                                                                                 {
-                                                                                                                                                    List<TBuff> list = buffs;
                                                                                                                                                     subItemToken = ProtoBuf.ProtoReader.StartSubItem(reader);
                                                                                                                                                     TBuff buff = Read((TBuff)null, reader);
                                                                                                                                                     ProtoBuf.ProtoReader.EndSubItem(subItemToken, reader);
-                                                                                                                                                    list.Add(buff);
+                                                                                                                                                    buffs.Add(buff);
                                                                                                                                                 }
                                                                                                                                                 while (reader.TryReadFieldHeader(listFieldNumber));
                                                                                                                                             }
@@ -852,11 +846,10 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
                                                                                                                                                         listFieldNumber = reader.FieldNumber;
                                                                                                                                                         do
                                                                                                                                                         {
-                                                                                                                                                            List<TSkill> list = skills;
                                                                                                                                                             subItemToken = ProtoBuf.ProtoReader.StartSubItem(reader);
                                                                                                                                                             TSkill skill = Read((TSkill)null, reader);
                                                                                                                                                             ProtoBuf.ProtoReader.EndSubItem(subItemToken, reader);
-                                                                                                                                                            list.Add(skill);
+                                                                                                                                                            skills.Add(skill);
                                                                                                                                                         }
                                                                                                                                                         while (reader.TryReadFieldHeader(listFieldNumber));
                                                                                                                                                     }
@@ -1031,11 +1024,10 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
                             ProtoBuf.ProtoReader.NoteObject(created, reader);
                             item = created;
                         }
-                        TVoiceFrame target = item;
                         Byte[] bytes = ProtoBuf.ProtoReader.AppendBytes(item.receivedBytes, reader);
                         if (bytes != null)
                         {
-                            target.receivedBytes = bytes;
+                            item.receivedBytes = bytes;
                         }
                         else
                         {
@@ -1075,8 +1067,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
         }
         else
         {
-            List<TVoiceInfoData> list = data;
-            IEnumerator<TVoiceInfoData> enumerator = list.GetEnumerator();
+            IEnumerator<TVoiceInfoData> enumerator = data.GetEnumerator();
             try
             {
                 while (enumerator.MoveNext())
@@ -1121,11 +1112,10 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel
                 listFieldNumber = reader.FieldNumber;
                 do
                 {
-                    List<TVoiceInfoData> list = data;
                     ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
                     TVoiceInfoData entry = Read((TVoiceInfoData)null, reader);
                     ProtoBuf.ProtoReader.EndSubItem(token, reader);
-                    list.Add(entry);
+                    data.Add(entry);
                 }
                 while (reader.TryReadFieldHeader(listFieldNumber));
             }
