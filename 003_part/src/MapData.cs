@@ -123,8 +123,8 @@ public class MapData
 		if (!_CHECK_LesiaMap_Kernys.Equals("LesiaMap_ByKernys"))
 			throw new System.Exception();
 		int UNKNWON_CHECK = reader.ReadInt32();
-		int hacking = (int)reader.ReadUInt32() ^ -1852689390;
-		byte[] w_w_q_w = reader.ReadBytes(hacking);
+		int junkLength = (int)reader.ReadUInt32() ^ -1852689390;
+		byte[] junk = reader.ReadBytes(junkLength);
 		byte[] compressedBSON = reader.ReadBytes((int)reader.BaseStream.Length);
 
 		Array.Reverse(compressedBSON, 0, compressedBSON.Length);
