@@ -179,8 +179,8 @@ public class MapData
 			{
 				for (int x = 0; x < mWidth; x++)
 				{
-					string popo = reader2.ReadInt32().ToString();
-					string popo1 = reader2.ReadInt32().ToString();
+					int sourceID = reader2.ReadInt32();
+					int tileID = reader2.ReadInt32();
 
 					tileLayer2[x, y] = new MapTile(reader2.ReadInt32());
 
