@@ -302,8 +302,7 @@ public class Painter : MonoBehaviour
                     _smoothedPoints.Add(b);
                     percent += fx;
                 }
-                Vector2 sp4 = sp3;
-                _smoothedPoints.Add(sp4);
+                _smoothedPoints.Add(sp3);
             }
 
             // Clean spliced points.
