@@ -481,25 +481,25 @@ public class Painter : MonoBehaviour
             return;
 
         Color alpha = color;
-        Color belpha = color;
-        belpha.a = 0;
+        Color transparent = color;
+        transparent.a = 0;
         float thicknessNew = lineWidth;
         for (int i = 0; i < count / 18; i++)
         {
             for (int j = 0; j < 6; j++)
                 colors[i * 18 + j] = color;
-            colors[i * 18 + 6] = belpha;
+            colors[i * 18 + 6] = transparent;
             colors[i * 18 + 7] = alpha;
-            colors[i * 18 + 8] = belpha;
+            colors[i * 18 + 8] = transparent;
             colors[i * 18 + 9] = alpha;
-            colors[i * 18 + 10] = belpha;
+            colors[i * 18 + 10] = transparent;
             colors[i * 18 + 11] = alpha;
             colors[i * 18 + 12] = alpha;
-            colors[i * 18 + 13] = belpha;
+            colors[i * 18 + 13] = transparent;
             colors[i * 18 + 14] = alpha;
-            colors[i * 18 + 15] = belpha;
+            colors[i * 18 + 15] = transparent;
             colors[i * 18 + 16] = alpha;
-            colors[i * 18 + 17] = belpha;
+            colors[i * 18 + 17] = transparent;
         }
 
         const int CHUNK = 64998;
