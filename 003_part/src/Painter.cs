@@ -623,8 +623,6 @@ public class Painter : MonoBehaviour
 
     public void OnBrushMoved(Vector2 pt, bool sendPacket = true)
     {
-        float OVERDRAW = 1.5f;
-
         if (sendPacket)
         {
             if (_points.Count > 0 && (pt - _points[_points.Count - 1]).magnitude < OVERDRAW)
