@@ -50,8 +50,8 @@ public class Panel_Megaphone : MonoBehaviour
 
     IEnumerator _Update()
     {
-        Bounds myRT = RectTransformUtility.CalculateRelativeRectTransformBounds(rt);
-        _width = myRT.size.x;
+        Bounds bounds = RectTransformUtility.CalculateRelativeRectTransformBounds(rt);
+        _width = bounds.size.x;
         while (true)
         {
             yield return new WaitForSeconds(1f);
