@@ -71,14 +71,14 @@ public class MyPlayerUnit : MovableUnit
 			SendUnitMove();
 		}
 
-		CheckEnemies();
+		CheckInBush();
 
 		if (HasState(2) && (_castingUnit == null || (_castingUnit.tunit.teamTag & tunit.teamTag) == 0)){
 			RemoveState(2);
 		}
 	}
 
-	void CheckEnemies()
+	void CheckInBush()
 	{
 		var b = bounds;
 		var ret = Physics2D.OverlapAreaNonAlloc(b.min, b.max, _colliders, 1 << Scene_Game.layerTerrainTrigger);
