@@ -122,7 +122,7 @@ public class MyPlayerUnit : MovableUnit
 				return;
 			}
 			_castingTimer = 0f;
-			_castingGoalTimer = (ObscuredFloat)(args[0] / 1000f);
+			_castingGoalTimer = args[0] / 1000f;
 			AddState(2);
 		}
 		SendUnitMove(command, args, fixPosition);
