@@ -91,11 +91,11 @@ public class Panel_PutTiles : MonoBehaviour, EventListener
 					return false;
 				}
 
-				bool term = ritem.useType.ToString() == UseType.TERM &&
+				bool term = ritem.useType == UseType.TERM &&
 					(titem.untilAt <= 0 || titem.untilAt > now) &&
 					(titem.life == -1 || titem.life > 0);
-				bool count = ritem.useType.ToString() == UseType.COUNT && titem.count > 0;
-				bool upgrade = ritem.useType.ToString() == UseType.UPGRADE;
+				bool count = ritem.useType == UseType.COUNT && titem.count > 0;
+				bool upgrade = ritem.useType == UseType.UPGRADE;
 				
 				if (term || count || upgrade)
 				{
@@ -174,7 +174,7 @@ public class Panel_PutTiles : MonoBehaviour, EventListener
 				GameObject warning = cell.Get("Warning");
 				warning.SetActive(false);
 
-				if (UseType.TERM.ToString() == resItem.useType)
+				if (UseType.TERM == resItem.useType)
 				{
 					double leftTime = titem.untilAt - Utility.GetTime();
 
@@ -213,7 +213,7 @@ public class Panel_PutTiles : MonoBehaviour, EventListener
 						}
 					}
 				}
-				else if (UseType.COUNT.ToString() == resItem.useType)
+				else if (UseType.COUNT == resItem.useType)
 				{
 					b.interactable = titem.count != 0 || resItem.buyable;
 					if (titem.count == 0 && resItem.buyable == true)
@@ -225,7 +225,7 @@ public class Panel_PutTiles : MonoBehaviour, EventListener
 						buytext = Utility.SFormat("({0})", LocalizerUtility.L("ItemCount_F", titem.count));
 					}
 				}
-				else if (UseType.UPGRADE.ToString() == resItem.useType)
+				else if (UseType.UPGRADE == resItem.useType)
 				{
 					buytext = Utility.SFormat("{0} {1}", LocalizerUtility.L(Utility.SFormat("ItemGrade_{0}", titem.grade)), LocalizerUtility.L("ItemLevel_F", titem.level));
 				}
