@@ -205,7 +205,7 @@ public class Panel_PutTiles : MonoBehaviour, EventListener
 					{
 						if (resItem.buyable == true)
 						{
-							buytext = string.Empty + resItem.GetPriceText();
+							buytext = resItem.GetPriceText();
 						}
 						else
 						{
@@ -218,7 +218,7 @@ public class Panel_PutTiles : MonoBehaviour, EventListener
 					b.interactable = titem.count != 0 || resItem.buyable;
 					if (titem.count == 0 && resItem.buyable == true)
 					{
-						buytext = string.Empty + resItem.GetPriceText();
+						buytext = resItem.GetPriceText();
 					}
 					else
 					{
