@@ -121,7 +121,7 @@ public class Panel_PutTiles : MonoBehaviour, EventListener
 
 		});
 		
-		foreach(ResourceItem resItem in ResourceManager.Get().items.Values.ToList().FindAll(x => x.visible == true && x.tileCategory == _selectedCategory).Select(x => x).ToList().OrderBy(x => x.order).ToList())
+		foreach(ResourceItem resItem in ResourceManager.Get().items.Values.ToList().FindAll(x => x.visible == true && x.tileCategory == _selectedCategory).OrderBy(x => x.order).ToList())
 		{
 			if (havingItems.Contains(resItem.id))
 				continue;
