@@ -364,7 +364,6 @@ public class Panel_PutTiles : MonoBehaviour, EventListener
 			return;
 		}
 
-		MyPlayer myPlayer = MyGameManager.Get().myPlayer;
 		Terrain2D terrain = Scene_Game.Get().terrain;
 
 		ResourceItem resItem = ResourceManager.Get().GetItemByID(_selectedTile.dataID);
@@ -374,8 +373,6 @@ public class Panel_PutTiles : MonoBehaviour, EventListener
 			Refresh();
 			return;
 		}
-		
-		Vector2 worldPos = terrain.ConvToWorldPos(tilePos);
 		
 		TTile prevTile = terrain.GetDynamicTile(resItem.tileLayer, tilePos.x, tilePos.y) ?? new TTile();
 		TTile tile = terrain.SetDynamicTile(resItem.tileLayer, tilePos.x, tilePos.y, (int)resItem.id);
