@@ -32,12 +32,11 @@ public class Panel_PutTiles : MonoBehaviour, EventListener
 		prefabCategory.SetActive(false);
 
 		int[] categories = GameData.Get().GetIntArray("Tile_Categories");
-		foreach(int categoryN in categories)
+		foreach(int n in categories)
 		{
 			if (_selectedCategory < 0)
-				_selectedCategory = categoryN;
+				_selectedCategory = n;
 
-			int n = categoryN;
 			GameObject obj = Utility.Clone(prefabCategory);
 			obj.Get<Text>("Text").text = LocalizerUtility.L(Utility.SFormat("TileCategory_{0}",n));
 			obj.Get<Button>().onClick.AddListener(() =>
