@@ -26,7 +26,6 @@ public class Panel_Community : MonoBehaviour
     {
         var room = MyGameManager.Get().room;
         var myPlayer = MyGameManager.Get().myPlayer;
-        Scene_Game scene = Scene_Game.Get();
         Utility.SetActive(this, !room.isPlaying);
         if (!isActiveAndEnabled)
             return;
