@@ -18,10 +18,8 @@ public class Panel_Emoticons : MonoBehaviour
         // deactivate cell emoticon.
         cellEmoticon.SetActive(false);
 
-        foreach (var it in GameData.Get().GetDict("Emotions"))
+        foreach (var entry in GameData.Get().GetDict("Emotions"))
         {
-            KeyValuePair<string, string> entry = it;
-
             // 이모티콘 텍스처(sprite) 가져오기.
             var action = balloonResource.Get().GetAction(entry.Value);
             if (action == null)
