@@ -13,7 +13,7 @@ public class EdgeClient : SocketClient
 	}
 
 	/// <summary>
-	/// 서버 시각 (ms). 서버 대역은 이 기계에서 돌므로 이 기계의 시각이다.
+	/// 서버 시각 (ms).
 	/// </summary>
 	public long serverTime
 	{
