@@ -19,7 +19,7 @@ public class Popup_GameResult : UIPopup
 		txtTitle.text = troom.winText;
 
 		Utility.SetActive(txtHeadPoints, false);
-		if (MyGameManager.Get().room != null && MyGameManager.Get().room.mode == 8)
+		if (MyGameManager.Get().room != null && MyGameManager.Get().room.mode == RoomMode.PACMAN)
 			Utility.SetActive(txtHeadPoints, true);
 
 		var tplayers = troom.players.ToArray();
@@ -34,7 +34,7 @@ public class Popup_GameResult : UIPopup
 				: new Color32(0xDC, 0xDC, 0xDC, 255);
 
 			Utility.SetActive(Utility.Get<Text>(obj, "Points"), false);
-			if (MyGameManager.Get().room != null && MyGameManager.Get().room.mode == 8)
+			if (MyGameManager.Get().room != null && MyGameManager.Get().room.mode == RoomMode.PACMAN)
 			{
 				txtHeadNumbers.text = LocalizerUtility.L("Popup_GameResult_Rank");
 				Utility.Get<Text>(obj, "Number").text = string.Empty + (index + 1);
