@@ -114,14 +114,14 @@ public class Popup_CollectingEvent : UIPopup
 							reward.Get<Text>("Name").text += " " + LocalizerUtility.L("ItemCount_F", packItem.count);
 						}
 					}
-					else if (resID == -20001L)
+					else if (resID == Constants.ItemIDs.GAME_MONEY)
 					{
 						sprite.enabled = false;
 						sprite.resSprite = null;
 						sprite.uiImage.sprite = sprCoin;
 						reward.Get<Text>("Name").text = LocalizerUtility.L("GameMoney_F", packItem.count);
 					}
-					else if (resID == -20003L)
+					else if (resID == Constants.ItemIDs.CASH_MONEY)
 					{
 						sprite.enabled = false;
 						sprite.resSprite = null;
