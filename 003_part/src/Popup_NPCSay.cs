@@ -241,7 +241,7 @@ public class Popup_NPCSay : UIPopup
 					Utility.Get<Text>(buyBt, "Text").text = LocalizerUtility.L("Infinite");
 				}
 				else {
-					Utility.Get<Text>(buyBt, "Text").text = LocalizerUtility.L("String_DayLeft", (int)((titem.untilAt - Utility.GetTime())/86400));
+					Utility.Get<Text>(buyBt, "Text").text = LocalizerUtility.L("String_DayLeft", (int)((titem.untilAt - Utility.GetTime())/Const.SECOND_DAY));
 				}
 			}
 
