@@ -14,7 +14,7 @@ public class Popup_ItemTooltip : UIPopup
 		ResourceItem item = ResourceManager.Get().GetItemByID(itemID);
 		if (item != null)
 		{
-			if (item.type == "TILE" && item.useType == (ObscuredString)"TERM" && days > 0 && itemID < 24001)
+			if (item.type == "TILE" && item.useType == UseType.TERM && days > 0 && itemID < 24001)
 			{
 				life = days;
 				days = -1;
