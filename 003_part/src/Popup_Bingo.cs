@@ -84,7 +84,7 @@ public partial class Popup_Bingo : UIPopup
 	{
 		PlayClick();
 
-		var tp = MyGameManager.Get().ShowAlert(Popup_Alert.Type.YES_NO, LocalizerUtility.L("Popup_Bingo_CorrectOpen_YesNo"), result =>
+		MyGameManager.Get().ShowAlert(Popup_Alert.Type.YES_NO, LocalizerUtility.L("Popup_Bingo_CorrectOpen_YesNo"), result =>
 		{
 			if (result > 0)
 				WorldClient.Get().SendPacket(Packet.Type.BuyBingo, new BuyBingo() { isCorrect = true }, HandleBuyBingoResult);
@@ -187,7 +187,7 @@ public partial class Popup_Bingo : UIPopup
 	{
 		PlayClick();
 
-		var tp = MyGameManager.Get().ShowAlert(Popup_Alert.Type.YES_NO, LocalizerUtility.L("Popup_Bingo_Change_FinalReward_YesNo"), result =>
+		MyGameManager.Get().ShowAlert(Popup_Alert.Type.YES_NO, LocalizerUtility.L("Popup_Bingo_Change_FinalReward_YesNo"), result =>
 		{
 			if (result > 0)
 				WorldClient.Get().SendPacket(Packet.Type.ChangeBingoFinalReward, new ChangeBingoFinalReward(), packet =>
@@ -221,7 +221,7 @@ public partial class Popup_Bingo : UIPopup
 	{
 		PlayClick();
 
-		var tp = MyGameManager.Get().ShowAlert(Popup_Alert.Type.YES_NO, LocalizerUtility.L("Popup_Bingo_Change_Board_YesNo"), result =>
+		MyGameManager.Get().ShowAlert(Popup_Alert.Type.YES_NO, LocalizerUtility.L("Popup_Bingo_Change_Board_YesNo"), result =>
 		{
 			if (result > 0)
 				WorldClient.Get().SendPacket(Packet.Type.ChangeBingoBoard, new ChangeBingoBoard(), packet =>
