@@ -75,7 +75,6 @@ public class Popup_GotItems : UIPopup
 		PlayClick();
 		if (_continuousItemID > 0)
 		{
-			MyPlayer myPlayer = MyGameManager.Get().myPlayer;
 			var item = ResourceManager.Get().GetItemByID(_continuousItemID);
 			if (item.type.CompareTo("GATCHA") == 0 && item.prices.Count > 1)
 			{
