@@ -261,8 +261,6 @@ public class Popup_PlayerInfo : UIPopup
 	/// </summary>
 	private IEnumerator UploadImage(Texture2D tex)
 	{
-		MyPlayer me = MyGameManager.Get().myPlayer;
- 
 		// 폼에 이미지 넣음
 		WWWForm form = new WWWForm();
 		form.AddField("playerID", string.Empty + MyGameManager.Get().myPlayer.id);
