@@ -36,14 +36,14 @@ public class Popup_JoinFarms : UIPopup
 		MyPlayer myPlayer = MyGameManager.Get().myPlayer;
 		if (myPlayer == null)
 			return;
-		Room troom = MyGameManager.Get().room;
-		if (troom != null && troom.troom.masterPlayerID == myPlayer.id)
+		Room myRoom = MyGameManager.Get().room;
+		if (myRoom != null && myRoom.troom.masterPlayerID == myPlayer.id)
 		{
 			Utility.SetActive(txtDesc, true);
 			Utility.SetActive(btOK, true);
 			txtDesc.text = LocalizerUtility.L("Popup_JoinFarms_Desc", myPlayer.tplayer.@public.name);
 
-			txtBtOK.text = string.IsNullOrEmpty(troom.troom.secret) ? LocalizerUtility.L("Popup_JoinFarms_NotSecret") :
+			txtBtOK.text = string.IsNullOrEmpty(myRoom.troom.secret) ? LocalizerUtility.L("Popup_JoinFarms_NotSecret") :
 				LocalizerUtility.L("Popup_JoinFarms_Secret");
 		}
 		else
