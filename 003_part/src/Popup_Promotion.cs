@@ -26,8 +26,6 @@ public class Popup_Promotion : UIPopup
 		txtTitle.text   = LocalizerUtility.L("Popup_Promotion_Title");
 		txtText.text    = LocalizerUtility.L("Popup_Promotion_Text");
  
-		List<ResourceItem> items    = new List<ResourceItem>(ResourceManager.Get().items.Values).FindAll((resItem) => resItem.shopTab == ResourceItem.ShopTab.PROMOTION);
- 
 		long[] choices  = { 11011, 11012, 11013 };
 		for(int i = 0; i < this.btCells.Length; i++)
 		{
