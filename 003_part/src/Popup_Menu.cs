@@ -23,10 +23,8 @@ public class Popup_Menu : UIPopup
 		GameObject prefab       = this.prefabButton;
 		Utility.SetActive(scrollRect, false);
  
-		int index           = 0;
 		foreach(KeyValuePair<string, Callback> choice in choices)
 		{
-			int i           = index++;
 			GameObject container = Utility.Clone(prefab, true);
  
 			Utility.Get<Text>(container, "Text").text = choice.Key;
