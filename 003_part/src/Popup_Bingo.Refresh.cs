@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using System.Collections.Generic;
 using DG.Tweening;
 
-// Popup_Bingo 의 나머지 절반: 판, 보상, 버튼을 그린다
+// Popup_Bingo 의 Refresh: 판, 보상, 버튼을 그린다
 public partial class Popup_Bingo
 {
 	/// <summary>
