@@ -35,7 +35,7 @@ public class MyGameManager : MonoBehaviour
 		_instance = this;
 		DontDestroyOnLoad(gameObject);
 		settings = JSON.Parse(Resources.Load<TextAsset>("Settings").text);
-		enableLeftHanded = PlayerPrefs.GetInt("LEFT_HANDED") == 1;
+		enableLeftHanded = PlayerPrefs.GetInt(Popup_Settings.KEY_LEFT_HANDED) == 1;
 	}
 
 	void Start()
