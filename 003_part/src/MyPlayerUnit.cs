@@ -183,9 +183,9 @@ public class MyPlayerUnit : MovableUnit
 			{
 				onMapObjectTrigger = mot;
 				long ownerID = -1;
-				var ui = mot.gameObject.GetComponent<UnitInfo>();
+				var ui = mot.gameObject.GetComponent<Terrain2DTrigger>();
 				if (ui == null && mot.transform.parent != null) {
-					ui = mot.transform.parent.GetComponent<UnitInfo>();
+					ui = mot.transform.parent.GetComponent<Terrain2DTrigger>();
 				}
 				if (ui != null) {
 					ownerID = ui.unitID;

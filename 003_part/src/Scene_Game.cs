@@ -886,7 +886,7 @@ public class Scene_Game : Scene_Base {
       obj.SetActive(true);
       obj.transform.position = new Vector3(posX, posY, 0);
 
-      UnitInfo info = obj.AddComponent<UnitInfo>();
+      Terrain2DTrigger info = obj.AddComponent<Terrain2DTrigger>();
       info.unitID = ownerID;
     }
   }

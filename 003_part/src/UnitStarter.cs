@@ -1,11 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class UnitInfo : MonoBehaviour
-{
-  public long unitID;
-}
-
 public class UnitStarter : MonoBehaviour
 {
   public MovableUnit unit;
