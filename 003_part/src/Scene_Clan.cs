@@ -108,17 +108,17 @@ public class Scene_Clan : Scene_Base {
             txtDesc.text = myPlayer.tclan.desc;
 
             Utility.SetActive(btSettings, true);
-            Utility.SetActive(btInvite, myPlayer.clanRole == 1000 || myPlayer.clanRole == 800);
+            Utility.SetActive(btInvite, myPlayer.clanRole == ClanRole.MASTER || myPlayer.clanRole == ClanRole.SUB_MASTER);
 
             txtLevel.text = Utility.SFormat("(Lv. {0})", myPlayer.tclan.level);
-            imgEXPSlider.fillAmount = ((float)myPlayer.tclan.exp / (float)((int)((myPlayer.tclan.maxEXP == 0) ? (int.MaxValue) : (myPlayer.tclan.maxEXP))));
+            imgEXPSlider.fillAmount = (float)myPlayer.tclan.exp / (myPlayer.tclan.maxEXP == 0 ? int.MaxValue : myPlayer.tclan.maxEXP);
             txtEXP.text = Utility.SFormat("{0}/{1}", myPlayer.tclan.exp, myPlayer.tclan.maxEXP);
            
             txtNotice.text = myPlayer.tclan.notice;
 
-            string formatStats = Utility.SFormat("{0}: {1}", LocalizerUtility.L("Scene_Clan_Master"), ((object)myPlayer.clanMaster != null) ? myPlayer.clanMaster.@public.name : (string.Empty));
-            if ((object)myPlayer.clanSubMaster != null) {
-                formatStats += Utility.SFormat(", {0}: {1}", LocalizerUtility.L("Scene_Clan_SubMaster"), ((object)myPlayer.clanSubMaster != null) ? myPlayer.clanSubMaster.@public.name : (string.Empty));
+            string formatStats = Utility.SFormat("{0}: {1}", LocalizerUtility.L("Scene_Clan_Master"), (myPlayer.clanMaster != null) ? myPlayer.clanMaster.@public.name : (string.Empty));
+            if (myPlayer.clanSubMaster != null) {
+                formatStats += Utility.SFormat(", {0}: {1}", LocalizerUtility.L("Scene_Clan_SubMaster"), (myPlayer.clanSubMaster != null) ? myPlayer.clanSubMaster.@public.name : (string.Empty));
             }
             txtStats.text = Utility.SFormat("{0}\n{1} : {2}\n{3} : {4}", formatStats, LocalizerUtility.L("Scene_Clan_GameMoney"), LocalizerUtility.L("GameMoney_F", myPlayer.tclan.gameMoney),
                 LocalizerUtility.L("Scene_Clan_CreatedAt"), Utility.Format_YYMMDD(Utility.FromSeconds(myPlayer.tclan.createdAt)));
@@ -191,7 +191,7 @@ public class Scene_Clan : Scene_Base {
         MyPlayer myPlayer = MyGameManager.Get().myPlayer;
         SortedDictionary<string, Popup_Menu.Callback> callbacks = new SortedDictionary<string, Popup_Menu.Callback>();
 
-        if (myPlayer.clanRole == 1000) {
+        if (myPlayer.clanRole == ClanRole.MASTER) {
             callbacks.Add(LocalizerUtility.L("Scene_Clan_ChangeClanMaster"), () => {
                 MyGameManager.Get().ShowAlert(Popup_Alert.Type.YES_NO, LocalizerUtility.L("Alert_ChangeClanMaster"), (x) => {
                     if (x == 0) { return; }
@@ -222,7 +222,7 @@ public class Scene_Clan : Scene_Base {
             });
         }
 
-        if (myPlayer.clanRole != 1000) {
+        if (myPlayer.clanRole != ClanRole.MASTER) {
             callbacks.Add(LocalizerUtility.L("Scene_Clan_LeaveClan"), () => {
                 MyGameManager.Get().ShowAlert(Popup_Alert.Type.YES_NO, LocalizerUtility.L("Alert_LeaveClan"), (x) => {
                     if (x == 0) { return; }
@@ -245,7 +245,7 @@ public class Scene_Clan : Scene_Base {
 
     public void OnChangeDesc() {
         int role = MyGameManager.Get().myPlayer.clanRole;
-        if (role < 800) return;
+        if (role < ClanRole.SUB_MASTER) return;
 
         Popup_Input popup = MyGameManager.Get().ShowPopup("Popup_Input") as Popup_Input;
         popup.text = MyGameManager.Get().myPlayer.tclan.desc;
@@ -271,7 +271,7 @@ public class Scene_Clan : Scene_Base {
 
     public void OnChangeNotice() {
         int role = MyGameManager.Get().myPlayer.clanRole;
-        if (role < 800) return;
+        if (role < ClanRole.SUB_MASTER) return;
 
         Popup_Input popup = MyGameManager.Get().ShowPopup("Popup_Input") as Popup_Input;
         popup.text = MyGameManager.Get().myPlayer.tclan.notice;
@@ -319,14 +319,13 @@ public class Scene_Clan : Scene_Base {
     }
 
     public void OnChangePicture() {
-        if (MyGameManager.Get().myPlayer.clanRole < 800) {
+        if (MyGameManager.Get().myPlayer.clanRole < ClanRole.SUB_MASTER) {
             return;
         }
         PlatformManager.PickImage(280, 324, OnImagePicked);
     }
 
     private IEnumerator UploadImage(Texture2D tex) {
-        MyPlayer myPlayer = MyGameManager.Get().myPlayer;
         WWWForm form = new WWWForm();
         form.AddField("clanID", "" + MyGameManager.Get().myPlayer.tclan.id);
         if (tex) {
