@@ -38,9 +38,9 @@ public class Scene_Clan_Tab_Members : MonoBehaviour
 	static int GetRole(TPlayer p)
 	{
 		MyPlayer myPlayer = MyGameManager.Get().myPlayer;
-		if ((object)myPlayer.clanMaster != null && myPlayer.clanMaster.id == p.id)
+		if (myPlayer.clanMaster != null && myPlayer.clanMaster.id == p.id)
 			return ClanRole.MASTER;
-		if ((object)myPlayer.clanSubMaster != null && myPlayer.clanSubMaster.id == p.id)
+		if (myPlayer.clanSubMaster != null && myPlayer.clanSubMaster.id == p.id)
 			return ClanRole.SUB_MASTER;
 		return ClanRole.NORMAL;
 	}
