@@ -76,10 +76,10 @@ public class Scene_Clan_Tab_Chats : MonoBehaviour, UIAdvancedTableViewDelegate, 
         if (e.type == GameEventType.SOCKET_GOT_PACKET) {
             Packet packet = e.args[0] as Packet;
             if (packet.type == Packet.Type.ChatWrite) {
-                ChatWrite fake = Utility.Get<ChatWrite>(packet);
-                if (chat == null || fake.chatID != chat.id) { return; }
+                ChatWrite chatWrite = Utility.Get<ChatWrite>(packet);
+                if (chat == null || chatWrite.chatID != chat.id) { return; }
 
-                chat.AddMessage(fake.message);
+                chat.AddMessage(chatWrite.message);
 
                 Refresh();
                 table.ScrollsToBottom();
@@ -90,10 +90,10 @@ public class Scene_Clan_Tab_Chats : MonoBehaviour, UIAdvancedTableViewDelegate, 
                     scene.Refresh();
                 }
             } else if (packet.type == Packet.Type.JoinChatResult) {
-                JoinChat.Result fake = Utility.Get<JoinChat.Result>(packet);
-                if (!StatusCode.IsSuccess(fake.status)) { return; }
+                JoinChat.Result result = Utility.Get<JoinChat.Result>(packet);
+                if (!StatusCode.IsSuccess(result.status)) { return; }
 
-                chat = new ChatModel(fake.chat);
+                chat = new ChatModel(result.chat);
                 if (Utility.IsActive(this)) {
                     table.ReloadData();
                     chat.MarkAsRead();
@@ -135,11 +135,11 @@ public class Scene_Clan_Tab_Chats : MonoBehaviour, UIAdvancedTableViewDelegate, 
     }
 
     public int GetHeightForRow(int section, int row) {
-        TextGenerationSettings a = txtDetailsForLayout.GetGenerationSettings(new Vector2(454, 0));
+        TextGenerationSettings settings = txtDetailsForLayout.GetGenerationSettings(new Vector2(454, 0));
         ChatMessageModel m = chat.messages[row];
         float result = 0;
         string str = string.IsNullOrEmpty(m.senderName) ? m.text : Utility.SFormat("{0}: {1}", m.senderName, m.text);
-        result = _generator.GetPreferredHeight(str, a) / this.txtDetailsForLayout.pixelsPerUnit;
+        result = _generator.GetPreferredHeight(str, settings) / this.txtDetailsForLayout.pixelsPerUnit;
         return ((int)result) + 7;
     }
 
