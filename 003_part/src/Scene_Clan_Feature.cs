@@ -47,7 +47,6 @@ public class Scene_Clan_Feature : MonoBehaviour {
     public void Initialize(TClanFeature tfeature) {
         _tfeature = tfeature;
         Utility.Get<Image>(this, "Icon").sprite = Utility.LoadResource<Sprite>("Units/feature_" + tfeature.id + ".png");
-        string str = tfeature.name;
 
         Utility.Get<Button>(this).onClick.RemoveAllListeners();
         Utility.Get<Button>(this).onClick.AddListener(() => {
