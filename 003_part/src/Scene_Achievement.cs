@@ -89,11 +89,11 @@ public class Scene_Achievement : Scene_Base
 
     private int GetPriority(TAchievement tach)
     {
-        if(tach.state == 100)
+        if(tach.state == ResourceAchievement.State.COMPLETED)
         {
             return 100;
         }
-        else if(tach.state == 101)
+        else if(tach.state == ResourceAchievement.State.GOT_REWARD)
         {
             return 10;
         }
@@ -115,7 +115,7 @@ public class Scene_Achievement : Scene_Base
         Utility.SetActive(Utility.Get<Image>(tab.buttons[tab.selected], "On"), true);
 
         // Daily
-        List<TAchievement> l1 = _achievements.FindAll(x => x.type == "DAILY").ToList();
+        List<TAchievement> l1 = _achievements.FindAll(x => x.type == ResourceAchievement.Type.DAILY);
         l1.Sort((x, y) =>
         {
             if (GetPriority(x) == GetPriority(y))
@@ -132,7 +132,7 @@ public class Scene_Achievement : Scene_Base
         }
 
         // Achievement
-        List<TAchievement> l2 = _achievements.FindAll(x => x.type == "NORMAL");
+        List<TAchievement> l2 = _achievements.FindAll(x => x.type == ResourceAchievement.Type.NORMAL);
         l2.Sort((x, y) =>
         {
             if (GetPriority(x) == GetPriority(y))
@@ -148,7 +148,7 @@ public class Scene_Achievement : Scene_Base
             _selected = l2[0];
         }
 
-        List<TAchievement> l3 = _achievements.FindAll(x => x.type == "POCKET_FARM");
+        List<TAchievement> l3 = _achievements.FindAll(x => x.type == ResourceAchievement.Type.POCKET_FARM);
         l3.Sort((x, y) =>
         {
             if (GetPriority(x) == GetPriority(y))
@@ -182,14 +182,14 @@ public class Scene_Achievement : Scene_Base
 
     private void RefreshGooglePlayAchievement()
     {
-        List<TAchievement> data = _achievements.FindAll(x => x.type == "GOOGLE_PLAY");
+        List<TAchievement> data = _achievements.FindAll(x => x.type == ResourceAchievement.Type.GOOGLE_PLAY);
 
         foreach (TAchievement tach in data)
         {
             ResourceAchievement res = ResourceManager.Get().GetAchievementByID(tach.id);
             if (res != null)
             {
-                if (tach.state == 100)
+                if (tach.state == ResourceAchievement.State.COMPLETED)
                 {
                     Social.ReportProgress(res.googleAchievementID, 100.0, (bool success) => { });
                 }
@@ -265,8 +265,8 @@ public class Scene_Achievement : Scene_Base
         Text txtState = Utility.Get<Text>(obj, "Status");
         if (txtState)
         {
-            Utility.SetActive(txtState, tach.state != 101 &&
-                (tach.state == 100 || !string.IsNullOrEmpty(data.webURL)));       // 완료보상받지않음
+            Utility.SetActive(txtState, tach.state != ResourceAchievement.State.GOT_REWARD &&
+                (tach.state == ResourceAchievement.State.COMPLETED || !string.IsNullOrEmpty(data.webURL)));       // 완료보상받지않음
 
             txtState.text = LocalizerUtility.L(Utility.SFormat("ResourceAchievement_State_{0}", tach.state));
         }
@@ -277,7 +277,7 @@ public class Scene_Achievement : Scene_Base
         Button btReward = Utility.Get<Button>(obj, "GetReward");
         if (btReward)
         {
-            Utility.SetActive(btReward, tach.state == 100);        // 완료보상받지않음
+            Utility.SetActive(btReward, tach.state == ResourceAchievement.State.COMPLETED);        // 완료보상받지않음
 
             btReward.onClick.RemoveAllListeners();
             btReward.onClick.AddListener(() =>
