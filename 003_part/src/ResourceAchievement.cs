@@ -65,12 +65,12 @@ public class ResourceAchievement : ResourceBase
             rewardGooglePoint = Utility.GetAttributeInt(rnode, "GooglePoint", rewardGooglePoint);
             if (rewardGameMoney > 0)
             {
-                rewardItemID = -20001;
+                rewardItemID = Constants.ItemIDs.GAME_MONEY;
                 rewardItemCount = (int) rewardGameMoney;
             }
             if (rewardCashMoney > 0)
             {
-                rewardItemID = -20003;
+                rewardItemID = Constants.ItemIDs.CASH_MONEY;
                 rewardItemCount = (int)rewardCashMoney;
             }
         }
