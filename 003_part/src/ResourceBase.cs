@@ -21,7 +21,7 @@ public class ResourceBase
             if (tagNodes != null)
             {
                 for (int i = 0; i < tagNodes.Count; ++i)
-                    tags.Add(Utility.ParseEnum<Tag>(tagNodes.Item(i).InnerText.ToString(), Tag.UNKNOWN));
+                    tags.Add(Utility.ParseEnum<Tag>(tagNodes.Item(i).InnerText, Tag.UNKNOWN));
             }
         }
     }
