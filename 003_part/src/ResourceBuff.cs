@@ -16,7 +16,7 @@ public class ResourceBuff : ResourceBase
     public ResourceBuff(XmlNode e) : base(e)
 	{
         sprite = new LazyLoad<Sprite>(Utility.GetChildText(e, "Sprite", null));
-        isPrivate = Utility.GetChildBoolean(e, "IsPrivate", (bool)isPrivate);
+        isPrivate = Utility.GetChildBoolean(e, "IsPrivate", isPrivate);
         time = Utility.GetChildFloat(e, "Time", 10);
         prefab = new LazyLoad<GameObject>(Utility.GetChildText(e, "Prefab", null));
         visibleDelay = Utility.GetChildFloat(e, "VisibleDelay", 0);
