@@ -241,7 +241,7 @@ public class Scene_Game : Scene_Base {
     StopMusic();
 
     StartCoroutine(_UpdateTimer());
-    if (room != null && room.mode == (int)RoomMode.BAN) {
+    if (room != null && room.mode == RoomMode.BAN) {
       StartCoroutine(_UpdateTimerBannedTime());
     }
 
@@ -254,7 +254,7 @@ public class Scene_Game : Scene_Base {
     base.Start();
 
     if (room != null) {
-      terrain.terrainLocker.isShowLocked = room.mode == (int)RoomMode.EDITOR;
+      terrain.terrainLocker.isShowLocked = room.mode == RoomMode.EDITOR;
     }
   }
 
@@ -270,7 +270,7 @@ public class Scene_Game : Scene_Base {
       yield return new WaitForSeconds(.9f);
       if (MyGameManager.Get().myPlayer != null && MyGameManager.Get().myPlayer.tplayer != null) {
         TPlayerPrivate tplayerPrivate = MyGameManager.Get().myPlayer.tplayer.@private;
-        if (room != null && room.mode == (int)RoomMode.BAN && tplayerPrivate.bannedUntilAt > Utility.GetTime()) {
+        if (room != null && room.mode == RoomMode.BAN && tplayerPrivate.bannedUntilAt > Utility.GetTime()) {
           txtBannedTime.SetActive(true);
 
           int bannedUntilTime = (int)(tplayerPrivate.bannedUntilAt - Utility.GetTime()) + 59;
@@ -508,7 +508,7 @@ public class Scene_Game : Scene_Base {
       RefreshUnits();
 
       _UpdateTimer();
-      if (room != null && room.mode == (int)RoomMode.BAN) {
+      if (room != null && room.mode == RoomMode.BAN) {
         _UpdateTimerBannedTime();
       }
     }
@@ -551,7 +551,7 @@ public class Scene_Game : Scene_Base {
 
     panelWaiting.SetActive(!room.isPlaying);
 
-    btStartGame.SetActive(room.state == RoomState.WAITING && room.mode != (int)RoomMode.HIT_AND_RUN && room.mode != (int)RoomMode.EDITOR && room.troom.masterPlayerID == me.id);
+    btStartGame.SetActive(room.state == RoomState.WAITING && room.mode != RoomMode.HIT_AND_RUN && room.mode != RoomMode.EDITOR && room.troom.masterPlayerID == me.id);
     btMakePublic.SetActive(room.state == RoomState.WAITING && !string.IsNullOrEmpty(room.troom.secret));
     btRoomSettings.SetActive(false);
 
@@ -583,7 +583,7 @@ public class Scene_Game : Scene_Base {
     hboxSkills.childAlignment = MyGameManager.Get().enableLeftHanded == false ? TextAnchor.MiddleRight : TextAnchor.MiddleLeft;
 
     if (room.isPlaying) {
-      if (room.mode == (int)RoomMode.PACMAN) {
+      if (room.mode == RoomMode.PACMAN) {
         txtSummary.text += " (" + LocalizerUtility.L("Mode_Pacman_Score", me.game.extPoints) + ")";
       }
     }
@@ -697,7 +697,7 @@ public class Scene_Game : Scene_Base {
   public void OnFriends() {
     if (MyGameManager.Get().myPlayer != null && MyGameManager.Get().myPlayer.tplayer != null) {
       TPlayerPrivate tplayerPrivate = MyGameManager.Get().myPlayer.tplayer.@private;
-      if (room != null && room.mode == (int)RoomMode.BAN && tplayerPrivate.bannedUntilAt > Utility.GetTime()) {
+      if (room != null && room.mode == RoomMode.BAN && tplayerPrivate.bannedUntilAt > Utility.GetTime()) {
         return;
       }
     }
@@ -834,7 +834,7 @@ public class Scene_Game : Scene_Base {
       }
     }
 
-    terrain.Load((int)tfield.resID);
+    terrain.Load(tfield.resID);
     terrain.HandleTField(tfield);
 
     txtMapName.text = tfield.name;
@@ -851,7 +851,7 @@ public class Scene_Game : Scene_Base {
 
       var spriteAnimator = obj.Get<AnimatedSprite>("Sprite");
       var spriteRenderer = spriteAnimator.renderer;
-      spriteAnimator.resSprite = (ResourceSprite)resSkill.sprite;
+      spriteAnimator.resSprite = resSkill.sprite;
 
       spriteAnimator.Play("casting", 1);
       spriteRenderer.color = spriteAnimator.color = new Color(1f, 1f, 1f, 0f);
