@@ -223,7 +223,7 @@ public class Scene_Lobby : Scene_Base
 		{
 			petSprite.resSprite = resourceUnit.resSprite;
 			petSprite.Play("down");
-			((Graphic)petSprite.uiImage).rectTransform.sizeDelta = new Vector2(resourceUnit.width, resourceUnit.height);
+			petSprite.uiImage.rectTransform.sizeDelta = new Vector2(resourceUnit.width, resourceUnit.height);
 		}
 		txtName.text = Utility.GetColorPlayerLvAndName(myPlayer.tplayer);
 		txtClanName.text = Utility.GetColorClanName(myPlayer.tplayer);
@@ -231,7 +231,7 @@ public class Scene_Lobby : Scene_Base
 		txtMyCoin.text = $"{myPlayer.tplayer.@private.gameMoney:n0}";
 		txtMyRuby.text = $"{myPlayer.tplayer.@private.cashMoney:n0}";
 		Utility.SetActive(badgeEvent, myPlayer.tplayer.@private.bingoPoints >= 50);
-		bool active = myPlayer.tplayer.@private.nextRandomboxAvailableAt <= 0 || Utility.GetTime() > (double)myPlayer.tplayer.@private.nextRandomboxAvailableAt / 1000.0;
+		bool active = myPlayer.tplayer.@private.nextRandomboxAvailableAt <= 0 || Utility.GetTime() > myPlayer.tplayer.@private.nextRandomboxAvailableAt / 1000.0;
 		Utility.SetActive(badgeRandomBox, active);
 		ResourceItem resourceItem = ResourceManager.Get().GetItemByID(myPlayer.tplayer.@public.nameTagID);
 		if (resourceItem != null && resourceItem.type != "NAMETAG")
@@ -251,12 +251,11 @@ public class Scene_Lobby : Scene_Base
 		Utility.Get<Text>(btQuickHide, "Name").color = new Color32(94, 94, 94, byte.MaxValue);
 		Utility.Get<Text>(btQuickRankGame, "Name").color = new Color32(94, 94, 94, byte.MaxValue);
 		Utility.Get<Text>(btQuickPlaza, "Name").color = new Color32(94, 94, 94, byte.MaxValue);
-		string text = Utility.SFormat("{0}\n{1}", LocalizerUtility.L("Scene_Lobby_Stat_KillRatio", myPlayer.tplayer.@public.kills, myPlayer.tplayer.@public.rescues, myPlayer.tplayer.@public.survivals), LocalizerUtility.L("Scene_Lobby_Stat_Rank", (myPlayer.tplayer.details != null) ? ("" + myPlayer.tplayer.details.weeklyRank) : "?", (myPlayer.tplayer.details != null) ? ("" + myPlayer.tplayer.details.monthlyRank) : "?"));
-		txtStats.text = text;
+		txtStats.text = Utility.SFormat("{0}\n{1}", LocalizerUtility.L("Scene_Lobby_Stat_KillRatio", myPlayer.tplayer.@public.kills, myPlayer.tplayer.@public.rescues, myPlayer.tplayer.@public.survivals), LocalizerUtility.L("Scene_Lobby_Stat_Rank", (myPlayer.tplayer.details != null) ? ("" + myPlayer.tplayer.details.weeklyRank) : "?", (myPlayer.tplayer.details != null) ? ("" + myPlayer.tplayer.details.monthlyRank) : "?"));
 		if (_rooms != null)
 		{
-			List<TRoomStub> quickJoinRooms = new List<TRoomStub>(_rooms.ToArray()).FindAll((TRoomStub x) => x.type == 1);
-			List<TRoomStub> normalRooms = new List<TRoomStub>(_rooms.ToArray()).FindAll((TRoomStub x) => x.type != 1 && x.type != 2);
+			List<TRoomStub> quickJoinRooms = _rooms.FindAll((TRoomStub x) => x.type == 1);
+			List<TRoomStub> normalRooms = _rooms.FindAll((TRoomStub x) => x.type != 1 && x.type != 2);
 			tableRooms.Initialize(delegate(int section)
 			{
 				if (section != 0)
@@ -268,12 +267,11 @@ public class Scene_Lobby : Scene_Base
 					return (section == 2) ? 1 : 0;
 				}
 				return quickJoinRooms.Count;
-			}, delegate(int section, int row, GameObject obj)
+			}, delegate(int section, int row, GameObject item)
 			{
 				if (section == 0)
 				{
 					TRoomStub room = quickJoinRooms[row];
-					GameObject item = obj;
 					item.SetActive(value: true);
 					Utility.Get<Text>(item, "Name").text = room.name;
 					Button btHelp = Utility.Get<Button>(item, "Help");
@@ -286,7 +284,6 @@ public class Scene_Lobby : Scene_Base
 				else if (section != 2)
 				{
 					TRoomStub room = normalRooms[row];
-					GameObject item = obj;
 					item.SetActive(value: true);
 					Utility.Get<Text>(item, "Number").text = $"NO. {room.id}";
 					Utility.Get<Text>(item, "Name").text = room.name;
