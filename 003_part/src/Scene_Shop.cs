@@ -83,7 +83,7 @@ public class Scene_Shop : Scene_Base
                         },
                         () =>
                         {
-                            npcSay.ShowShop(ResourceManager.Get().items.Values.ToList().FindAll((x) => (int)(x).shopTab == 0 && (bool)(x).visible));
+                            npcSay.ShowShop(ResourceManager.Get().items.Values.ToList().FindAll((x) => x.shopTab == ResourceItem.ShopTab.NORMAL && x.visible));
                         });
                 }
                 else if (selected == 1)
@@ -96,7 +96,7 @@ public class Scene_Shop : Scene_Base
                         },
                         () =>
                         {
-                            npcSay.ShowShop(ResourceManager.Get().items.Values.ToList().FindAll((x) => (int)(x).shopTab == 1 && (bool)(x).visible));
+                            npcSay.ShowShop(ResourceManager.Get().items.Values.ToList().FindAll((x) => x.shopTab == ResourceItem.ShopTab.MAD && x.visible));
                         });
                 }
                 else if (selected == 2)
@@ -109,7 +109,7 @@ public class Scene_Shop : Scene_Base
                          },
                          () =>
                          {
-                             npcSay.ShowShop(ResourceManager.Get().items.Values.ToList().FindAll((x) => (int)(x).shopTab == 2 && (bool)(x).visible));
+                             npcSay.ShowShop(ResourceManager.Get().items.Values.ToList().FindAll((x) => x.shopTab == ResourceItem.ShopTab.SPECIAL && x.visible));
                          });
                 }
                 else if (selected == 3)
@@ -179,7 +179,7 @@ public class Scene_Shop : Scene_Base
     {
         PlayClick();
 
-        Popup_Friends popup = MyGameManager.Get().ShowPopup("Popup_Friends") as Popup_Friends;
+        MyGameManager.Get().ShowPopup("Popup_Friends");
     }
 
     /// <summary>
