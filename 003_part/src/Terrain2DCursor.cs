@@ -139,7 +139,7 @@ public class Terrain2DCursor : MonoBehaviour, TouchListener
     if (_selectedItem != null)
     {
       var pos = terrain.ConvToTile(transform.position);
-      bool fail = terrain.GetDynamicTile((int)_selectedItem.tileLayer, pos.x, pos.y) != null || !terrain.IsAvailablePut(pos.x, pos.y);
+      bool fail = terrain.GetDynamicTile(_selectedItem.tileLayer, pos.x, pos.y) != null || !terrain.IsAvailablePut(pos.x, pos.y);
       btOK.interactable = !fail;
       if(fail)
         imgAvailable.color = new Color(1, 0, 0, 0.5f);
@@ -155,7 +155,7 @@ public class Terrain2DCursor : MonoBehaviour, TouchListener
       return;
 
     var pos = terrain.ConvToTile(transform.position);
-    bool fail = terrain.GetDynamicTile((int)_selectedItem.tileLayer, pos.x, pos.y) != null || !terrain.IsAvailablePut(pos.x, pos.y);
+    bool fail = terrain.GetDynamicTile(_selectedItem.tileLayer, pos.x, pos.y) != null || !terrain.IsAvailablePut(pos.x, pos.y);
     if (fail)
       return;
 
