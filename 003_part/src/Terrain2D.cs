@@ -55,7 +55,7 @@ public class Terrain2D : MonoBehaviour, TouchListener
 
 		public void AttachRenderer(Terrain2D terrain)
 		{
-			if ((bool)renderer)
+			if (renderer)
 			{
 				return;
 			}
@@ -67,7 +67,7 @@ public class Terrain2D : MonoBehaviour, TouchListener
 
 		public void DetachRenderer(Terrain2D terrain)
 		{
-			if ((bool)renderer)
+			if (renderer)
 			{
 				ObjectPoolController.Destroy(renderer.gameObject);
 				terrain._visibleItemTiles.Remove(this);
@@ -181,7 +181,7 @@ public class Terrain2D : MonoBehaviour, TouchListener
 		if (resourceItem == null || resourceItem.type != "TILE")
 		{
 			tTile = (tfieldLayers[layer].tiles[y * _width + x] = srcTile);
-			if (layer == 0)
+			if (layer == TileLayer.BackEvent)
 			{
 				autoTileMap.SetAutoTile(x, _height - y - 1, (x >= tfieldData.minWidth && y >= tfieldData.minHeight) ? 128 : (-1), layer, refreshTile);
 			}
@@ -189,7 +189,7 @@ public class Terrain2D : MonoBehaviour, TouchListener
 			{
 				autoTileMap.SetAutoTile(x, _height - y - 1, -1, layer, refreshTile);
 			}
-			else if (layer == 3)
+			else if (layer == TileLayer.Building)
 			{
 				PutItemTile(x, y, null);
 			}
@@ -224,8 +224,7 @@ public class Terrain2D : MonoBehaviour, TouchListener
 		int num = 0;
 		if (layer >= tfieldLayers.Count)
 			return num;
-		TTile[] tiles = tfieldLayers[layer].tiles;
-		foreach (TTile tTile in tiles)
+		foreach (TTile tTile in tfieldLayers[layer].tiles)
 		{
 			if (tTile != null && tTile.dataID == itemID)
 			{
@@ -242,8 +241,7 @@ public class Terrain2D : MonoBehaviour, TouchListener
 		int num = 0;
 		foreach (TFieldLayer tfieldLayer in tfieldLayers)
 		{
-			TTile[] tiles2 = tfieldLayer.tiles;
-			foreach (TTile tTile in tiles2)
+			foreach (TTile tTile in tfieldLayer.tiles)
 			{
 				if (tTile != null && tiles.Contains((int)tTile.dataID))
 				{
@@ -299,8 +297,7 @@ public class Terrain2D : MonoBehaviour, TouchListener
 
 	private void PopAllItemTiles()
 	{
-		ItemTile[] array = _visibleItemTiles.ToArray();
-		foreach (ItemTile itemTile in array)
+		foreach (ItemTile itemTile in _visibleItemTiles.ToArray())
 		{
 			itemTile.DetachRenderer(this);
 		}
@@ -445,7 +442,7 @@ public class Terrain2D : MonoBehaviour, TouchListener
 		int num2 = (int)(rect.yMin / 32f);
 		int num3 = num * 32;
 		int num4 = num2 * 32;
-		if (_viewportXY.x == (float)num3 && _viewportXY.y == (float)num4 && _currentTone == tone)
+		if (_viewportXY.x == num3 && _viewportXY.y == num4 && _currentTone == tone)
 		{
 			return;
 		}
@@ -503,7 +500,7 @@ public class Terrain2D : MonoBehaviour, TouchListener
 			}
 		}
 		terrainLocker.UpdateTiles(rect);
-		if (autoTileMap.isActiveAndEnabled && (bool)autoTileMap.Tileset && (bool)autoTileMap.Tileset.AtlasMaterial)
+		if (autoTileMap.isActiveAndEnabled && autoTileMap.Tileset && autoTileMap.Tileset.AtlasMaterial)
 		{
 			autoTileMap.Tileset.AtlasMaterial.SetVector("_Tone", _currentTone);
 		}
@@ -548,9 +545,9 @@ public class Terrain2D : MonoBehaviour, TouchListener
 							_verts.Add(new Vector3((m + 1) * 32, l * 32));
 							_verts.Add(new Vector3((m + 1) * 32, (l + 1) * 32));
 							_verts.Add(new Vector3(m * 32, (l + 1) * 32));
-							float num14 = (2f * (float)num12 * 32f + 1f) / (2f * mAIOWidth);
+							float num14 = (2f * num12 * 32f + 1f) / (2f * mAIOWidth);
 							float num15 = num14 + 62f / (2f * mAIOWidth);
-							float num16 = (2f * (float)num13 * 32f + 1f) / (2f * mAIOHeight);
+							float num16 = (2f * num13 * 32f + 1f) / (2f * mAIOHeight);
 							float num17 = num16 + 62f / (2f * mAIOHeight);
 							_uvs.Add(new Vector2(num14, num16));
 							_uvs.Add(new Vector2(num15, num16));
@@ -626,8 +623,7 @@ public class Terrain2D : MonoBehaviour, TouchListener
 		}
 		for (int i = 0; i < _mapObjects.Count; i++)
 		{
-			GameObject gameObject = _mapObjects[i];
-			UnityEngine.Object.Destroy(gameObject);
+			UnityEngine.Object.Destroy(_mapObjects[i]);
 		}
 		_mapObjects.Clear();
 		tfieldData = null;
@@ -645,7 +641,7 @@ public class Terrain2D : MonoBehaviour, TouchListener
 				GameObject gameObject2 = new GameObject("MapObject");
 				gameObject2.layer = Scene_Game.layerTerrainTrigger;
 				BoxCollider2D boxCollider2D = gameObject2.AddComponent<BoxCollider2D>();
-				gameObject2.transform.position = new Vector3((float)mapObject.x + (float)mapObject.width / 2f, mapBounds.height - (float)mapObject.y - (float)mapObject.height / 2f);
+				gameObject2.transform.position = new Vector3(mapObject.x + mapObject.width / 2f, mapBounds.height - mapObject.y - mapObject.height / 2f);
 				boxCollider2D.size = new Vector3(mapObject.width, mapObject.height);
 				boxCollider2D.isTrigger = true;
 				MapObjectTrigger mapObjectTrigger = gameObject2.AddComponent<MapObjectTrigger>();
@@ -672,14 +668,14 @@ public class Terrain2D : MonoBehaviour, TouchListener
 				_mapObjects.Add(gameObject3);
 				mapObject.width = animatedSprite.resSprite.width;
 				mapObject.height = animatedSprite.resSprite.height;
-				gameObject3.transform.position = new Vector3(mapObject.x + resourceSprite.width / 2, mapBounds.height - (float)mapObject.y - (float)(resourceSprite.height / 2));
+				gameObject3.transform.position = new Vector3(mapObject.x + resourceSprite.width / 2, mapBounds.height - mapObject.y - (resourceSprite.height / 2));
 				BoxCollider2D boxCollider2D2 = gameObject3.AddComponent<BoxCollider2D>();
-				gameObject3.transform.position = new Vector3((float)mapObject.x + (float)mapObject.width / 2f, mapBounds.height - (float)mapObject.y - (float)mapObject.height / 2f);
+				gameObject3.transform.position = new Vector3(mapObject.x + mapObject.width / 2f, mapBounds.height - mapObject.y - mapObject.height / 2f);
 				boxCollider2D2.size = new Vector3(mapObject.width, mapObject.height);
 				boxCollider2D2.isTrigger = true;
 				MapObjectTrigger mapObjectTrigger2 = gameObject3.AddComponent<MapObjectTrigger>();
 				mapObjectTrigger2.objectName = mapObject.name;
-				float num = mapBounds.height - (float)mapObject.y - (float)resourceSprite.height;
+				float num = mapBounds.height - mapObject.y - resourceSprite.height;
 				animatedSprite.renderer.sortingOrder = Mathf.RoundToInt(num) / 3 * -1;
 				if (mapObject.eventMethodName.CompareTo("Terrain_Top") == 0)
 				{
@@ -706,8 +702,7 @@ public class Terrain2D : MonoBehaviour, TouchListener
 		introduction = tfield.introduction;
 		Utility.SetActive(autoTileMap, tfield.data != null);
 		autoTileMapRenderer.SetActive(tfield.data != null);
-		MeshRenderer[] array = _renderers;
-		foreach (MeshRenderer meshRenderer in array)
+		foreach (MeshRenderer meshRenderer in _renderers)
 		{
 			meshRenderer.enabled = tfield.data == null;
 		}
@@ -746,7 +741,7 @@ public class Terrain2D : MonoBehaviour, TouchListener
 					{
 						return (int)resourceItem.tileID;
 					}
-					if (layer == 0)
+					if (layer == TileLayer.BackEvent)
 					{
 						int num = x % _width;
 						int num2 = x / _width;
@@ -790,13 +785,13 @@ public class Terrain2D : MonoBehaviour, TouchListener
 			};
 			autoTileMap.SetTilesetForced(AssetBundleManager.Get().tilesetFarm);
 			autoTileMap.MapData = autoTileMapData;
-			TFieldLayer layerByID = tfieldData.layers[3];
+			TFieldLayer itemLayer = tfieldData.layers[TileLayer.Building];
 			for (int k = 0; k < _height; k++)
 			{
 				for (int l = 0; l < _width; l++)
 				{
-					TTile srcTile = layerByID.tiles[k * _width + l];
-					SetDynamicTile(layerByID.id, l, k, srcTile, refreshTile: false, forced: true);
+					TTile srcTile = itemLayer.tiles[k * _width + l];
+					SetDynamicTile(itemLayer.id, l, k, srcTile, refreshTile: false, forced: true);
 				}
 			}
 		}
@@ -804,14 +799,14 @@ public class Terrain2D : MonoBehaviour, TouchListener
 		{
 			UnityEngine.Debug.LogWarning(ex);
 		}
-		autoTileMapRenderer.transform.localPosition = new Vector2(0f, (float)autoTileMap.MapTileHeight * autoTileMap.CellSize.y);
+		autoTileMapRenderer.transform.localPosition = new Vector2(0f, autoTileMap.MapTileHeight * autoTileMap.CellSize.y);
 		foreach (TMapObject mapObject2 in tfield.objects)
 		{
 			if (mapObject2.name.StartsWith("@"))
 			{
 				GameObject gameObject = new GameObject("MapObject");
 				BoxCollider2D boxCollider2D = gameObject.AddComponent<BoxCollider2D>();
-				gameObject.transform.position = new Vector3(mapObject2.x + mapObject2.width / 2, mapBounds.height - (float)mapObject2.y - (float)(mapObject2.height / 2));
+				gameObject.transform.position = new Vector3(mapObject2.x + mapObject2.width / 2, mapBounds.height - mapObject2.y - (mapObject2.height / 2));
 				boxCollider2D.size = new Vector3(mapObject2.width, mapObject2.height);
 				boxCollider2D.isTrigger = mapObject2.trigger;
 				MapObjectTrigger mapObjectTrigger = gameObject.AddComponent<MapObjectTrigger>();
@@ -946,7 +941,7 @@ public class Terrain2D : MonoBehaviour, TouchListener
 		Vector2 position = ConvToWorldPos(new IntVector2(x, _height - y - 1));
 		position.y *= -1f;
 		eTileCollisionType autotileCollisionAtPosition = autoTileMap.GetAutotileCollisionAtPosition(position);
-		if (autotileCollisionAtPosition != 0 && autotileCollisionAtPosition != eTileCollisionType.OVERLAY)
+		if (autotileCollisionAtPosition != eTileCollisionType.PASSABLE && autotileCollisionAtPosition != eTileCollisionType.OVERLAY)
 		{
 			return true;
 		}
