@@ -10,7 +10,7 @@ public class UnitTrailer : MonoBehaviour
     public Sprite sprite;
     public Vector3 position;
     public float time;
-    public GameObject animatedSprite;
+    public GameObject spriteObject;
 
     public
     TrailRecord(Vector2 position, Sprite sprite)
@@ -19,15 +19,15 @@ public class UnitTrailer : MonoBehaviour
       this.position.z = 0;
       this.sprite = sprite;
       time = Time.time;
-      animatedSprite = null;
+      spriteObject = null;
     }
 
     public void Dispose()
     {
-      if (animatedSprite != null)
+      if (spriteObject != null)
       {
-        ObjectPoolController.Destroy(animatedSprite);
-        animatedSprite = null;
+        ObjectPoolController.Destroy(spriteObject);
+        spriteObject = null;
       }
     }
   }
@@ -85,7 +85,7 @@ public class UnitTrailer : MonoBehaviour
             var spriteGo = ObjectPoolController.Instantiate(prefabSprite);
             var spriteRenderer = spriteGo.GetComponent<SpriteRenderer>();
             var animatedSprite = spriteGo.GetComponent<AnimatedSprite>();
-            tr.animatedSprite = spriteGo;
+            tr.spriteObject = spriteGo;
             animatedSprite.resSprite = resSprite;
             if (ownerSpriteAnimator.name != null && resSprite.HasAction(ownerSpriteAnimator.name))
               animatedSprite.Play(ownerSpriteAnimator.name, 1);
@@ -93,7 +93,7 @@ public class UnitTrailer : MonoBehaviour
               animatedSprite.Play("Action", 1);
             animatedSprite.Reset();
             spriteGo.SetActive(true);
-            spriteGo.transform.localScale = (Vector2)new Vector2(scaleX, scaleY);
+            spriteGo.transform.localScale = new Vector2(scaleX, scaleY);
             var pos = new Vector3(tr.position.x, tr.position.y + (tr.sprite.bounds.size.y * offsetY));
             if (randomX > 0)
               pos.x += tr.sprite.bounds.size.x * (UnityEngine.Random.value * randomX * 2 - randomX);
@@ -145,9 +145,9 @@ public class UnitTrailer : MonoBehaviour
       var tr = _trails[i];
       if (i != 0 && (prevPt - tr.position).sqrMagnitude <= trailGap)
         continue;
-      if (resSprite != null && tr.animatedSprite != null)
+      if (resSprite != null && tr.spriteObject != null)
       {
-        var sr = tr.animatedSprite.GetComponent<SpriteRenderer>();
+        var sr = tr.spriteObject.GetComponent<SpriteRenderer>();
         sr.material.color = new Color(1, 1, 1, initAlpha + ((Time.time - tr.time) * alphaDiff));
       }
       else
@@ -158,7 +158,7 @@ public class UnitTrailer : MonoBehaviour
         _trailSprites.Add(spriteGo);
 
         spriteGo.SetActive(true);
-        spriteGo.transform.localScale = (Vector2)new Vector2(scaleX, scaleY);
+        spriteGo.transform.localScale = new Vector2(scaleX, scaleY);
         var pos = new Vector3(tr.position.x, tr.position.y + (tr.sprite.bounds.size.y * offsetY));
         if (randomX > 0)
           pos.x += tr.sprite.bounds.size.x * (UnityEngine.Random.value * randomX * 2 - randomX);
