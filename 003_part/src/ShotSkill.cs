@@ -31,7 +31,6 @@ public class ShotSkill : MonoBehaviour
         collier2D.size = resSkill.colliderSize;
         this.transform.position = position + new Vector2(sender.bounds.size.x / 2.0f * direction.x, sender.bounds.size.y / 2.0f);
         this.animatedSprite.resSprite = _resSkill.sprite;
-        float length = this.animatedSprite.animationLength;
         if (resSkill.moveRange > 0)
         {
             animatedSprite.Play("shot");
