@@ -17,7 +17,7 @@ public class UIAdvancedTableView : MonoBehaviour
 	private readonly List<GameObject> _sections = new List<GameObject>();
 
 	/// <summary>
-	/// 손가락으로 끄는 중인지 (헤드리스에서는 끌지 않는다)
+	/// 손가락으로 끄는 중인지
 	/// </summary>
 	public bool dragging { get; private set; }
 
