@@ -20,14 +20,14 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 															if (field != 17) {
 																if (obj == null) {
 																	network.LoginResult created = new network.LoginResult();
-																	ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+																	ProtoBuf.ProtoReader.NoteObject(created, reader);
 																	obj = created;
 																}
 																reader.AppendExtensionData(obj);
 															} else {
 																if (obj == null) {
 																	network.LoginResult created = new network.LoginResult();
-																	ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+																	ProtoBuf.ProtoReader.NoteObject(created, reader);
 																	obj = created;
 																}
 																obj.mainEdgeID = reader.ReadInt64();
@@ -35,7 +35,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 														} else {
 															if (obj == null) {
 																network.LoginResult created = new network.LoginResult();
-																ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+																ProtoBuf.ProtoReader.NoteObject(created, reader);
 																obj = created;
 															}
 															System.Collections.Generic.List<network.TEdge> edges = obj.edges;
@@ -53,7 +53,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 													} else {
 														if (obj == null) {
 															network.LoginResult created = new network.LoginResult();
-															ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+															ProtoBuf.ProtoReader.NoteObject(created, reader);
 															obj = created;
 														}
 														obj.enableCoupon = reader.ReadBoolean();
@@ -61,7 +61,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 												} else {
 													if (obj == null) {
 														network.LoginResult created = new network.LoginResult();
-														ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+														ProtoBuf.ProtoReader.NoteObject(created, reader);
 														obj = created;
 													}
 													string text = reader.ReadString();
@@ -72,7 +72,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 											} else {
 												if (obj == null) {
 													network.LoginResult created = new network.LoginResult();
-													ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+													ProtoBuf.ProtoReader.NoteObject(created, reader);
 													obj = created;
 												}
 												System.Collections.Generic.List<network.TEvent> events = obj.events;
@@ -90,7 +90,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 										} else {
 											if (obj == null) {
 												network.LoginResult created = new network.LoginResult();
-												ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+												ProtoBuf.ProtoReader.NoteObject(created, reader);
 												obj = created;
 											}
 											string text = reader.ReadString();
@@ -101,7 +101,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 									} else {
 										if (obj == null) {
 											network.LoginResult created = new network.LoginResult();
-											ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+											ProtoBuf.ProtoReader.NoteObject(created, reader);
 											obj = created;
 										}
 										string text = reader.ReadString();
@@ -112,7 +112,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 								} else {
 									if (obj == null) {
 										network.LoginResult created = new network.LoginResult();
-										ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+										ProtoBuf.ProtoReader.NoteObject(created, reader);
 										obj = created;
 									}
 									string text = reader.ReadString();
@@ -123,7 +123,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 							} else {
 								if (obj == null) {
 									network.LoginResult created = new network.LoginResult();
-									ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+									ProtoBuf.ProtoReader.NoteObject(created, reader);
 									obj = created;
 								}
 								string text = reader.ReadString();
@@ -134,7 +134,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 						} else {
 							if (obj == null) {
 								network.LoginResult created = new network.LoginResult();
-								ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+								ProtoBuf.ProtoReader.NoteObject(created, reader);
 								obj = created;
 							}
 							obj.didSignup = reader.ReadBoolean();
@@ -142,7 +142,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 					} else {
 						if (obj == null) {
 							network.LoginResult created = new network.LoginResult();
-							ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+							ProtoBuf.ProtoReader.NoteObject(created, reader);
 							obj = created;
 						}
 						SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
@@ -155,7 +155,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 				} else {
 					if (obj == null) {
 						network.LoginResult created = new network.LoginResult();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+						ProtoBuf.ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
 					string text = reader.ReadString();
@@ -166,7 +166,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 			} else {
 				if (obj == null) {
 					network.LoginResult created = new network.LoginResult();
-					ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
 					obj = created;
 				}
 				obj.status = reader.ReadInt32();
@@ -174,7 +174,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 		}
 		if (obj == null) {
 			network.LoginResult created = new network.LoginResult();
-			ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+			ProtoBuf.ProtoReader.NoteObject(created, reader);
 			obj = created;
 		}
 		return obj;
@@ -190,14 +190,14 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 		while ((field = reader.ReadFieldHeader()) > 0) {
 			if (obj == null) {
 				network.MakePublic created = new network.MakePublic();
-				ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+				ProtoBuf.ProtoReader.NoteObject(created, reader);
 				obj = created;
 			}
 			reader.AppendExtensionData(obj);
 		}
 		if (obj == null) {
 			network.MakePublic created = new network.MakePublic();
-			ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+			ProtoBuf.ProtoReader.NoteObject(created, reader);
 			obj = created;
 		}
 		return obj;
@@ -221,14 +221,14 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 			if (field != 1) {
 				if (obj == null) {
 					network.MapObjectDetouched created = new network.MapObjectDetouched();
-					ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
 					obj = created;
 				}
 				reader.AppendExtensionData(obj);
 			} else {
 				if (obj == null) {
 					network.MapObjectDetouched created = new network.MapObjectDetouched();
-					ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
 					obj = created;
 				}
 				string text = reader.ReadString();
@@ -239,7 +239,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 		}
 		if (obj == null) {
 			network.MapObjectDetouched created = new network.MapObjectDetouched();
-			ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+			ProtoBuf.ProtoReader.NoteObject(created, reader);
 			obj = created;
 		}
 		return obj;
@@ -269,14 +269,14 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 				if (field != 2) {
 					if (obj == null) {
 						network.MapObjectTouched created = new network.MapObjectTouched();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+						ProtoBuf.ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
 					reader.AppendExtensionData(obj);
 				} else {
 					if (obj == null) {
 						network.MapObjectTouched created = new network.MapObjectTouched();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+						ProtoBuf.ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
 					obj.ownerID = reader.ReadInt64();
@@ -284,7 +284,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 			} else {
 				if (obj == null) {
 					network.MapObjectTouched created = new network.MapObjectTouched();
-					ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
 					obj = created;
 				}
 				string text = reader.ReadString();
@@ -295,7 +295,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 		}
 		if (obj == null) {
 			network.MapObjectTouched created = new network.MapObjectTouched();
-			ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+			ProtoBuf.ProtoReader.NoteObject(created, reader);
 			obj = created;
 		}
 		return obj;
@@ -325,14 +325,14 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 				if (field != 2) {
 					if (obj == null) {
 						network.MessageFriend created = new network.MessageFriend();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+						ProtoBuf.ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
 					reader.AppendExtensionData(obj);
 				} else {
 					if (obj == null) {
 						network.MessageFriend created = new network.MessageFriend();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+						ProtoBuf.ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
 					string text = reader.ReadString();
@@ -343,7 +343,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 			} else {
 				if (obj == null) {
 					network.MessageFriend created = new network.MessageFriend();
-					ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
 					obj = created;
 				}
 				obj.playerID = reader.ReadInt64();
@@ -351,7 +351,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 		}
 		if (obj == null) {
 			network.MessageFriend created = new network.MessageFriend();
-			ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+			ProtoBuf.ProtoReader.NoteObject(created, reader);
 			obj = created;
 		}
 		return obj;
@@ -381,14 +381,14 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 				if (field != 2) {
 					if (obj == null) {
 						network.MessageFriendResult created = new network.MessageFriendResult();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+						ProtoBuf.ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
 					reader.AppendExtensionData(obj);
 				} else {
 					if (obj == null) {
 						network.MessageFriendResult created = new network.MessageFriendResult();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+						ProtoBuf.ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
 					string text = reader.ReadString();
@@ -399,7 +399,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 			} else {
 				if (obj == null) {
 					network.MessageFriendResult created = new network.MessageFriendResult();
-					ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
 					obj = created;
 				}
 				obj.status = reader.ReadInt32();
@@ -407,7 +407,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 		}
 		if (obj == null) {
 			network.MessageFriendResult created = new network.MessageFriendResult();
-			ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+			ProtoBuf.ProtoReader.NoteObject(created, reader);
 			obj = created;
 		}
 		return obj;
@@ -461,14 +461,14 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 								if (field != 6) {
 									if (obj == null) {
 										network.MoveTile created = new network.MoveTile();
-										ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+										ProtoBuf.ProtoReader.NoteObject(created, reader);
 										obj = created;
 									}
 									reader.AppendExtensionData(obj);
 								} else {
 									if (obj == null) {
 										network.MoveTile created = new network.MoveTile();
-										ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+										ProtoBuf.ProtoReader.NoteObject(created, reader);
 										obj = created;
 									}
 									obj.destPosY = reader.ReadInt32();
@@ -476,7 +476,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 							} else {
 								if (obj == null) {
 									network.MoveTile created = new network.MoveTile();
-									ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+									ProtoBuf.ProtoReader.NoteObject(created, reader);
 									obj = created;
 								}
 								obj.destPosX = reader.ReadInt32();
@@ -484,7 +484,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 						} else {
 							if (obj == null) {
 								network.MoveTile created = new network.MoveTile();
-								ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+								ProtoBuf.ProtoReader.NoteObject(created, reader);
 								obj = created;
 							}
 							SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
@@ -497,7 +497,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 					} else {
 						if (obj == null) {
 							network.MoveTile created = new network.MoveTile();
-							ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+							ProtoBuf.ProtoReader.NoteObject(created, reader);
 							obj = created;
 						}
 						obj.srcPosY = reader.ReadInt32();
@@ -505,7 +505,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 				} else {
 					if (obj == null) {
 						network.MoveTile created = new network.MoveTile();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+						ProtoBuf.ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
 					obj.srcPosX = reader.ReadInt32();
@@ -513,7 +513,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 			} else {
 				if (obj == null) {
 					network.MoveTile created = new network.MoveTile();
-					ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
 					obj = created;
 				}
 				obj.layerID = reader.ReadInt32();
@@ -521,7 +521,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 		}
 		if (obj == null) {
 			network.MoveTile created = new network.MoveTile();
-			ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+			ProtoBuf.ProtoReader.NoteObject(created, reader);
 			obj = created;
 		}
 		return obj;
@@ -577,14 +577,14 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 								if (field != 6) {
 									if (obj == null) {
 										network.MoveTile.Result created = new network.MoveTile.Result();
-										ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+										ProtoBuf.ProtoReader.NoteObject(created, reader);
 										obj = created;
 									}
 									reader.AppendExtensionData(obj);
 								} else {
 									if (obj == null) {
 										network.MoveTile.Result created = new network.MoveTile.Result();
-										ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+										ProtoBuf.ProtoReader.NoteObject(created, reader);
 										obj = created;
 									}
 									SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
@@ -597,7 +597,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 							} else {
 								if (obj == null) {
 									network.MoveTile.Result created = new network.MoveTile.Result();
-									ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+									ProtoBuf.ProtoReader.NoteObject(created, reader);
 									obj = created;
 								}
 								obj.posY = reader.ReadInt32();
@@ -605,7 +605,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 						} else {
 							if (obj == null) {
 								network.MoveTile.Result created = new network.MoveTile.Result();
-								ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+								ProtoBuf.ProtoReader.NoteObject(created, reader);
 								obj = created;
 							}
 							obj.posX = reader.ReadInt32();
@@ -613,7 +613,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 					} else {
 						if (obj == null) {
 							network.MoveTile.Result created = new network.MoveTile.Result();
-							ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+							ProtoBuf.ProtoReader.NoteObject(created, reader);
 							obj = created;
 						}
 						obj.layerID = reader.ReadInt32();
@@ -621,7 +621,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 				} else {
 					if (obj == null) {
 						network.MoveTile.Result created = new network.MoveTile.Result();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+						ProtoBuf.ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
 					string text = reader.ReadString();
@@ -632,7 +632,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 			} else {
 				if (obj == null) {
 					network.MoveTile.Result created = new network.MoveTile.Result();
-					ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
 					obj = created;
 				}
 				obj.status = reader.ReadInt32();
@@ -640,7 +640,7 @@ public sealed partial class NetworkSerializer : ProtoBuf.Meta.TypeModel {
 		}
 		if (obj == null) {
 			network.MoveTile.Result created = new network.MoveTile.Result();
-			ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+			ProtoBuf.ProtoReader.NoteObject(created, reader);
 			obj = created;
 		}
 		return obj;
