@@ -1,4 +1,4 @@
-// Stand-in for the game server (world and edge): the game's own data files (003_part/Resources/Data/*.xml,
+// Stand-in for the game server (world and edge): the game's own data files (Game/Resources/Data/*.xml,
 // copied beside the server), read the way the game reads them, so prices and rewards are the game's.
 using System;
 using System.Collections.Generic;

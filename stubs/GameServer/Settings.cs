@@ -1,5 +1,5 @@
 // Stand-in for the game server (world and edge): its settings, the game's own Settings.json
-// (003_part/Resources/Settings.json, copied beside the server), read with System.Text.Json.
+// (Game/Resources/Settings.json, copied beside the server), read with System.Text.Json.
 using System;
 using System.IO;
 using System.Text.Json;
